@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Called with the bullet that explodes.
+/// </summary>
+public delegate void BulletExplosion(Bullet b);
