@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class A_Waves : MonoBehaviour {
-  public static PixelPatterns pix;
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
+public partial class A_Waves : MonoBehaviour {
   /// <summary>
   /// Spawns three enemies on the right edge (x 9) and three on the left (x -9) at random heights,
   /// each heading inward and vertically toward the centre line; pos, dir and count are not used.

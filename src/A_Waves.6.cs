@@ -8,18 +8,8 @@ using UnityEngine;
 //      must be the same as the file name of the wave from the sheet.
 //      Also add the name to the Wavemaster switch statements.
 
-public class A_Waves : MonoBehaviour {
+public partial class A_Waves : MonoBehaviour {
 
-    /// <summary>
-    /// Every wave routine reaches its patterns through this static reference, so it must be
-    /// assigned before any of them runs.
-    /// </summary>
-    public static PixelPatterns pix;
-    /// <summary>
-    /// Every wave routine ends by calling nextWave on this static reference, so it must be assigned
-    /// before any of them runs.
-    /// </summary>
-    public static WaveMaster wm;
 
     //Objectives
     // -Random but must involve different patterns.

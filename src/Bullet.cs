@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-public delegate void BulletMovement(Bullet b, float dt);
-public delegate IEnumerator BulletBehavior(Bullet b);
-
 public class Bullet : MonoBehaviour
 {
     public BulletGod bgod;

@@ -2,11 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-public class D_Waves : MonoBehaviour {
+public partial class D_Waves : MonoBehaviour {
 
-	public static PixelPatterns pix;
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
 
 	private static IEnumerator EasiestAtoms() {
 		float x = 0f;

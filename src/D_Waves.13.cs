@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class D_Waves : MonoBehaviour {
-public static PixelPatterns pix;
-public static PixelMaker lonePix;
+public partial class D_Waves : MonoBehaviour {
 
   private static IEnumerator Ixmelix_MagentaSquare(Vector2 pos, Vector2 dir, int count, int move, int weap) {
   Vector2 perp = new Vector2(-dir.y, dir.x);

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections;
 
-public class D_Waves : MonoBehaviour
+public partial class D_Waves : MonoBehaviour
 {
-    public static PixelPatterns pix;
-    public static PixelMaker lonePix;
 
     /// <summary>
     /// Spawns a leader moving at twice dir, then six satellites set to follow it through

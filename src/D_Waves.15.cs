@@ -5,10 +5,8 @@ using System.Collections;
 /// Wave patterns as static coroutines; each spawns enemies through lonePix, configures them, then
 /// calls activate(). Configuration always precedes activate() in every pattern shown.
 /// </summary>
-public class D_Waves : MonoBehaviour {
+public partial class D_Waves : MonoBehaviour {
 
-	public static PixelPatterns pix;
-	public static PixelMaker lonePix;
 
 	private static IEnumerator Ixmelix_xCubed(Vector2 pos, Vector2 dir, int count, int move, int weapon) {
 		for(int i = 0; i < count; i++) {

@@ -7,14 +7,9 @@ using UnityEngine;
 /// every wave calls into them without a null check. Each wave ends by calling wm.nextWave with the
 /// delay before the next wave.
 /// </summary>
-public class D_Waves : MonoBehaviour {
+public partial class D_Waves : MonoBehaviour {
 
 
-	public static PixelPatterns pix;
-
-	public static WaveMaster wm;
-
-	public static PixelMaker lonePix;
 
 
 

@@ -2,11 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class EnemyGod : MonoBehaviour
+public partial class EnemyGod : MonoBehaviour
 {
 
-    public DungeonMaster dm;
-    private bool inBounds;
 
 
     /// <summary>

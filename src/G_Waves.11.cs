@@ -3,7 +3,6 @@ using System.Collections;
 
 public partial class G_Waves : MonoBehaviour {
 
-	public static PixelMaker lonePix;
 
 	static IEnumerator ZigZagySides(int rnd) {
 		// The deadline is checked only at the top of the sway loop, and each cycle takes 2

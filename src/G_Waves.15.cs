@@ -5,11 +5,8 @@ using UnityEngine.UI;
 using System.Collections;
 using Object = System.Object;
 
-public class G_Waves : MonoBehaviour {
+public partial class G_Waves : MonoBehaviour {
 
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
-	public static DungeonMaster dm;
 
 	public static IEnumerator stopStar(Enemy sun) {
 		// The star stops once its global x drops to 5.2 or below, which assumes it drifts in from

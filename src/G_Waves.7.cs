@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using SpawnStructs;
-using XboxCtrlrInput;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 

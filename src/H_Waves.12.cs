@@ -4,9 +4,6 @@ using System.Collections.Generic;
 
 public partial class H_Waves : MonoBehaviour {
 
-    public static PixelPatterns pix;
-    public static WaveMaster wm;
-    public static PixelMaker lonePix;
 
     private static IEnumerator Cyvoro_Uroborus(Vector2 pos, Vector2 dir, int count, int move, int weapon) {
 

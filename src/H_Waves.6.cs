@@ -5,7 +5,7 @@ using System.Collections;
 /// Holds the wave script. The one method shown is static, so it reads no instance fields of this
 /// component.
 /// </summary>
-public class H_Waves : MonoBehaviour {
+public partial class H_Waves : MonoBehaviour {
 	/// <summary>
 	/// Coroutine for one wave; each call runs exactly one of three patterns and then ends. pos is
 	/// where main spawns and the centre of the escort rings. dir is passed to every spawn and

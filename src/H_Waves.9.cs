@@ -2,11 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class H_Waves : MonoBehaviour {
-	public static PixelPatterns pix;
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
-	public static Vector2 blank;
+public partial class H_Waves : MonoBehaviour {
 	static IEnumerator Cyvoro_StormCloud (Vector2 pos, Vector2 dir, int count, int move, int weapon) {
 		Vector2 pos2, pos3, pos4, pos5, pos6, pos7;
 		pos2 = new Vector2 (pos.x + 1, pos.y + 0.25f);

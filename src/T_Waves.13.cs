@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using UnityStandardAssets.ImageEffects;
 
 public partial class T_Waves : MonoBehaviour {
 

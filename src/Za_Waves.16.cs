@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections;
 
-public class Za_Waves : MonoBehaviour
+public partial class Za_Waves : MonoBehaviour
 {
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
 
 	/// <summary>
 	/// Spawns four corner leaders with jaw escorts, then two vertical turrets, then a mirrored pair

@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using Object = UnityEngine.Object;
 
-using KinematicSteering;
 
 public partial class Za_Waves : MonoBehaviour
 {

@@ -2,10 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-public class Za_Waves : MonoBehaviour {
-	public static PixelPatterns pix;
-	public static WaveMaster wm;
-	public static PixelMaker lonePix;
+public partial class Za_Waves : MonoBehaviour {
 
 	//---------------------------------------//
 	//					29					//
