@@ -1,6 +1,7 @@
 // Stand-in for Unity's engine API (written from the game's callers, no Unity code):
-// Matrix4x4, a 4x4 float matrix; element access by [row, column], identity and the
-// product with a Vector4 (the game's hue shift turns colours through one).
+// Matrix4x4, a 4x4 float matrix; element access by [row, column], identity, TRS, products
+// with matrices and Vector4 (the game's hue shift turns colours through one) and the
+// point/direction transforms.
 using System;
 
 namespace UnityEngine
@@ -49,6 +50,37 @@ namespace UnityEngine
 		{
 			get { Matrix4x4 m = new Matrix4x4(); m.m00 = m.m11 = m.m22 = m.m33 = 1f; return m; }
 		}
+
+		// Translation, then rotation, then scale, as a transform places its points.
+		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
+		{
+			Matrix4x4 m = identity;
+			Vector3 cx = q * new Vector3(s.x, 0f, 0f), cy = q * new Vector3(0f, s.y, 0f), cz = q * new Vector3(0f, 0f, s.z);
+			m.m00 = cx.x; m.m10 = cx.y; m.m20 = cx.z;
+			m.m01 = cy.x; m.m11 = cy.y; m.m21 = cy.z;
+			m.m02 = cz.x; m.m12 = cz.y; m.m22 = cz.z;
+			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
+			return m;
+		}
+
+		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
+		{
+			Matrix4x4 m = new Matrix4x4();
+			for (int r = 0; r < 4; r++)
+				for (int c = 0; c < 4; c++)
+					m[r, c] = a[r, 0] * b[0, c] + a[r, 1] * b[1, c] + a[r, 2] * b[2, c] + a[r, 3] * b[3, c];
+			return m;
+		}
+
+		public Vector3 MultiplyPoint3x4(Vector3 p) => new Vector3(
+			m00 * p.x + m01 * p.y + m02 * p.z + m03,
+			m10 * p.x + m11 * p.y + m12 * p.z + m13,
+			m20 * p.x + m21 * p.y + m22 * p.z + m23);
+
+		public Vector3 MultiplyVector(Vector3 v) => new Vector3(
+			m00 * v.x + m01 * v.y + m02 * v.z,
+			m10 * v.x + m11 * v.y + m12 * v.z,
+			m20 * v.x + m21 * v.y + m22 * v.z);
 
 		public static Vector4 operator *(Matrix4x4 m, Vector4 v) => new Vector4(
 			m.m00 * v.x + m.m01 * v.y + m.m02 * v.z + m.m03 * v.w,
