@@ -381,16 +381,16 @@ public partial class A_Waves : MonoBehaviour {
             e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound, DungeonMaster.yBound - 1), -Vector2.up + Vector2.right, 1, 1);
             e.setFireRateAll(0.5f);
             e.activate();
-            e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound, -DungeonMaster.yBound + 1), +Vector2.up + Vector2.right, 1, 1);
+            e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound, -DungeonMaster.yBound + 1), Vector2.up + Vector2.right, 1, 1);
             e.setFireRateAll(0.5f);
             e.activate();
         }
         else if (side == 3)
         {
-            e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 1, -DungeonMaster.yBound + 2), +Vector2.up - Vector2.right, 1, 1);
+            e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 1, -DungeonMaster.yBound + 2), Vector2.up - Vector2.right, 1, 1);
             e.setFireRateAll(0.3f);
             e.activate();
-            e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound - 1, -DungeonMaster.yBound + 2), +Vector2.up + Vector2.right, 1, 1);
+            e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound - 1, -DungeonMaster.yBound + 2), Vector2.up + Vector2.right, 1, 1);
             e.setFireRateAll(0.3f);
             e.activate();
         }
@@ -399,7 +399,7 @@ public partial class A_Waves : MonoBehaviour {
             e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound, DungeonMaster.yBound - 1), -Vector2.up - Vector2.right, 1, 1);
             e.setFireRateAll(0.3f);
             e.activate();
-            e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound, -DungeonMaster.yBound + 1), +Vector2.up - Vector2.right, 1, 1);
+            e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound, -DungeonMaster.yBound + 1), Vector2.up - Vector2.right, 1, 1);
             e.setFireRateAll(0.3f);
             e.activate();
         }

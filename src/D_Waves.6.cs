@@ -126,7 +126,7 @@ public partial class D_Waves : MonoBehaviour
 				// -1) and 3 is top (0, 1). Each is scaled by the bounds below.
 				float tX=j < 2 ? (int)(j * 2 - 1) : 0;
 				float tY=j > 1 ? (int)(j * 2 - 5) : 0;
-				float newD=(DungeonMaster.dm.players[i].e.box.globalPos-new Vector2(tX*DungeonMaster.xBound,tY*DungeonMaster.yBound)).sqrMagnitude; 
+				float newD=((Vector2)DungeonMaster.dm.players[i].e.box.globalPos-new Vector2(tX*DungeonMaster.xBound,tY*DungeonMaster.yBound)).sqrMagnitude; 
 				if (newD < minDistance)
 				{
 					minDistance=newD;

@@ -246,17 +246,17 @@ public partial class D_Waves : MonoBehaviour {
             case 334:
                 return DdoubleShootOrbitMines(pos, dir, count, opt1, opt2);
             case 335:
-                return IxmelixGonnaGetYou(pos, dir, count, opt1, opt2);
+                return DavidGonnaGetYou(pos, dir, count, opt1, opt2);
             case 336:
                 return DpowerupShotgun(pos, dir, count, opt1, opt2);
             case 337:
-                return IxmelixGonnaBombYou(pos, dir, count, opt1, opt2);
+                return DavidGonnaBombYou(pos, dir, count, opt1, opt2);
             case 338:
                 return DBounce(pos, dir, count, opt1, opt2);
             case 339:
                 return Minesorbitplayer(pos, dir, count, opt1, detail1);
             case 340:
-                return Ixmelix_Pokers(pos, dir, count, opt1, detail1, detail2);
+                return David_Pokers(pos, dir, count, opt1, detail1, detail2);
             case 341:
                 return Ixmelix_xCubed(pos, dir, count, opt1, opt2);
             case 342:

@@ -234,7 +234,7 @@ public partial class EnemyGod : MonoBehaviour
                 }
             case 111: //weaver, soft-enrage
                 {
-                    newEnem.setBehavior(new EnemyBehavior(weaversoftEnrage));
+                    newEnem.setBehavior(new EnemyBehavior(alsavioEnrage));
                     // Codes 111 to 114, 117, 118, 600, 700, 400, 401, 910 and 920 set no linear
                     // velocity here, so movement comes only from the behaviour.
                     break;

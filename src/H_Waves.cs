@@ -80,7 +80,7 @@ public partial class H_Waves : MonoBehaviour {
 			case 602:	return Cyvoro_smallFish(pos, dir, count, opt1, opt2, detail1);
 			case 603:	return Cyvoro_backgroundHelp(pos, dir);
 			case 604:	return Cyvoro_bomb(pos, dir, count, opt1, opt2);
-			case 605:	return Cyvoro_backgroundHazrad( pos, dir, count, opt1, opt2);
+			case 605:	return Hadi_backgroundHazrad( pos, dir, count, opt1, opt2);
 			case 606:	return Cyvoro_trap(pos, dir, count, opt1, opt2);
 			case 607:	return Cyvoro_pinch(pos, dir, count, opt1, opt2);
 			case 608:	return Cyvoro_UpHome(pos, dir, count, opt1, opt2);
@@ -92,9 +92,9 @@ public partial class H_Waves : MonoBehaviour {
 			case 614:	return Cyvoro_xCubed(pos, dir, count, opt1, opt2);
 			case 615:	return Cyvoro_QuadControl(pos, dir, count, opt1);	
 			case 616:   return Cyvoro_GonnaGetYou(pos, dir, count, opt1, opt2);		
-			case 666:	return Cyvoro_Evil(pos, dir, count, opt1, opt2);
+			case 666:	return Hadi_Evil(pos, dir, count, opt1, opt2);
 			//	======================================= random section ===================
-			case 617:	return Cyvoro_Wheel(pos, dir, count, opt1, opt2);
+			case 617:	return Hadi_Wheel(pos, dir, count, opt1, opt2);
 			case 618:	return Cyvoro_CentralCommand(pos, dir, count, opt1, opt2);
 			case 619:	return Cyvoro_BuzzSaw(pos, dir, count, opt1, opt2);
 			case 620:	return Cyvoro_StormCloud(pos, dir, count, opt1, opt2);
@@ -117,7 +117,7 @@ public partial class H_Waves : MonoBehaviour {
 			case 635:   return Cyvoro_laser(pos, dir, count, opt1, opt2);
 			case 636:   return Cyvoro_theNova(pos, dir, count, opt1, opt2);
 			case 637:   return Cyvoro_theRainbow(pos, dir, count, opt1, opt2);
-			case 638:   return Cyvoro_theDisease(pos, dir, count, opt1, opt2);
+			case 638:   return Hadi_theDisease(pos, dir, count, opt1, opt2);
 			default:			return null;			
 		}	//	end switch
 	}	//	end placePattern method with 2 detail params 

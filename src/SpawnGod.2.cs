@@ -156,7 +156,7 @@ public partial class SpawnGod : MonoBehaviour
                 newMove.modelEnemy.fireRate = 3;
                 break;
             case 9:
-                newMove.setBehavior(antiTargetLaser);//antiTargetLaser
+                newMove.setBehavior(Cyvoro_antiTargetLaser);//Cyvoro_antiTargetLaser
                 newMove.setSpawnerProps(0, 0, 90, 5, 1, 1, 0.3f);
                 newMove.setFireRate(7f);
                 break;
@@ -1336,7 +1336,7 @@ public partial class SpawnGod : MonoBehaviour
                 break;
             case 816:
                 //green radial bullets aggressive and fast shooting
-                newMove.setBehavior(growingCircleSelledorSick);
+                newMove.setBehavior(growingCircleGeorgeSick);
                 newMove.setSpawnerProps(0, 0f, 90, 0.3f, 1, 1, 0.2f);
                 Bullet ubullet816 = bgod.CreateBullet(1);
                 ubullet816.setMaxMin(6, 6);
@@ -1374,7 +1374,7 @@ public partial class SpawnGod : MonoBehaviour
                 newMove.setBulletProps(bullet821);
                 break;
             case 822:
-                newMove.setBehavior(BombWeaponSelledor);//BombWeaponSelledor
+                newMove.setBehavior(BombWeaponGeorge);//BombWeaponGeorge
                 // Random.value * 90 gives a value from 0 to 90, picked fresh on each creation.
                 newMove.setSpawnerProps(36, 0f, Random.value * 90, 0.4f, 10, 3, 0.2f);
                 Bullet nonTargetedBullet822 = bgod.CreateBullet(-1);

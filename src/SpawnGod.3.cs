@@ -599,7 +599,7 @@ public partial class SpawnGod : MonoBehaviour {
 				Vector3 normSpeed = speed / Mathf.Sqrt(speed.sqrMagnitude);
 				b1.setLinear((Vector2)normSpeed*4, Vector2.zero);
 				b1.myPos = s.e.box.globalPos;
-				StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b1, s));
+				StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b1, s));
 				b1.activate();
 				StartCoroutine(boomerangCo(b1, s));
 			}

@@ -19,7 +19,7 @@ public partial class SpawnGod:MonoBehaviour {
 				b1.myPos = new Vector3(-0.3f , 0 , 0);
 			// Each bullet gets its own watcher coroutine tied to this spawner, so a parented
 			// bullet does not outlive the enemy holding it.
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b1,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b1,s));
 			b1.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b2= bgod.shoot(s);
@@ -29,28 +29,28 @@ public partial class SpawnGod:MonoBehaviour {
 				b2.lifeTime=9.5f;
 				b2.setParent(s.e.box);
 				b2.myPos = new Vector3(0.3f , 0 , 0);	
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b2,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b2,s));
 			b2.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b3= bgod.shoot(s);
 				b3.lifeTime=9f;
 				b3.setParent(s.e.box);
 				b3.myPos = new Vector3(0 , 0.3f , 0);
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b3,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b3,s));
 			b3.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b4= bgod.shoot(s);
 				b4.lifeTime=8.5f;
 				b4.setParent(s.e.box);
 				b4.myPos = new Vector3(0 , -0.3f , 0);			
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b4,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b4,s));
 			b4.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b5= bgod.shoot(s);
 				b5.lifeTime=10f;
 				b5.setParent(s.e.box);
 				b5.myPos = new Vector3(-0.3f , 0.3f , 0);
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b5,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b5,s));
 			b5.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b6= bgod.shoot(s);
@@ -58,21 +58,21 @@ public partial class SpawnGod:MonoBehaviour {
 				b6.lifeTime=9.5f;
 				b6.setParent(s.e.box);
 				b6.myPos = new Vector3(0.3f , 0.3f , 0);	
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b6,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b6,s));
 			b6.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b7= bgod.shoot(s);
 				b7.lifeTime=9f;
 				b7.setParent(s.e.box);
 				b7.myPos = new Vector3(0.3f , -0.3f , 0);
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b7,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b7,s));
 			b7.activate();
 				yield return new WaitForSeconds(0.2f);
 			Bullet b8= bgod.shoot(s);
 				b8.lifeTime=8.5f;
 				b8.setParent(s.e.box);
 				b8.myPos = new Vector3(-0.3f , -0.3f , 0);		
-			StartCoroutine(bgod.destroyWhenSpawnerDiesSelledor(b8,s));
+			StartCoroutine(bgod.destroyWhenSpawnerDiesGeorge(b8,s));
 			b8.activate();
 			
 			// The enemy can leave the screen during the 1.4 s of spawning. In that case the
