@@ -709,14 +709,14 @@ public class E_Waves : MonoBehaviour {
 	static IEnumerator Solvono_mazeWalls(Vector2 pos, Vector2 dir, int count, int move, int opt) {
 		// The two wall pixels mirror each other by opposite opt and opposite first move value, so
 		// the walls sweep in opposite directions.
-		Enemy cw = lonePix.spawn(1, pos, -pos, move, pixW: 700, opt: opt);
+		Enemy cw = lonePix.spawn(1, pos, -pos, move, weapon: 700, opt: opt);
 		cw.setMVs(new float[] {
 			0.7f, 1.5f, 0.55f
 		});
 		cw.weapons[0].modelBullet.lifeTime = 7; // fixing the culling issue
 		cw.setLinear(dir * 4, Vector2.zero);
 		cw.activate();
-		cw = lonePix.spawn(1, pos, -pos, move, pixW: 700, opt: -opt);
+		cw = lonePix.spawn(1, pos, -pos, move, weapon: 700, opt: -opt);
 		cw.setMVs(new float[] {
 			-0.7f, 1.5f, 0.55f
 		});

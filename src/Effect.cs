@@ -448,7 +448,7 @@ public class Effect : MonoBehaviour {
 		return dims.x;
 	}
 
-	public void setSize(Vector2 size, float mult){
+	public void setSize(Vector2 size, float mult = 0){
 		dims = size;
 		scale = mult;
 	}
@@ -471,7 +471,7 @@ public class Effect : MonoBehaviour {
 		myPos = (Vector3)p + Vector3.forward*myPos.z;
 	}
 
-	public void setAlpha(float a, float da){
+	public void setAlpha(float a, float da = 0){
 		// Alpha is held just below 1 so that z = a + layer stays inside this layer's band and
 		// never reaches the next integer.
 		if (a == 1)

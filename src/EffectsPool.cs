@@ -404,7 +404,7 @@ public class EffectsPool : MonoBehaviour
     /// fully opaque and with no motion. With a parent, myPos becomes the offset from the parent's
     /// global position.
     /// </summary>
-    public Effect getEffect(Vector2 pos, bool upper, bool bg, DHBox parent) //sets myPos, myLParent from pos, parent if not null, active is not set to true here
+    public Effect getEffect(Vector2 pos, bool upper = true, bool bg = false, DHBox parent = null) //sets myPos, myLParent from pos, parent if not null, active is not set to true here
     {
         Effect res;
         if (bg)
@@ -1647,7 +1647,7 @@ public class EffectsPool : MonoBehaviour
         StartCoroutine(SquareSprayCo(x, y, a, duration, timeBetween, speed, totalSquares, minAngle, maxAngle, minSize, maxSize, Vector2.zero, maxSpeed));
     }
 
-    public void Bounce(GameObject go,float maxSize, float speed, bool defScale = true)
+    public void Bounce(GameObject go,float maxSize, float speed = 1f, bool defScale = true)
     {
         StartCoroutine(BounceCo(go,maxSize,speed,defScale));
     }

@@ -776,7 +776,7 @@ public class Enemy : MonoBehaviour
     }
 
 
-    public void setStats(float h, float rate)
+    public void setStats(float h, float rate = 0)
     {
         health = h;
         fireRate = rate;
@@ -788,7 +788,7 @@ public class Enemy : MonoBehaviour
         angularA = aa;
     }
 
-    public void setLinear(Vector2 v, Vector2 a)
+    public void setLinear(Vector2 v, Vector2 a = default(Vector2))
     {
         velocity = v;
         acceleration = a;

@@ -174,7 +174,7 @@ public class MaterialManager : MonoBehaviour {
 		return c;
 	}
 
-	public Vector2 getUV(int color, bool friend){
+	public Vector2 getUV(int color, bool friend = false){
 		if (color < 0)
 			color = 0;
 		return meshes [2 * color + (friend ? 0 : 1)].uv [0];

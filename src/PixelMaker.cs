@@ -144,9 +144,9 @@ public class PixelMaker : MonoBehaviour
     }
         
     
-    public Enemy spawn( int type, Vector3 pos, Vector2 dir, int move, int weapon )
+    public Enemy spawn( int type, Vector3 pos, Vector2 dir, int move = 1, int weap = 0 )
     {
-        return spawn( type, pos, dir, move, weapon, 0 );
+        return spawn( type, pos, dir, move, weap, 0 );
     }
     
     public Enemy spawn( int type, Vector3 pos, Vector2 dir, int move )
