@@ -112,9 +112,6 @@ public class PixelPatterns : MonoBehaviour {
 	}
 
 	IEnumerator testBoss(Vector2 pos, Vector2 dir){
-		Enemy leader = lonePix.spawn(5, pos, dir, 5);
-		// Comes 4 units in, holds for 40 seconds, then backs out the way it came.
-		leader.setMVs(new float[]{pos.x + dir.x * 4f, pos.y + dir.y * 4f, 2f, 40f, 1f});
 		Vector2 t = new Vector2(1, 0);
 		Vector2 w = new Vector2(6, 25);
 		Vector2 a = new Vector2(6, 8);
@@ -123,15 +120,11 @@ public class PixelPatterns : MonoBehaviour {
 			new Vector2[]{a, lead, a},
 			new Vector2[]{t, w, t}
 		};
-		spawnBoss(pos, dir, data, leader.p, 100f);
-		leader.activate();
-		yield break;
+		// Comes 4 units in, holds for 40 seconds, then backs out the way it came.
+		return boss(pos, dir, 5, new float[]{pos.x + dir.x * 4f, pos.y + dir.y * 4f, 2f, 40f, 1f}, data);
 	}
 
 	IEnumerator chariot(Vector2 pos, Vector2 dir){
-		Enemy leader = lonePix.spawn(5, pos, dir, 113);
-		// Ten random stops of 1.5 seconds at speed 2.5, then it drives off screen.
-		leader.setMVs(new float[]{2.5f, 1.5f, 10f});
 		Vector2 t = new Vector2(1, 0);
 		Vector2 o = new Vector2(6, 21);
 		Vector2[][] data = new Vector2[][]{
@@ -141,15 +134,11 @@ public class PixelPatterns : MonoBehaviour {
 			new Vector2[]{blank, t, t, t, blank},
 			new Vector2[]{blank, blank, o, blank, blank}
 		};
-		spawnBoss(pos, dir, data, leader.p, 100f);
-		leader.activate();
-		yield break;
+		// Ten random stops of 1.5 seconds at speed 2.5, then it drives off screen.
+		return boss(pos, dir, 113, new float[]{2.5f, 1.5f, 10f}, data);
 	}
 
 	IEnumerator radiance(Vector2 pos, Vector2 dir){
-		Enemy leader = lonePix.spawn(5, pos, dir, 5);
-		// Stops 7 units in from its edge for the 40 second barrage, then leaves the way it came.
-		leader.setMVs(new float[]{pos.x + dir.x * 7f, pos.y + dir.y * 7f, 2f, 45f, 1f});
 		Vector2 t = new Vector2(1, 0);
 		Vector2 s = new Vector2(6, 22);
 		Vector2[][] data = new Vector2[][]{
@@ -161,9 +150,8 @@ public class PixelPatterns : MonoBehaviour {
 			new Vector2[]{blank, blank, blank, t, blank, blank, blank},
 			new Vector2[]{blank, blank, blank, s, blank, blank, blank}
 		};
-		spawnBoss(pos, dir, data, leader.p, 100f);
-		leader.activate();
-		yield break;
+		// Stops 7 units in from its edge for the 40 second barrage, then leaves the way it came.
+		return boss(pos, dir, 5, new float[]{pos.x + dir.x * 7f, pos.y + dir.y * 7f, 2f, 45f, 1f}, data);
 	}
 
 	// One shooter from a random edge toward the middle, placed again and again by theRadiance
@@ -181,7 +169,6 @@ public class PixelPatterns : MonoBehaviour {
 	IEnumerator blade(Vector2 pos, Vector2 dir){
 		// Move 19 is the forking boss: it patrols, charges across and looks its prong pixels up at
 		// (0,±6), (0,±7), (1,±7), (3,±6), (4,±6), (3,±5) and (4,±5), so the shape must hold them.
-		Enemy leader = lonePix.spawn(5, pos, dir, 19);
 		Vector2 t = new Vector2(1, 0);
 		Vector2 r = new Vector2(6, 2);
 		Vector2 f = new Vector2(6, 6);
@@ -203,13 +190,10 @@ public class PixelPatterns : MonoBehaviour {
 			new Vector2[]{blank, t, blank, blank, t, r},
 			new Vector2[]{blank, t, t, t, t}
 		};
-		spawnBoss(pos, dir, data, leader.p, 100f);
-		leader.activate();
-		yield break;
+		return boss(pos, dir, 19, null, data);
 	}
 
 	IEnumerator galaxy(Vector2 pos, Vector2 dir){
-		Enemy leader = lonePix.spawn(5, pos, dir, 0);
 		Vector2 t = new Vector2(1, 0);
 		Vector2 c = new Vector2(6, 23);
 		Vector2 b = new Vector2(6, 19);
@@ -224,6 +208,15 @@ public class PixelPatterns : MonoBehaviour {
 			new Vector2[]{n, blank, blank, t, blank, blank, blank},
 			new Vector2[]{blank, blank, blank, t, b, n, blank}
 		};
+		return boss(pos, dir, 0, null, data);
+	}
+
+	// A type-5 leader with the given movement, its ship built from data round it, then set going
+	IEnumerator boss(Vector2 pos, Vector2 dir, int move, float[] mvs, Vector2[][] data){
+		Enemy leader = lonePix.spawn(5, pos, dir, move);
+		if(mvs != null){
+			leader.setMVs(mvs);
+		}
 		spawnBoss(pos, dir, data, leader.p, 100f);
 		leader.activate();
 		yield break;
