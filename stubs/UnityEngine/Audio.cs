@@ -30,40 +30,51 @@ namespace UnityEngine
 		public float volume = 1f;
 		public bool loop, mute;
 		bool playing, paused;
-		double startDsp, endDsp = double.MaxValue, pausedAt;
+		double startAt, offset, endAt = double.MaxValue, cue;   // sounding from startAt (dsp time) at offset seconds into the clip
 
-		// Seconds into the clip now, or -1 once (or while) it is not sounding.
+		// Seconds into the clip now (it stops itself at its end or its scheduled end), or -1 when it is not playing.
 		double Position()
 		{
-			if (paused) return pausedAt;
+			if (paused) return offset;
 			if (!playing) return -1;
-			double now = AudioSettings.dspTime, len = clip == null ? 0 : clip.length, pos = now - startDsp;
-			if (now >= endDsp || len <= 0 || (!loop && pos >= len)) { playing = false; return -1; }
-			if (pos < 0) return 0;
+			double now = AudioSettings.dspTime, len = clip == null ? 0 : clip.length;
+			double pos = offset + Math.Max(0, now - startAt);
+			if (now >= endAt || len <= 0 || (!loop && pos >= len)) { Stop(); return -1; }
 			return loop ? pos % len : pos;
 		}
 
 		public bool isPlaying { get { return Position() >= 0 && !paused; } }
-		public int timeSamples
+		public float time
 		{
-			get { double p = Position(); return p <= 0 || clip == null ? 0 : (int)(p * clip.frequency); }
+			get { double p = Position(); return (float)(p < 0 ? cue : p); }
+			set
+			{
+				if (paused) offset = value;
+				else if (Position() >= 0) { offset = value; startAt = Math.Max(startAt, AudioSettings.dspTime); }
+				else cue = value;
+			}
 		}
+		public int timeSamples { get { return clip == null ? 0 : (int)(time * clip.frequency); } }
 
 		public void Play() { PlayScheduled(AudioSettings.dspTime); }
-		public void PlayScheduled(double time) { playing = true; paused = false; startDsp = time; endDsp = double.MaxValue; }
-		public void SetScheduledEndTime(double time) { endDsp = time; }
-		public void Stop() { playing = paused = false; }
+		public void PlayScheduled(double dspTime)
+		{
+			playing = true; paused = false;
+			startAt = dspTime; offset = cue; cue = 0; endAt = double.MaxValue;
+		}
+		public void SetScheduledEndTime(double dspTime) { endAt = dspTime; }
+		public void Stop() { playing = paused = false; cue = 0; }
 		public void Pause()
 		{
 			double p = Position();
-			if (p < 0) return;
-			pausedAt = p; paused = true;
+			if (p < 0 || paused) return;
+			offset = p; paused = true;
 		}
 		public void UnPause()
 		{
 			if (!paused) return;
 			paused = false;
-			startDsp = AudioSettings.dspTime - pausedAt;
+			startAt = AudioSettings.dspTime;
 		}
 		public void PlayOneShot(AudioClip clip, float volumeScale = 1f) { }
 	}

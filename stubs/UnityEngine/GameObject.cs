@@ -13,13 +13,13 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
-		public GameObject(string name)
+		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
 			transform = new Transform { gameObject = this };
-			components.Add(transform);
+			this.components.Add(transform);
 			Engine.AddObject(this);
+			foreach (var type in components) AddComponent(type);
 		}
 
 		public Transform transform { get; private set; }

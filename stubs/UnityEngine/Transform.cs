@@ -29,6 +29,14 @@ namespace UnityEngine
 			set { localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
 		}
 		public Vector3 lossyScale { get { return parentT == null ? localScl : Vector3.Scale(parentT.lossyScale, localScl); } }
+		public Matrix4x4 localToWorldMatrix
+		{
+			get
+			{
+				var local = Matrix4x4.TRS(localPos, localRot, localScl);
+				return parentT == null ? local : parentT.localToWorldMatrix * local;
+			}
+		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
 		internal Vector3 TransformPoint(Vector3 p)
