@@ -8,7 +8,7 @@ namespace UnityEngine
 	public class Object
 	{
 		static int nextId;
-		internal int id = ++nextId;
+		readonly int id = ++nextId;
 		internal bool destroyed;
 		string objName = "";
 
@@ -31,29 +31,19 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 
 		// ---- Instantiate ----
-		public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, false, null, null); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, null, false, position, rotation); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Clone(original, parent, true, position, rotation); }
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays = false) where T : Object { return (T)Clone(original, parent, worldPositionStays, null, null); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null); }
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, position, rotation); }
 
-		static Object Clone(Object original, Transform parent, bool worldStays, Vector3? position, Quaternion? rotation)
+		// The copy sits at the top of the hierarchy, where the original is in the world unless a place is given.
+		static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
-			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			var go = original as GameObject ?? (original as Component)?.gameObject;
-			if (go == null)
-			{
-				var copy = (Object)original.MemberwiseClone();
-				copy.id = ++nextId;
-				copy.name = original.name + "(Clone)";
-				return copy;
-			}
+			if (go == null) throw new ArgumentException("The Object you want to instantiate is null or not part of a GameObject.");
 			var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			var root = Cloner.CopyTree(go, map);
 			root.name = go.name + "(Clone)";
-			var rt = root.transform;
-			if (position.HasValue) { rt.localPosition = position.Value; rt.localRotation = rotation.Value; }
-			else if (parent == null || worldStays) { rt.localPosition = go.transform.position; rt.localRotation = go.transform.rotation; }
-			if (parent != null) rt.SetParent(parent, worldStays);
+			root.transform.localPos = position ?? go.transform.position;
+			root.transform.localRot = rotation ?? go.transform.rotation;
 			if (root.activeInHierarchy) Engine.ActivateTree(root);
 			return map[original];
 		}

@@ -8,14 +8,13 @@ namespace UnityEngine
 		internal static double timeD, unscaledD, fixedD;
 		internal static float dt = (float)Frame;
 		internal static bool inFixed;
-		static float scale = 1f;
 
 		public static float time { get { return (float)(inFixed ? fixedD : timeD); } }
 		public static float deltaTime { get { return inFixed ? fixedDeltaTime : dt; } }
 		public static float unscaledTime { get { return (float)unscaledD; } }
 		public static float unscaledDeltaTime { get { return (float)Frame; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float timeScale { get { return scale; } set { scale = value; } }
+		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; internal set; }
 
 		internal static void Reset()
@@ -23,7 +22,7 @@ namespace UnityEngine
 			timeD = unscaledD = fixedD = 0;
 			dt = (float)Frame;
 			inFixed = false;
-			scale = 1f;
+			timeScale = 1f;
 			fixedDeltaTime = 0.02f;
 			frameCount = 0;
 		}
