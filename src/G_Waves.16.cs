@@ -58,5 +58,15 @@ public partial class G_Waves : MonoBehaviour
         stream.p.noCollection = true;
         stream.activate();
         dm.wm.StartCoroutine(disableHoleWeapon(stream, hole));
+        // disableHoleWeapon only sees the hole move off; a hole destroyed where it stands takes its
+        // stream with it.
+        while (stream.isActive && hole.isActive)
+        {
+            yield return null;
+        }
+        if (stream.isActive)
+        {
+            stream.die();
+        }
     }
 }
