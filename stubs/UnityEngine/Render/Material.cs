@@ -11,6 +11,7 @@ namespace UnityEngine
 		public Shader shader;
 		public Vector2 mainTextureOffset;
 		readonly Dictionary<string, object> props = new Dictionary<string, object>();
+		internal Renderer owner; // the renderer whose `material` copy this is
 
 		public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
 

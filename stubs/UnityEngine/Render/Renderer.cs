@@ -1,7 +1,8 @@
 // Stand-in for Unity's engine API (written from the game's callers, no Unity code):
 // Renderer, MeshRenderer, SpriteRenderer and TrailRenderer. No renderer behind them: they keep
 // their values. Reading `material` gives the renderer its own copy of the shared material
-// the first time, as in Unity, so fading one object leaves the others alone.
+// the first time (a clone's renderer makes its own too), as in Unity, so fading one object
+// leaves the others alone.
 using System;
 using System.Collections.Generic;
 
@@ -12,17 +13,15 @@ namespace UnityEngine
 		public bool enabled = true;
 		public string sortingLayerName = "Default";
 		public Material sharedMaterial;
-		bool ownMaterial;
 
 		public Material material
 		{
 			get
 			{
-				if (!ownMaterial && sharedMaterial != null) sharedMaterial = new Material(sharedMaterial);
-				ownMaterial = true;
+				if (sharedMaterial != null && sharedMaterial.owner != this) sharedMaterial = new Material(sharedMaterial) { owner = this };
 				return sharedMaterial;
 			}
-			set { sharedMaterial = value; ownMaterial = true; }
+			set { sharedMaterial = value; }
 		}
 	}
 
