@@ -5,8 +5,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.Audio;
 
@@ -19,9 +21,27 @@ public static class Scene
 	static readonly List<buttonScript> buttons = new List<buttonScript>();
 	static Transform prefabs;
 
+	static bool workersGuarded;
+
+	/// <summary>Exceptions thrown on the game's pool threads (kept apart from Host.Exceptions, which holds the callbacks').</summary>
+	public static readonly List<Exception> WorkerExceptions = new List<Exception>();
+
 	/// <summary>Registers scenes 0 (intro) and 1 (game) with the host; settings are "name=value" for DungeonMaster.</summary>
 	public static void Register(params string[] dmSettings)
 	{
+		// The game updates effects on pool threads that race the main thread (EffectsPool.launchUp).
+		// Unity's runtime logs an exception thrown there and plays on; .NET would end the process.
+		if (!workersGuarded)
+		{
+			workersGuarded = true;
+			ExceptionHandling.SetUnhandledExceptionHandler(e =>
+			{
+				if (!Thread.CurrentThread.IsThreadPoolThread) return false;
+				Console.Error.WriteLine(e);
+				lock (WorkerExceptions) WorkerExceptions.Add(e);
+				return true;
+			});
+		}
 		settings.Clear();
 		foreach (var s in dmSettings)
 		{
@@ -65,7 +85,7 @@ public static class Scene
 		var go = Obj(name, parent, active);
 		if (t == typeof(Transform)) return go.transform;
 		if (t == typeof(Renderer)) t = typeof(MeshRenderer);
-		var c = go.AddComponent(t);
+		var c = Keep(go.AddComponent(t));
 		if (t == typeof(TextMesh)) go.AddComponent<MeshRenderer>();
 		return c;
 	}
@@ -92,17 +112,30 @@ public static class Scene
 	{
 		var go = new GameObject(name, components) { tag = tag };
 		go.transform.SetParent(prefabs, false);
+		foreach (var t in components) Keep(go.GetComponent(t));
 		return go.transform;
 	}
 
 	static bool Own(Type t) { return t.Assembly == typeof(DungeonMaster).Assembly; }
 
-	// Every public field the inspector would hold and that is still empty gets a placeholder, as a
-	// serialized Unity scene has them: a child object named after the field (with the component the
-	// field's type asks for), a blank sprite, a plain material, a silent clip, a list, an array of
-	// the size given (elements named field[i]) or empty, a string "". The game's own behaviours are
-	// never made here: they are wired by hand or stay empty.
-	static void Fill(Component target, Transform parent, Dictionary<string, int> sizes = null, Dictionary<string, Transform> parents = null)
+	// The game's behaviours built for the scene; each gets the serialized defaults when the build ends.
+	static readonly List<Component> own = new List<Component>();
+
+	static T Add<T>(GameObject go) where T : Component { return (T)Keep(go.AddComponent(typeof(T))); }
+
+	static Component Keep(Component c)
+	{
+		if (Own(c.GetType())) own.Add(c);
+		return c;
+	}
+
+	// What a serialized Unity scene gives the public fields of the game's behaviours: a string is "",
+	// an array or list is empty (an array of the size given here, its elements made as below), never
+	// null. With place, each reference still empty gets a placeholder as the scene's author would
+	// set it: a child object named after the field (with the component the field's type asks for), a
+	// blank sprite, a plain material, a silent clip. The game's own behaviours are never made here:
+	// they are wired by hand or stay empty.
+	static void Fill(Component target, Transform parent, bool place, Dictionary<string, int> sizes = null, Dictionary<string, Transform> parents = null)
 	{
 		foreach (var f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
@@ -122,7 +155,7 @@ public static class Scene
 				f.SetValue(target, arr);
 			}
 			else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(target, Activator.CreateInstance(ft));
-			else
+			else if (place)
 			{
 				var made = Placeholder(ft, f.Name, where);
 				if (made != null) f.SetValue(target, made);
@@ -171,6 +204,7 @@ public static class Scene
 		blank = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), new Vector2(0.5f, 0.5f));
 		prefabs = Obj("Prefabs", null, false).transform;
 		buttons.Clear();
+		own.Clear();
 	}
 
 	// ---------------------------------------------------------------- scene 0: the intro
@@ -179,11 +213,12 @@ public static class Scene
 	{
 		Common();
 		MakeCamera("Main Camera", true);
-		var intro = Obj("Intro").AddComponent<introScript>();
+		var intro = Add<introScript>(Obj("Intro"));
 		var pg = Make<Animator>("PG_intro", null);
 		intro.pgIntro = pg;
 		intro.grid_MeshPart0 = Make<Animator>("grid_MeshPart0", pg.transform);
 		intro.gridpixels = Make<Animator>("gridpixels", pg.transform);
+		Serialized();
 	}
 
 	// ---------------------------------------------------------------- scene 1: the game
@@ -195,13 +230,13 @@ public static class Scene
 		// cameras
 		var mainCam = MakeCamera("Main Camera", true);
 		var bloom = mainCam.gameObject.AddComponent<FastBloom>();
-		var shake = mainCam.gameObject.AddComponent<ScreenShake>();
+		var shake = Add<ScreenShake>(mainCam.gameObject);
 		shake.cam = mainCam.transform;
-		var camRender = mainCam.gameObject.AddComponent<cameraRender>();
+		var camRender = Add<cameraRender>(mainCam.gameObject);
 		var guiCam = MakeCamera("GUI Camera", false);
 
 		// materials and their quad (MaterialManager wakes first: DungeonMaster's OnEnable reads it)
-		var matM = Obj("MaterialManager").AddComponent<MaterialManager>();
+		var matM = Add<MaterialManager>(Obj("MaterialManager"));
 		matM.Quad = new Mesh
 		{
 			name = "Quad",
@@ -213,17 +248,18 @@ public static class Scene
 		matM.mats = Many(7, i => Mat("mat" + i));
 		matM.meshes = new List<Mesh>();
 
-		var steam = Obj("SteamAchivStuff").AddComponent<SteamAchivStuff>();
-		var dat = Obj("DataCapture").AddComponent<DataCapture>();
+		var steam = Add<SteamAchivStuff>(Obj("SteamAchivStuff"));
+		var dat = Add<DataCapture>(Obj("DataCapture"));
 
 		// the pools and their prefabs
-		var cm = Obj("CollisionMaster").AddComponent<CollisionMaster>();
-		var bgod = Obj("BulletGod").AddComponent<BulletGod>();
-		var sgod = Obj("SpawnGod").AddComponent<SpawnGod>();
-		var egod = Obj("EnemyGod").AddComponent<EnemyGod>();
-		var ePool = Obj("EffectsPool").AddComponent<EffectsPool>();
+		var cm = Add<CollisionMaster>(Obj("CollisionMaster"));
+		var bgod = Add<BulletGod>(Obj("BulletGod"));
+		var sgod = Add<SpawnGod>(Obj("SpawnGod"));
+		var egod = Add<EnemyGod>(Obj("EnemyGod"));
+		var ePool = Add<EffectsPool>(Obj("EffectsPool"));
 
 		var bulletFab = Prefab("Bullet", "bullet", typeof(Bullet), typeof(BulletTrail));
+		bulletFab.gameObject.SetActive(false); // copies wait in the pool until BulletGod switches them on
 		var bullet = bulletFab.GetComponent<Bullet>();
 		bullet.go = bulletFab.gameObject;
 		bullet.btrail = bulletFab.GetComponent<BulletTrail>();
@@ -252,6 +288,7 @@ public static class Scene
 		enemy.p.t = enemyFab;
 		enemy.p.me = enemy;
 		enemy.box.e = enemy;
+		enemy.weapons = new Spawner[5]; // four sides and the centre
 		egod.bgod = bgod; egod.sgod = sgod; egod.cm = cm;
 		egod.enemyPrefab = enemyFab;
 		egod.container = Obj("Enemies", egod.transform).transform;
@@ -263,7 +300,7 @@ public static class Scene
 		ePool.mf = Make<MeshFilter>("EffectMesh", ePool.transform);
 		ePool.mf1 = Make<MeshFilter>("EffectMeshBG", ePool.transform);
 		ePool.gridContainer = Obj("GridContainer", ePool.transform).transform;
-		var gridPix = Obj("gridPix", ePool.gridContainer).AddComponent<RenderPixel>();
+		var gridPix = Add<RenderPixel>(Obj("gridPix", ePool.gridContainer));
 		gridPix.go = gridPix.gameObject;
 		gridPix.t = gridPix.transform;
 		gridPix.mr = gridPix.gameObject.AddComponent<MeshRenderer>();
@@ -271,7 +308,7 @@ public static class Scene
 		gridPix.mm = matM;
 		ePool.gridPix = gridPix;
 
-		var gh = Obj("GridHelper").AddComponent<GridHelper>();
+		var gh = Add<GridHelper>(Obj("GridHelper"));
 		gh.grid = Make<MeshRenderer>("Grid", gh.transform);
 		gh.my_t = gh.transform;
 		gh.gridSprites = Many(3, i => blank);
@@ -284,23 +321,21 @@ public static class Scene
 		ePool.gh = gh;
 
 		// waves
-		var wm = Obj("WaveMaster").AddComponent<WaveMaster>();
-		var pix = wm.gameObject.AddComponent<PixelPatterns>();
-		var lonePix = wm.gameObject.AddComponent<PixelMaker>();
+		var wm = Add<WaveMaster>(Obj("WaveMaster"));
+		var pix = Add<PixelPatterns>(wm.gameObject);
+		var lonePix = Add<PixelMaker>(wm.gameObject);
 		wm.pix = pix;
 		pix.lonePix = lonePix;
 		lonePix.egod = egod;
 
-		var ih = Obj("InputHandler").AddComponent<InputHandler>();
+		var ih = Add<InputHandler>(Obj("InputHandler"));
 		ih.db = Text("db", ih.transform);
 
-		var howTo = Obj("HowToPlay").AddComponent<HowToPlayScreen>();
+		var howTo = Add<HowToPlayScreen>(Obj("HowToPlay"));
 		howTo.pix = lonePix;
 		howTo.ep = ePool;
-		howTo.win = new GameObject[0];
-		howTo.effs = new List<Effect>();
 
-		var tester = Obj("WaveTester").AddComponent<WaveTester>();
+		var tester = Add<WaveTester>(Obj("WaveTester"));
 		tester.wm = wm;
 		tester.len = 3;
 
@@ -311,7 +346,7 @@ public static class Scene
 		foreach (var side in new[] { "Top", "Bottom", "Left", "Right" }) Make<MeshRenderer>(side, bars);
 
 		// DungeonMaster is built last: its Awake and OnEnable reach into everything above.
-		var dm = Obj("DungeonMaster").AddComponent<DungeonMaster>();
+		var dm = Add<DungeonMaster>(Obj("DungeonMaster"));
 		foreach (var s in settings) s.Key.SetValue(dm, s.Value);
 		dm.steam = steam; dm.dat = dat;
 		dm.bloom = bloom;
@@ -338,31 +373,34 @@ public static class Scene
 		dm.timer = Text("timer", guiCam.transform);
 		dm.timer.GetComponent<Renderer>().enabled = false;
 		dm.waveDisplay = Text("waveDisplay", guiCam.transform);
-		var waveText = dm.waveDisplay.gameObject.AddComponent<textUpdater>();
+		var waveText = Add<textUpdater>(dm.waveDisplay.gameObject);
 		waveText.dm = dm; waveText.t = dm.waveDisplay;
 		dm.bossName = Text("bossName", guiCam.transform);
 		dm.bossName.color = new Color(1, 1, 1, 0);
 		dm.nhsObj = Text("nhsObj", guiCam.transform).gameObject;
 		dm.nhsObj.SetActive(false);
-		dm.tutText = Obj("tutText", guiCam.transform, false);
+		dm.tutText = Make<UnityEngine.UI.Text>("tutText", guiCam.transform, false).gameObject;
 		dm.fCO = Obj("fCO", guiCam.transform, false);
 		dm.fCPO = Obj("fCPO", guiCam.transform, false);
 		dm.fPO = Obj("fPO", guiCam.transform, false);
 		for (int i = 0; i < 3; i++) Text("fPO" + i, dm.fPO.transform);
-		Fill(dm, dm.transform);
+		Fill(dm, dm.transform, true);
 
 		bgod.dm = dm; egod.dm = dm; ePool.dm = dm; lonePix.dm = dm; ih.dm = dm; tester.dm = dm; camRender.dm = dm;
 		menu.dm = dm;
 		foreach (var b in buttons) b.dm = dm;
 		camRender.mat = dm.mat; camRender.mat1 = dm.bgMat;
+		Serialized();
 	}
+
+	static void Serialized() { foreach (var c in own) Fill(c, c.transform, false); }
 
 	static PlayerTrail MakeTrail(int i)
 	{
-		var trail = Obj("PlayerTrail" + i).AddComponent<PlayerTrail>();
+		var trail = Add<PlayerTrail>(Obj("PlayerTrail" + i));
 		trail.t = trail.transform;
 		trail.trail = trail.gameObject.AddComponent<TrailRenderer>();
-		Fill(trail, trail.transform, Sizes("faces", 6));
+		Fill(trail, trail.transform, true, Sizes("faces", 6));
 		return trail;
 	}
 
@@ -370,7 +408,7 @@ public static class Scene
 
 	static menuScript BuildMenu(WaveMaster wm)
 	{
-		var menu = Obj("Menu").AddComponent<menuScript>();
+		var menu = Add<menuScript>(Obj("Menu"));
 		var m = menu.transform;
 		Transform Panel(string name) { return Obj(name, m, false).transform; }
 
@@ -447,15 +485,24 @@ public static class Scene
 		var playButtons = Panel("playButtonsMain");
 		menu.playButtonsMain = playButtons.gameObject;
 
+		// the difficulty arrows are shown and hidden through their renderers
+		menu.left = Make<MeshRenderer>("left", gui).transform;
+		menu.left2 = Make<MeshRenderer>("left2", gui).transform;
+		menu.right = Make<MeshRenderer>("right", gui).transform;
+		menu.right2 = Make<MeshRenderer>("right2", gui).transform;
+
 		// the game-over screen is shown by its Animator; its headers are found by name
 		var gameOver = Make<Animator>("M_GameOver", m);
 		menu.gameOverScreen = gameOver;
-		foreach (var head in new[] { "TIME", "PCol", "PDest", "ShipS" }) Text(head, gameOver.transform);
+		menu.TimeHead = Text("TIME", gameOver.transform);
+		menu.PColHead = Text("PCol", gameOver.transform);
+		menu.PDesHead = Text("PDest", gameOver.transform);
+		menu.SizeHead = Text("ShipS", gameOver.transform);
 
 		// the rows: main menu 0-2 (the texts leaveScoreMenu puts back), tutorials 3-4, options 5-8, graphics 9-10
 		var rows = new[] { "SCORES", "OPTIONS", "QUIT", "TUTORIAL 1", "TUTORIAL 2", "MUSIC", "EFFECTS", "GRAPHICS", "CREDITS", "RESOLUTION", "DISPLAY" };
 		menu.selections = Many(rows.Length, i => Text("selections[" + i + "]", i < 3 ? gui : i < 5 ? tut : i < 9 ? options : graphics, rows[i]));
-		menu.pulsers = Many(28, i => Obj("pulsers[" + i + "]", m).AddComponent<Pulser>());
+		menu.pulsers = Many(28, i => Add<Pulser>(Obj("pulsers[" + i + "]", m)));
 		menu.pauseButtons = Many(3, i =>
 		{
 			var b = Text("pauseButtons[" + i + "]", pause);
@@ -482,11 +529,11 @@ public static class Scene
 		// the rest: placeholders, under the screen that shows them
 		var on = new Dictionary<string, Transform>();
 		void Under(Transform parent, params string[] fields) { foreach (var f in fields) on[f] = parent; }
-		Under(gui, "play", "diff", "diffH", "menuAbutton", "lockGraphic", "left", "left2", "right", "right2", "normVis", "demoVis",
+		Under(gui, "play", "diff", "menuAbutton", "lockGraphic", "normVis", "demoVis",
 			"locked", "lockedC", "space", "spaceC", "menuText", "menuSprites", "littleBoxes", "littleBlackBox", "littleBlackBox2");
 		Under(options, "Percents", "OptSlider");
 		Under(graphics, "resolution", "windowed", "gArrows");
-		Under(high, "scoreVals");
+		Under(high, "scoreVals", "diffH");
 		Under(hsCol, "hsColNameScrollBar", "hsColScoreScrollBar", "hsColCurName", "hsColCurSlogan", "hsColBestTime",
 			"hsColBestCoOpTime", "hsColLowestRespawn", "hsColArrowUp", "hsColArrowDown");
 		Under(colo, "colosseumNameScrollBar", "colosseumScoreScrollBar", "colosseumCurName", "colosseumCurSlogan", "colosseumCurTime");
@@ -503,13 +550,13 @@ public static class Scene
 		Under(playScore, "playMenuBTScore", "bestTimepm", "clearToUnlock");
 		Under(playButtons, "yButton", "xButton", "aButton", "bButton");
 		Under(gameOver.transform, "GO_Time", "GO_Best", "GO_PCol", "GO_PDes", "GO_Size", "coloEndScreen", "rushEndScreen");
-		Fill(menu, m, Sizes("menuText", 4, "Percents", 2, "scoreVals", 7, "unlockText", 2, "pauseMainText", 5, "pauseSubText", 5,
+		Fill(menu, m, true, Sizes("menuText", 4, "Percents", 2, "scoreVals", 7, "unlockText", 2, "pauseMainText", 5, "pauseSubText", 5,
 			"subCol", 14, "mainCol", 4, "littleBoxes", 2, "littleBlackBox", 2, "littleBlackBox2", 2,
 			"yButton", 4, "xButton", 4, "aButton", 4, "bButton", 4, "bRScoreHeaders", 2, "bRScoreVals", 2,
 			"coloEndScreen", 2, "rushEndScreen", 4, "colosseumNameScrollBar", 7, "colosseumScoreScrollBar", 7,
 			"hsColNameScrollBar", 7, "hsColScoreScrollBar", 7, "ptVals", 8, "ptTotalVals", 11, "ptOtherColThings", 2,
 			"players", 10, "playerRank", 10, "playerNameLeaderboard", 10, "playerHighscore", 10, "arrows", 2,
-			"miniPlayerRank", 3, "miniPlayerName", 3, "miniPlayerScore", 3), m, on);
+			"miniPlayerRank", 3, "miniPlayerName", 3, "miniPlayerScore", 3), on);
 		foreach (var b in menu.aButton.Concat(menu.bButton).Concat(menu.xButton).Concat(menu.yButton)) b.AddComponent<SpriteRenderer>();
 
 		// shown only by the code that opens them
