@@ -115,10 +115,12 @@ public class SteamAchivStuff : MonoBehaviour {
 		return PlayerPrefs.GetFloat("HighScore" + row + "_" + col);
 	}
 
-	//the value goes on the board of its row and column too (hundredths, higher is better)
+	//a score (not a reset to 0) goes on the board of its row and column too (hundredths, higher
+	//is better)
 	public void setHighScore(int row, int col, float value, int bosses){
 		setF("HighScore" + row + "_" + col, value);
-		SteamUserStats.UploadLeaderboardScore(board(row, col), Mathf.RoundToInt(value * 100));
+		if(value > 0)
+			SteamUserStats.UploadLeaderboardScore(board(row, col), Mathf.RoundToInt(value * 100));
 	}
 
 	//rush best, read back as time in row 6 and boss count in row 7
