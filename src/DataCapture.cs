@@ -70,7 +70,7 @@ public class DataCapture : MonoBehaviour {
 					cells.Add(x + ":" + y + ":" + heat[x, y]);
 			}
 		}
-		File.AppendAllText(Path.Combine(Application.persistentDataPath, "heatmap.txt"), record("heat") + "," + string.Join(" ", cells) + "\n");
+		File.AppendAllText(Path.Combine(Application.dataPath, "heatmap.txt"), record("heat") + "," + string.Join(" ", cells) + "\n");
 		System.Array.Clear(heat, 0, heat.Length);
 		heatRecorded = false;
 	}
@@ -78,7 +78,7 @@ public class DataCapture : MonoBehaviour {
 	public void uploadData(){
 		if(records.Count == 0)
 			return;
-		File.AppendAllLines(Path.Combine(Application.persistentDataPath, "playdata.txt"), records);
+		File.AppendAllLines(Path.Combine(Application.dataPath, "playdata.txt"), records);
 		records.Clear();
 	}
 

@@ -66,16 +66,6 @@ public class SteamAchivStuff : MonoBehaviour {
 		}
 	}
 
-	private void setI(string key, int v){
-		PlayerPrefs.SetInt(key, v);
-		PlayerPrefs.Save();
-	}
-
-	private void setF(string key, float v){
-		PlayerPrefs.SetFloat(key, v);
-		PlayerPrefs.Save();
-	}
-
 	//unlocks
 	public int getBossesunlocked(int i){
 		return bossesUnlocked[i];
@@ -83,7 +73,7 @@ public class SteamAchivStuff : MonoBehaviour {
 
 	public void setBossUnlocked(int i, int v){
 		bossesUnlocked[i] = v;
-		setI("BossUnlocked" + i, v);
+		PlayerPrefs.SetInt("BossUnlocked" + i, v);
 		for(int j = 0; j < bossesUnlocked.Length; j++){
 			if(bossesUnlocked[j] != 1)
 				return;
@@ -97,7 +87,7 @@ public class SteamAchivStuff : MonoBehaviour {
 
 	//counting up stops at 7 (boss rush); force lets 8, everything, through
 	public void setLockNum(int n, bool force){
-		setI("LockNum", force ? n : Mathf.Min(n, 7));
+		PlayerPrefs.SetInt("LockNum", force ? n : Mathf.Min(n, 7));
 	}
 
 	public int getTuts(int i){
@@ -105,7 +95,7 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setTuts(int i, int v){
-		setI("Tut" + i, v);
+		PlayerPrefs.SetInt("Tut" + i, v);
 		if(v == 1)
 			achieve(i); //1 and 2 are the two tutorials
 	}
@@ -118,15 +108,15 @@ public class SteamAchivStuff : MonoBehaviour {
 	//a score (not a reset to 0) goes on the board of its row and column too (hundredths, higher
 	//is better)
 	public void setHighScore(int row, int col, float value, int bosses){
-		setF("HighScore" + row + "_" + col, value);
+		PlayerPrefs.SetFloat("HighScore" + row + "_" + col, value);
 		if(value > 0)
 			SteamUserStats.UploadLeaderboardScore(board(row, col), Mathf.RoundToInt(value * 100));
 	}
 
 	//rush best, read back as time in row 6 and boss count in row 7
 	public void setBossRushScore(int col, float time, float bosses){
-		setF("HighScore6_" + col, time);
-		setF("HighScore7_" + col, bosses);
+		PlayerPrefs.SetFloat("HighScore6_" + col, time);
+		PlayerPrefs.SetFloat("HighScore7_" + col, bosses);
 		int all = DungeonMaster.dm.wm.TotalBosses();
 		if(bosses * 2 >= all)
 			achieve(119);
@@ -139,7 +129,7 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setPixScores(int row, int col, int v){
-		setI("PixScore" + row + "_" + col, v);
+		PlayerPrefs.SetInt("PixScore" + row + "_" + col, v);
 	}
 
 	public float getHighScoreCol(int boss){
@@ -147,7 +137,7 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setHighScoreCol(int boss, float time){
-		setF("HighScoreCol" + boss, time);
+		PlayerPrefs.SetFloat("HighScoreCol" + boss, time);
 	}
 
 	public float getCoOpColosseum(int boss){
@@ -155,11 +145,11 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setCoOpColosseum(int boss, float time){
-		setF("CoOpColosseum" + boss, time);
+		PlayerPrefs.SetFloat("CoOpColosseum" + boss, time);
 	}
 
 	public void setBossKilledInCol(int boss, int v){
-		setI("BossKilledInCol" + boss, v);
+		PlayerPrefs.SetInt("BossKilledInCol" + boss, v);
 		int n = 0;
 		for(int i = 0; i < bossesUnlocked.Length; i++){
 			n += PlayerPrefs.GetInt("BossKilledInCol" + i);
@@ -177,7 +167,7 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setRevives(int boss, int v){
-		setI("Revives" + boss, v);
+		PlayerPrefs.SetInt("Revives" + boss, v);
 	}
 
 	//totals, added up run by run
@@ -187,15 +177,15 @@ public class SteamAchivStuff : MonoBehaviour {
 
 	//cat 0 is this run's time in any mode, 1..4 per mode, 5 collected, 6 destroyed
 	public void setTotalScores(int row, int cat, float v){
-		setF("TotalScore" + row + "_" + cat, getTotalScores(row, cat) + v);
+		PlayerPrefs.SetFloat("TotalScore" + row + "_" + cat, getTotalScores(row, cat) + v);
 		if(cat == 0 && row >= 0 && row < surviveTimes.Length && v >= surviveTimes[row])
 			achieve(surviveAchivs[row]);
 	}
 
 	public void setTotal(float time, int collected, int destroyed){
-		setF("GameTime", getGameTime() + time);
-		setI("PCollected", getP(0) + collected);
-		setI("PDestroyed", getP(1) + destroyed);
+		PlayerPrefs.SetFloat("GameTime", getGameTime() + time);
+		PlayerPrefs.SetInt("PCollected", getP(0) + collected);
+		PlayerPrefs.SetInt("PDestroyed", getP(1) + destroyed);
 		for(int k = 0; k < playMinutes.Length; k++){
 			if(getGameTime() >= playMinutes[k] * 60)
 				achieve(playAchivs[k]);
@@ -219,9 +209,9 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	public void setBossDef(int n, int diff){
-		setI("BossDef" + diff, getBossDef(diff) + n);
+		PlayerPrefs.SetInt("BossDef" + diff, getBossDef(diff) + n);
 		if(diff != 0)
-			setI("BossDef0", getBossDef(0) + n);
+			PlayerPrefs.SetInt("BossDef0", getBossDef(0) + n);
 		if(diff >= 1 && diff <= 6){
 			achieve(2 + diff);
 			if(DungeonMaster.dm.solo){
@@ -234,7 +224,7 @@ public class SteamAchivStuff : MonoBehaviour {
 
 	//counters for achievements
 	public void setRestart(int n){
-		setI("Restarts", PlayerPrefs.GetInt("Restarts") + n);
+		PlayerPrefs.SetInt("Restarts", PlayerPrefs.GetInt("Restarts") + n);
 		achieveSteps(PlayerPrefs.GetInt("Restarts"), 55, new int[]{10, 25, 50});
 	}
 
