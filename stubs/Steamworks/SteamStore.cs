@@ -52,6 +52,11 @@ namespace Steamworks {
 			}
 		}
 
+		// Forgets what was read, so the next call reads the file again (as a new start of the program).
+		internal static void Unload() {
+			loadedFrom = null;
+		}
+
 		public static void Save() {
 			Load();
 			var lines = new List<string>();
