@@ -319,6 +319,10 @@ public static class Scene
 		gridEff.t = gridEffFab;
 		gh.prefab = gridEffFab;
 		ePool.gh = gh;
+		var gridRender = Add<GridRender>(mainCam.gameObject);
+		gridRender.gh = gh;
+		gridRender.cur = new RenderTexture(72 * 4, 41 * 4, 0);
+		gridRender.quadMat = Mat("quadMat");
 
 		// waves
 		var wm = Add<WaveMaster>(Obj("WaveMaster"));
@@ -390,6 +394,7 @@ public static class Scene
 		menu.dm = dm;
 		foreach (var b in buttons) b.dm = dm;
 		camRender.mat = dm.mat; camRender.mat1 = dm.bgMat;
+		gridRender.bgMat = dm.bgMat;
 		Serialized();
 	}
 
