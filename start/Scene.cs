@@ -578,21 +578,25 @@ public static class Scene
 	/// <summary>
 	/// The screen as text: the frame and time; each active TextMesh / UI Text that shows something
 	/// (non-empty, its renderer on) with its object's name; the active objects counted by name, digits
-	/// folded to '#' so pooled objects (grid_0.1, grid_0.2 ...) count together.
+	/// folded to '#' so pooled objects (grid_0.1, grid_0.2 ...) count together. The game-over panel
+	/// is brought in and out by its Animator, which the stand-in does not play: its texts are listed
+	/// while the menu is in its game-over state.
 	/// </summary>
 	public static string Show()
 	{
 		var sb = new StringBuilder();
 		sb.AppendFormat(CultureInfo.InvariantCulture, "frame {0} time {1:0.00}\n", Time.frameCount, Time.time);
+		var menu = DungeonMaster.dm ? DungeonMaster.dm.menu : null;
+		Transform gameOver = menu && menu.gameOverScreen && !(menu.gameOver && !menu.tutDone) ? menu.gameOverScreen.transform : null;
 		var counts = new SortedDictionary<string, int>(StringComparer.Ordinal);
 		foreach (var go in Host.Objects)
 		{
 			if (!go.activeInHierarchy) continue;
 			var tm = go.GetComponent<TextMesh>();
 			var r = go.GetComponent<Renderer>();
-			if (tm != null && !string.IsNullOrEmpty(tm.text) && (r == null || r.enabled)) sb.Append("text ").Append(go.name).Append(": ").Append(Escape(tm.text)).Append('\n');
+			if (tm != null && !string.IsNullOrEmpty(tm.text) && (r == null || r.enabled) && !Under(go.transform, gameOver)) Line(sb, go.name, tm.text);
 			var ui = go.GetComponent<UnityEngine.UI.Text>();
-			if (ui != null && ui.enabled && !string.IsNullOrEmpty(ui.text)) sb.Append("text ").Append(go.name).Append(": ").Append(Escape(ui.text)).Append('\n');
+			if (ui != null && ui.enabled && !string.IsNullOrEmpty(ui.text)) Line(sb, go.name, ui.text);
 			string key = Regex.Replace(go.name, "[0-9]+", "#");
 			counts[key] = counts.TryGetValue(key, out var n) ? n + 1 : 1;
 		}
@@ -600,7 +604,16 @@ public static class Scene
 		return sb.ToString();
 	}
 
-	static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\n", "\\n"); }
+	static bool Under(Transform t, Transform root)
+	{
+		for (; t != null && root != null; t = t.parent) if (t == root) return true;
+		return false;
+	}
+
+	static void Line(StringBuilder sb, string name, string text)
+	{
+		sb.Append("text ").Append(name).Append(": ").Append(text.Replace("\\", "\\\\").Replace("\n", "\\n")).Append('\n');
+	}
 
 	/// <summary>Runs one command line (press/hold/release KEY, type TEXT, wait SECONDS, click NAME, show, seed N); returns what it prints.</summary>
 	public static string Run(string line)
