@@ -7,7 +7,7 @@ public partial class G_Waves : MonoBehaviour
     /// <summary>
     /// The hole comes in from pos to the middle of the field, holds there for 40 seconds and then
     /// moves on; its pixels are hardened to the player's size and its laser pixel (824) fans beams
-    /// at the player, while the players are drawn toward it. Every time seconds a loose shooter
+    /// at the player, while the players are drawn toward it. Every second or two a loose shooter
     /// breaks away from an edge and is pulled in; its gun only works for whoever catches it.
     /// </summary>
     static IEnumerator BlackHole(Vector2 pos, Vector2 dir, int x, int y, float time)
@@ -35,7 +35,7 @@ public partial class G_Waves : MonoBehaviour
             loose.activate();
             dm.wm.StartCoroutine(weaponsHole(loose));
             dm.wm.StartCoroutine(moveToHole(loose, hole));
-            yield return new WaitForSeconds(time);
+            yield return new WaitForSeconds(Random.Range(1f, 2f));
         }
         yield break;
     }
