@@ -19,6 +19,7 @@ namespace UnityEngine
 			Engine.Reset();
 			Input.Reset();
 			PlayerPrefs.Unload();
+			Steamworks.SteamStore.Unload();
 			Exceptions.Clear();
 			QuitRequested = false;
 		}
