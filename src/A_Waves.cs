@@ -28,7 +28,7 @@ public partial class A_Waves : MonoBehaviour {
             /* PowerUpPixel Waves*/
             case 104: return Caltavel_powerupSpawn(); //collect poly pix
             /* Poly Patterns */
-            case 105: return Caltavel_lorveza();        //random patterns
+            case 105: return Caltavel_steve();        //random patterns
             case 106: return Caltavel_sqhard();        //random square
             case 107: return Caltavel_JailSpawn();     //jail horizontally
             case 108: return Caltavel_BossFight();
@@ -139,8 +139,8 @@ public partial class A_Waves : MonoBehaviour {
             case 105: return caltavel_stingray(pos, dir, count, opt1, opt2, detail1);
             case 106: return caltavel_jail(pos, dir, count, opt1, opt2);
             case 107: return caltavel_Boss(pos, dir, count, opt1, opt2);
-            case 108: return caltavel_Dradetix1(pos, dir, count, opt1, opt2);
-            case 109: return caltavel_Dradetix2(pos, dir, count, opt1, opt2);
+            case 108: return caltavel_Ben1(pos, dir, count, opt1, opt2);
+            case 109: return caltavel_Ben2(pos, dir, count, opt1, opt2);
             case 110: return caltavel_Helper(pos, dir, count, opt1, opt2);
             case 111: return caltavel_jailH(pos, dir, count, opt1, opt2);
             case 112: return caltavel_rotate(pos, dir, count, opt1, opt2);
