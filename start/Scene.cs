@@ -357,7 +357,8 @@ public static class Scene
 		dm.mainCam = mainCam; dm.guiCam = guiCam;
 		dm.bgod = bgod; dm.sgod = sgod; dm.egod = egod; dm.ePool = ePool; dm.matM = matM; dm.wm = wm;
 		dm.shake = shake; dm.ih = ih; dm.menu = menu;
-		dm.colorTex = new Texture2D(64, 38) { name = "colorTex" };
+		dm.colorTex = new Texture2D(64, 38) { name = "colorTex" }; // the colour modes' sheet: plain white
+		for (int x = 0; x < 64; x++) for (int y = 0; y < 38; y++) dm.colorTex.SetPixel(x, y, Color.white);
 		dm.sfx = Many(61, i => Silent("sfx" + i));
 		dm.bossSounds = Many(33, i => Silent("bossSound" + i));
 		dm.bpms = Many(10, i => 120f);
@@ -577,7 +578,7 @@ public static class Scene
 
 	/// <summary>
 	/// The screen as text: the frame and time; each active TextMesh / UI Text that shows something
-	/// (non-empty, its renderer on) with its object's name; the active objects counted by name, digits
+	/// (non-empty, not fully transparent, its renderer on) with its object's name; the active objects counted by name, digits
 	/// folded to '#' so pooled objects (grid_0.1, grid_0.2 ...) count together. The game-over panel
 	/// is brought in and out by its Animator, which the stand-in does not play: its texts are listed
 	/// while the menu is in its game-over state.
@@ -594,9 +595,9 @@ public static class Scene
 			if (!go.activeInHierarchy) continue;
 			var tm = go.GetComponent<TextMesh>();
 			var r = go.GetComponent<Renderer>();
-			if (tm != null && !string.IsNullOrEmpty(tm.text) && (r == null || r.enabled) && !Under(go.transform, gameOver)) Line(sb, go.name, tm.text);
+			if (tm != null && !string.IsNullOrEmpty(tm.text) && tm.color.a > 0 && (r == null || r.enabled) && !Under(go.transform, gameOver)) Line(sb, go.name, tm.text);
 			var ui = go.GetComponent<UnityEngine.UI.Text>();
-			if (ui != null && ui.enabled && !string.IsNullOrEmpty(ui.text)) Line(sb, go.name, ui.text);
+			if (ui != null && ui.enabled && !string.IsNullOrEmpty(ui.text) && ui.color.a > 0) Line(sb, go.name, ui.text);
 			string key = Regex.Replace(go.name, "[0-9]+", "#");
 			counts[key] = counts.TryGetValue(key, out var n) ? n + 1 : 1;
 		}
