@@ -290,6 +290,7 @@ public class Spawner : MonoBehaviour
                 l.reset();
             }
         }
+        // With keepFireStartLag the start lag is taken again whenever firing restarts.
         if (keepFireStartLag)
         {
             started = false;
