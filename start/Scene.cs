@@ -534,28 +534,28 @@ public static class Scene
 
 		// the rest: placeholders, under the screen that shows them
 		var on = new Dictionary<string, Transform>();
-		void Under(Transform parent, params string[] fields) { foreach (var f in fields) on[f] = parent; }
-		Under(gui, "play", "diff", "menuAbutton", "lockGraphic", "normVis", "demoVis",
+		void Place(Transform parent, params string[] fields) { foreach (var f in fields) on[f] = parent; }
+		Place(gui, "play", "diff", "menuAbutton", "lockGraphic", "normVis", "demoVis",
 			"locked", "lockedC", "space", "spaceC", "menuText", "menuSprites", "littleBoxes", "littleBlackBox", "littleBlackBox2");
-		Under(options, "Percents", "OptSlider");
-		Under(graphics, "resolution", "windowed", "gArrows");
-		Under(high, "scoreVals", "diffH");
-		Under(hsCol, "hsColNameScrollBar", "hsColScoreScrollBar", "hsColCurName", "hsColCurSlogan", "hsColBestTime",
+		Place(options, "Percents", "OptSlider");
+		Place(graphics, "resolution", "windowed", "gArrows");
+		Place(high, "scoreVals", "diffH");
+		Place(hsCol, "hsColNameScrollBar", "hsColScoreScrollBar", "hsColCurName", "hsColCurSlogan", "hsColBestTime",
 			"hsColBestCoOpTime", "hsColLowestRespawn", "hsColArrowUp", "hsColArrowDown");
-		Under(colo, "colosseumNameScrollBar", "colosseumScoreScrollBar", "colosseumCurName", "colosseumCurSlogan", "colosseumCurTime");
-		Under(pause, "pauseRush", "pauseTime", "pauseMainText", "pauseSubText");
-		Under(tutDone, "tutDiff");
-		Under(unlock, "unlockText");
-		Under(totals, "ptTotalTimes", "ptOtherTimes", "ptVals", "ptTotalVals", "ptOtherColThings", "ptArrowLeft", "ptArrowRight");
-		Under(board, "players", "selectedPlayer", "playerRank", "playerNameLeaderboard", "playerHighscore", "selectedPlayerRank",
+		Place(colo, "colosseumNameScrollBar", "colosseumScoreScrollBar", "colosseumCurName", "colosseumCurSlogan", "colosseumCurTime");
+		Place(pause, "pauseRush", "pauseTime", "pauseMainText", "pauseSubText");
+		Place(tutDone, "tutDiff");
+		Place(unlock, "unlockText");
+		Place(totals, "ptTotalTimes", "ptOtherTimes", "ptVals", "ptTotalVals", "ptOtherColThings", "ptArrowLeft", "ptArrowRight");
+		Place(board, "players", "selectedPlayer", "playerRank", "playerNameLeaderboard", "playerHighscore", "selectedPlayerRank",
 			"selectedPlayerName", "selectedHighscore", "leaderboardDif", "leaderboardToggle", "leaderboardGlobalName", "arrows",
 			"PG_loading", "miniPlayerRank", "miniPlayerName", "miniPlayerScore", "miniRankOverRank", "yourRankGUI");
-		Under(credits, "compNamesText", "compTitlesText", "yourName");
-		Under(controls, "wasd", "arrs");
-		Under(rush, "bRScoreHeaders", "bRScoreVals");
-		Under(playScore, "playMenuBTScore", "bestTimepm", "clearToUnlock");
-		Under(playButtons, "yButton", "xButton", "aButton", "bButton");
-		Under(gameOver.transform, "GO_Time", "GO_Best", "GO_PCol", "GO_PDes", "GO_Size", "coloEndScreen", "rushEndScreen");
+		Place(credits, "compNamesText", "compTitlesText", "yourName");
+		Place(controls, "wasd", "arrs");
+		Place(rush, "bRScoreHeaders", "bRScoreVals");
+		Place(playScore, "playMenuBTScore", "bestTimepm", "clearToUnlock");
+		Place(playButtons, "yButton", "xButton", "aButton", "bButton");
+		Place(gameOver.transform, "GO_Time", "GO_Best", "GO_PCol", "GO_PDes", "GO_Size", "coloEndScreen", "rushEndScreen");
 		Fill(menu, m, true, Sizes("menuText", 4, "Percents", 2, "scoreVals", 7, "unlockText", 2, "pauseMainText", 5, "pauseSubText", 5,
 			"subCol", 14, "mainCol", 4, "littleBoxes", 2, "littleBlackBox", 2, "littleBlackBox2", 2,
 			"yButton", 4, "xButton", 4, "aButton", 4, "bButton", 4, "bRScoreHeaders", 2, "bRScoreVals", 2,
