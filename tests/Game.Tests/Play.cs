@@ -1,0 +1,48 @@
+// Test helper: each test plays the game as the start joins it (start/Scene.cs) on the engine stand-in,
+// in a fresh data folder, with the start's own commands.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Play
+{
+	/// <summary>A new empty data folder (PlayerPrefs, Steam stand-in, play data).</summary>
+	public static string NewData()
+	{
+		string d = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(d);
+		return d;
+	}
+
+	/// <summary>Starts the program in a data folder (a new one if null) with DungeonMaster settings.</summary>
+	public static string Start(string data = null, params string[] settings)
+	{
+		data = data ?? NewData();
+		Host.DataPath = data;
+		Scene.Start(settings);
+		return data;
+	}
+
+	/// <summary>Runs start commands, one a line; returns what they print.</summary>
+	public static string Do(params string[] lines)
+	{
+		var sb = new StringBuilder();
+		foreach (var l in lines) sb.Append(Scene.Run(l));
+		return sb.ToString();
+	}
+
+	/// <summary>From the intro to the main menu, as the README's example does.</summary>
+	public static string ToMainMenu() => Do("wait 1", "press Space", "wait 1", "press Space", "wait 1", "show");
+
+	/// <summary>The text lines of a show, "name: text".</summary>
+	public static string[] Texts(string show) =>
+		show.Split('\n').Where(l => l.StartsWith("text ")).Select(l => l.Substring(5)).ToArray();
+
+	/// <summary>No exception in a game callback or coroutine so far.</summary>
+	public static void NoExceptions() => Assert.Empty(Host.Exceptions.Select(e => e.ToString()));
+}
