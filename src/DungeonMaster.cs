@@ -509,13 +509,14 @@ public class DungeonMaster : MonoBehaviour
 			
 			
 			// Tutorial waves are 168 and 169. The first runs with the clock frozen and hidden; the
-			// second is forced after 5 deaths or on difficulty 2 until completed.
-			if((steam.getTuts(1) == 0 && difficulty == 1) || (menu.tutFromMenu && wm.getLW() == 168) ){
+			// second is forced after 5 deaths or on difficulty 2 until completed. A restart replays the
+			// tutorial just played: the tutorial waves set difficulty 0, so a forced one is seen by that.
+			if((steam.getTuts(1) == 0 && difficulty == 1) || ((menu.tutFromMenu || difficulty == 0) && wm.getLW() == 168) ){
 				wm.launchWave(168);
 				timer.GetComponent<Renderer>().enabled = false;
 				frozenTime = true;
 			}
-			else if((steam.getTuts(2) == 0 && (totalDeaths >= 5 || difficulty == 2)) || (menu.tutFromMenu && wm.getLW() == 169)){
+			else if((steam.getTuts(2) == 0 && (totalDeaths >= 5 || difficulty == 2)) || ((menu.tutFromMenu || difficulty == 0) && wm.getLW() == 169)){
 				wm.launchWave(169);
 				timer.GetComponent<Renderer>().enabled = (false);
 				frozenTime = false;
