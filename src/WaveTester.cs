@@ -12,6 +12,7 @@ public class WaveTester : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(!testing && Input.GetKeyDown(KeyCode.T) && DungeonMaster.dm.isPlaying() && DungeonMaster.dm.edit) {
+			runTest();
 		}
 
 	}
@@ -82,9 +83,9 @@ public class WaveTester : MonoBehaviour {
 						
 					}
 					
-					// The active plus available enemy count must stay 800; any other total means
+					// The active plus available enemy count must stay 1000; any other total means
 					// pooled objects leaked or were duplicated.
-					if(avE + actE != 800) {
+					if(avE + actE != 1000) {
 						Debug.Log("Enemy Pool lost! Enemy num is " + (avE+actE));
 						output = output + "Enemy Pool lost! Enemy num is " + (avE+actE);
 						output += "\n";
