@@ -1,0 +1,87 @@
+// Unlocks earned in play, boss rush, the colosseum and the typed cheat codes, played from the start.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class UnlockTests
+{
+	static DungeonMaster dm => DungeonMaster.dm;
+
+	/// <summary>From the main menu into the play menu, moved to a difficulty; X toggles co-op there.</summary>
+	internal static void ToDifficulty(int diff, bool coop = false)
+	{
+		Play.Do("press Space", "wait 1");
+		for (int i = 1; i < diff; i++) Play.Do("press RightArrow", "wait 0.3");
+		if (coop) Play.Do("press X", "wait 0.3");
+		Assert.Equal(diff, dm.difficulty);
+	}
+
+	/// <summary>The live boss core (a cyan boss pixel still holding its ship), waiting up to 10 s for it.</summary>
+	static Pixel Boss()
+	{
+		for (int i = 0; i < 20; i++)
+		{
+			var b = Host.Objects.Select(o => o.GetComponent<Pixel>()).FirstOrDefault(p => p != null && p.boss && !p.me.friend && p.getmyPals() > 0);
+			if (b != null) return b;
+			Play.Do("wait 0.5");
+		}
+		throw new Xunit.Sdk.XunitException("no boss came");
+	}
+
+	/// <summary>The boss's core is shot off its ship: the kill path the player's shots run.</summary>
+	internal static void KillBoss() => Boss().detach(true);
+
+	/// <summary>The players' cores are hit until the run ends; then the end screens come up.</summary>
+	internal static string Die()
+	{
+		dm.invuln = false;
+		for (int i = 0; i < 10 && dm.isPlaying(); i++)
+		{
+			foreach (var p in dm.players.ToList()) if (p) p.e.p.detach(true);
+			Play.Do("wait 0.2");
+		}
+		return Play.Do("wait 3", "show");
+	}
+
+	/// <summary>A normal run's boss comes at the second phase: its clock is moved on to there.</summary>
+	internal static void ToFirstBoss()
+	{
+		Play.Do("wait 2");
+		dm.timeNum -= 48; Play.Do("wait 1");
+		dm.timeNum -= 47; Play.Do("wait 1");
+	}
+
+	[Fact]
+	public void BossClearedOnFirstRunUnlocksNextDifficultyAndBossThatLastIntoNextRun()
+	{
+		string data = Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		dm.steam.setTuts(1, 1); // the first tutorial is done: difficulty 1 is the highest open
+		dm.steam.setLockNum(1, false);
+		ToDifficulty(1);
+		Play.Do("press Space", "wait 2");
+		Assert.True(dm.firstRun);
+		ToFirstBoss();
+		KillBoss();
+		for (int i = 0; i < 40 && dm.getUnlockCount(3) == 0; i++) Play.Do("wait 0.5");
+		string splash = Play.Do("wait 0.5", "show");
+		Assert.Contains("text newMode: NEW COLOSSEUM CHALLENGER", splash);
+		Assert.Contains("text unlock: Boss 0", splash);
+
+		string unlocks = Die();
+		Assert.Contains("text unlockText[0]: Difficulty 1", unlocks);
+		Assert.Contains("text UnlockText: Difficulty 2", unlocks);
+		Assert.Contains("text UnlockText: Boss 0", unlocks);
+		string results = Play.Do("press Escape", "wait 2", "show");
+		Assert.DoesNotContain("UnlockText", results);
+		Assert.Contains("text GO_Time:", results);
+		Play.NoExceptions();
+
+		Play.Start(data);
+		Play.ToMainMenu();
+		Assert.Equal(2, dm.steam.getLockNum());
+		ToDifficulty(8);
+		string colosseum = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
+		Assert.Contains("text colosseumCurName: Boss 0", colosseum);
+	}
+}
