@@ -84,4 +84,96 @@ public class UnlockTests
 		string colosseum = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
 		Assert.Contains("text colosseumCurName: Boss 0", colosseum);
 	}
+
+	[Fact]
+	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenu()
+	{
+		string data = Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		Play.Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(7);
+		Play.Do("press Space", "wait 2");
+		Assert.True(dm.inRush);
+		KillBoss();
+		Assert.Equal(1, dm.wm.bossesCleared);
+		float cleared = dm.wm.bossClearTime;
+		string end = Die();
+		Assert.Contains("text rushEndScreen[2]: 1", end);
+		Assert.Contains("text rushEndScreen[3]: 1", end);
+		Assert.Contains("text GO_Time: " + cleared.ToString("#0.00"), end);
+		Play.NoExceptions();
+
+		Play.Start(data);
+		Play.ToMainMenu();
+		string menu = Play.Do("press Space", "wait 1");
+		for (int i = 1; i < 7; i++) menu = Play.Do("press RightArrow", "wait 0.3", "show");
+		Assert.Contains("text bRScoreVals[0]: 1", menu);
+		Assert.Contains("text bRScoreVals[1]: " + cleared.ToString("#0.00"), menu);
+	}
+
+	[Fact]
+	public void ColosseumBossDefeatedAloneSavesItsBestTime()
+	{
+		string data = Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		Play.Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(8);
+		Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3");
+		Play.Do("press Space", "wait 2");
+		Assert.True(dm.inColosseum);
+		Assert.Equal(dm.menu.waveNumOfBosses[0], dm.colWave);
+		KillBoss();
+		string end = "";
+		for (int i = 0; i < 20 && dm.isPlaying(); i++) end = Play.Do("wait 0.5");
+		end = Play.Do("wait 2", "show");
+		Assert.Contains("text coloEndScreen[0]: Boss 0", end);
+		Assert.Contains("text coloEndScreen[1]: DEFEATED!", end);
+		float best = dm.steam.getHighScoreCol(0);
+		Assert.True(best > 0);
+		Assert.Contains("text GO_Best: " + best.ToString("#0.00"), end);
+		Assert.Equal(0, dm.steam.getCoOpColosseum(0));
+		Play.NoExceptions();
+
+		Play.Start(data);
+		Play.ToMainMenu();
+		ToDifficulty(8);
+		string menu = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
+		Assert.Contains("text colosseumCurTime: " + best.ToString("#0.00"), menu);
+	}
+
+	[Fact]
+	public void ColosseumLostInCoOpFailsAndKeepsNoTime()
+	{
+		Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		Play.Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(8, coop: true);
+		Play.Do("press Space", "wait 1", "press Space", "wait 2");
+		Assert.True(dm.inColosseum && dm.coop);
+		string end = Die();
+		Assert.Contains("text coloEndScreen[1]: FAILED", end);
+		Assert.Contains("text GO_Best: 0.00", end);
+		Assert.Equal(0, dm.steam.getCoOpColosseum(dm.menu.waveNumOfBosses.IndexOf(dm.colWave)));
+		Play.NoExceptions();
+	}
+
+	[Fact]
+	public void TypedCodesUnlockEverythingAndFreeTheColours()
+	{
+		string data = Play.Start();
+		Play.ToMainMenu();
+		Assert.Equal(0, dm.steam.getLockNum());
+		Play.Do("type everything", "wait 0.1", "type ispixel", "wait 0.1", "type colorsofthewind", "wait 0.1");
+		Assert.True(dm.allTheColors);
+
+		Play.Start(data);
+		Play.ToMainMenu();
+		Assert.Equal(8, dm.steam.getLockNum());
+		Assert.All(dm.steam.bossesUnlocked, b => Assert.Equal(1, b));
+		ToDifficulty(8);
+		string colosseum = Play.Do("press Space", "wait 1", "show");
+		Assert.DoesNotContain("??????????", colosseum);
+		Assert.Contains("text colosseumCurName: Boss 3", colosseum);
+		Play.NoExceptions();
+	}
 }
