@@ -38,6 +38,7 @@ namespace UnityEngine
 		public static bool fullScreen { get; set; } = true;
 		public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
 		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		internal static void Reset() { SetResolution(1920, 1080, true); }
 	}
 
 	public static class Cursor

@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<Object> destroyQueue = new List<Object>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		internal static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
-		internal static int loadedLevel, pendingLevel = -1;
+		internal static int pendingLevel = -1;
 
 		sealed class Invocation
 		{
@@ -247,7 +247,6 @@ namespace UnityEngine
 			foreach (var go in new List<GameObject>(Live())) if (!go.destroyed) DestroyNow(go);
 			destroyQueue.Clear();
 			pendingLevel = -1;
-			loadedLevel = index;
 			int first = objects.Count;
 			building = true;
 			try { build(); }
@@ -319,7 +318,6 @@ namespace UnityEngine
 			Coroutines.Clear();
 			building = false;
 			pendingLevel = -1;
-			loadedLevel = 0;
 			Time.Reset();
 		}
 	}

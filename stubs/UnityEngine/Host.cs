@@ -18,6 +18,7 @@ namespace UnityEngine
 		{
 			Engine.Reset();
 			Input.Reset();
+			Screen.Reset();
 			PlayerPrefs.Unload();
 			Steamworks.SteamStore.Unload();
 			Exceptions.Clear();

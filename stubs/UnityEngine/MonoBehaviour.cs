@@ -24,13 +24,12 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine) { return Coroutines.Start(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName, object value = null)
 		{
-			var m = Script.Find(GetType(), methodName, value == null ? 0 : 1) ?? Script.Find(GetType(), methodName, 1);
+			var m = Script.Find(GetType(), methodName, value == null ? 0 : 1);
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
 			return Coroutines.Start(this, routine, methodName);
 		}
-		public void StopCoroutine(IEnumerator routine) { Coroutines.StopWhere(this, c => c.routine == routine); }
-		public void StopCoroutine(Coroutine routine) { Coroutines.StopWhere(this, c => c == routine); }
+		// As in Unity, only the coroutines started by that name.
 		public void StopCoroutine(string methodName) { Coroutines.StopWhere(this, c => c.methodName == methodName); }
 		public void StopAllCoroutines() { Coroutines.StopWhere(this, c => true); }
 
