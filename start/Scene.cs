@@ -476,7 +476,7 @@ public static class Scene
 		menu.scrollText = credits.gameObject;
 		var splash = Panel("splash2");
 		menu.splash2 = splash.gameObject;
-		foreach (int code in new[] { 4, 5, 6 })
+		foreach (int code in new[] { 3, 4, 5, 6 })
 		{
 			var b = Make<buttonScript>("button" + code, splash);
 			b.i = code;
