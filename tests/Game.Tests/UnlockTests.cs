@@ -28,8 +28,14 @@ public class UnlockTests
 		throw new Xunit.Sdk.XunitException("no boss came");
 	}
 
-	/// <summary>The boss's core is shot off its ship: the kill path the player's shots run.</summary>
-	internal static void KillBoss() => Boss().detach(true);
+	/// <summary>The boss's core is shot off its ship, once the boss has come in whole: the kill path
+	/// the player's shots run.</summary>
+	internal static void KillBoss()
+	{
+		Boss();
+		Play.Do("wait 1");
+		Boss().detach(true);
+	}
 
 	/// <summary>The players' cores are hit until the run ends; then the end screens come up.</summary>
 	internal static string Die()
@@ -85,6 +91,28 @@ public class UnlockTests
 		Assert.Contains("text colosseumCurName: Boss 0", colosseum);
 	}
 
+	[Theory]
+	[InlineData(4, "PASSIVE", 5)]
+	[InlineData(5, "Difficulty 7", 7)]
+	public void FirstRunBossAtFourUnlocksPassiveAndAtFiveBossRush(int diff, string unlocked, int lockNum)
+	{
+		Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		dm.steam.setTuts(1, 1);
+		dm.steam.setTuts(2, 1);
+		dm.steam.setLockNum(diff, false);
+		ToDifficulty(diff);
+		Play.Do("press Space", "wait 2");
+		ToFirstBoss();
+		KillBoss();
+		for (int i = 0; i < 40 && dm.getUnlockCount(3) == 0; i++) Play.Do("wait 0.5");
+		string shown = Die();
+		Assert.Contains("text UnlockText: Difficulty " + (diff + 1), shown);
+		for (int i = 0; i < 3 && dm.menu.showingUnlocks; i++) shown += Play.Do("press Escape", "wait 2", "show");
+		Assert.Contains("text UnlockText: " + unlocked, shown);
+		Assert.Equal(lockNum, dm.steam.getLockNum());
+	}
+
 	[Fact]
 	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenu()
 	{
@@ -94,9 +122,13 @@ public class UnlockTests
 		ToDifficulty(7);
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inRush);
+		int[] bosses = dm.wm.getWavesArray()[19];
 		KillBoss();
+		Assert.Equal(bosses[0], dm.curWave);
 		Assert.Equal(1, dm.wm.bossesCleared);
 		float cleared = dm.wm.bossClearTime;
+		for (int i = 0; i < 40 && dm.curWave != bosses[1]; i++) Play.Do("wait 0.5");
+		Assert.Equal(bosses[1], dm.curWave);
 		string end = Die();
 		Assert.Contains("text rushEndScreen[2]: 1", end);
 		Assert.Contains("text rushEndScreen[3]: 1", end);
@@ -109,6 +141,25 @@ public class UnlockTests
 		for (int i = 1; i < 7; i++) menu = Play.Do("press RightArrow", "wait 0.3", "show");
 		Assert.Contains("text bRScoreVals[0]: 1", menu);
 		Assert.Contains("text bRScoreVals[1]: " + cleared.ToString("#0.00"), menu);
+	}
+
+	[Fact]
+	public void BossRushWithEveryBossClearedEndsWithAll()
+	{
+		Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		Play.Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(7);
+		Play.Do("press Space", "wait 2");
+		dm.wm.bossesCleared = dm.wm.TotalBosses() - 1; // all but the one now coming
+		KillBoss();
+		string end = "";
+		for (int i = 0; i < 20 && dm.isPlaying(); i++) Play.Do("wait 0.5");
+		end = Play.Do("wait 2", "show");
+		Assert.Contains("text rushEndScreen[2]: ALL", end);
+		Assert.Contains("text rushEndScreen[3]: ALL", end);
+		Assert.True(dm.menu.subCol[13].gameObject.activeSelf);
+		Assert.Equal(dm.wm.TotalBosses(), dm.steam.getHighScore(7, 0));
 	}
 
 	[Fact]
