@@ -41,11 +41,12 @@ public class UnlockTests
 	internal static string Die()
 	{
 		dm.invuln = false;
-		for (int i = 0; i < 10 && dm.isPlaying(); i++)
+		for (int i = 0; i < 20 && dm.isPlaying(); i++)
 		{
 			foreach (var p in dm.players.ToList()) if (p) p.e.p.detach(true);
 			Play.Do("wait 0.2");
 		}
+		Assert.False(dm.isPlaying());
 		return Play.Do("wait 3", "show");
 	}
 
