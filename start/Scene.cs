@@ -382,7 +382,7 @@ public static class Scene
 		waveText.dm = dm; waveText.t = dm.waveDisplay;
 		dm.bossName = Text("bossName", guiCam.transform);
 		dm.bossName.color = new Color(1, 1, 1, 0);
-		dm.nhsObj = Text("nhsObj", guiCam.transform).gameObject;
+		dm.nhsObj = Text("nhsObj", guiCam.transform, "NEW HIGH SCORE!").gameObject;
 		dm.nhsObj.SetActive(false);
 		dm.tutText = Make<UnityEngine.UI.Text>("tutText", guiCam.transform, false).gameObject;
 		dm.fCO = Obj("fCO", guiCam.transform, false);
