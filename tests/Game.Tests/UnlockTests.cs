@@ -115,9 +115,14 @@ public class UnlockTests
 	}
 
 	[Fact]
-	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenu()
+	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenuAndBoard()
 	{
-		string data = Play.Start(null, "invuln=true");
+		// on the board: more bosses rank first, then the faster time (two bosses in 300 s, one in 1 s)
+		string data = Play.NewData();
+		System.IO.File.WriteAllLines(System.IO.Path.Combine(data, "steam.txt"), new[] {
+			"user\t1\tmore", "user\t2\tfaster",
+			"score\tHighScore6_0\t1\t2969900", "score\tHighScore6_0\t2\t1999800" });
+		Play.Start(data, "invuln=true");
 		Play.ToMainMenu();
 		Play.Do("type everythingispixel", "wait 0.5");
 		ToDifficulty(7);
@@ -142,6 +147,13 @@ public class UnlockTests
 		for (int i = 1; i < 7; i++) menu = Play.Do("press RightArrow", "wait 0.3", "show");
 		Assert.Contains("text bRScoreVals[0]: 1", menu);
 		Assert.Contains("text bRScoreVals[1]: " + cleared.ToString("#0.00"), menu);
+		Play.Do("press Escape", "wait 0.3", "press DownArrow", "wait 0.3", "press Space", "wait 0.3");
+		string board = Play.Do("press DownArrow", "wait 0.3", "press DownArrow", "wait 0.3", "press Space", "wait 1", "show");
+		Assert.Contains("text selectedPlayerName: more", board);
+		Assert.Contains("text selectedHighscore: 2      300.00", board); // bosses, then time
+		Assert.Contains("text playerNameLeaderboard[1]: faster", board);
+		Assert.Contains("text playerHighscore[2]: 1      " + cleared.ToString("#0.00"), board);
+		Assert.Contains("text miniRankOverRank: YOUR RANK : 3/3", board);
 	}
 
 	[Fact]
@@ -163,32 +175,33 @@ public class UnlockTests
 		Assert.Equal(dm.wm.TotalBosses(), dm.steam.getHighScore(7, 0));
 	}
 
-	[Fact]
-	public void ColosseumBossDefeatedAloneSavesItsBestTime()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ColosseumBossDefeatedAloneSavesItsBestTimeForItsMode(bool coop)
 	{
 		string data = Play.Start(null, "invuln=true");
 		Play.ToMainMenu();
 		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(8);
+		ToDifficulty(8, coop);
 		Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3");
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inColosseum);
 		Assert.Equal(dm.menu.waveNumOfBosses[0], dm.colWave);
 		KillBoss();
-		string end = "";
-		for (int i = 0; i < 20 && dm.isPlaying(); i++) end = Play.Do("wait 0.5");
-		end = Play.Do("wait 2", "show");
+		for (int i = 0; i < 20 && dm.isPlaying(); i++) Play.Do("wait 0.5");
+		string end = Play.Do("wait 2", "show");
 		Assert.Contains("text coloEndScreen[0]: Boss 0", end);
 		Assert.Contains("text coloEndScreen[1]: DEFEATED!", end);
-		float best = dm.steam.getHighScoreCol(0);
+		float best = coop ? dm.steam.getCoOpColosseum(0) : dm.steam.getHighScoreCol(0);
 		Assert.True(best > 0);
 		Assert.Contains("text GO_Best: " + best.ToString("#0.00"), end);
-		Assert.Equal(0, dm.steam.getCoOpColosseum(0));
+		Assert.Equal(0, coop ? dm.steam.getHighScoreCol(0) : dm.steam.getCoOpColosseum(0));
 		Play.NoExceptions();
 
 		Play.Start(data);
 		Play.ToMainMenu();
-		ToDifficulty(8);
+		ToDifficulty(8, coop);
 		string menu = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
 		Assert.Contains("text colosseumCurTime: " + best.ToString("#0.00"), menu);
 	}
