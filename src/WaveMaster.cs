@@ -770,8 +770,11 @@ public class WaveMaster : MonoBehaviour {
 		int wave;
 
 		if(DungeonMaster.dm.inRush){
-			// Rush plays bosses in table order; bossesCleared is the index, so after the last
-			// entry of row 19 this indexes past the end.
+			// Rush plays bosses in table order; bossesCleared is the index. After the last entry
+			// of row 19 nothing comes: WinRush ends the run.
+			if(bossesCleared >= waves[19].Length){
+				return;
+			}
 			wave = waves[19][bossesCleared];
 
 			DungeonMaster.dm.bossKilledYet = false;
