@@ -173,6 +173,7 @@ public class UnlockTests
 		Assert.Contains("text rushEndScreen[3]: ALL", end);
 		Assert.True(dm.menu.subCol[13].gameObject.activeSelf);
 		Assert.Equal(dm.wm.TotalBosses(), dm.steam.getHighScore(7, 0));
+		Play.NoExceptions();
 	}
 
 	[Theory]
