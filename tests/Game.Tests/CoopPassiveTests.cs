@@ -91,6 +91,22 @@ public class CoopPassiveTests
 	}
 
 	[Fact]
+	public void CoopPassiveNeitherCollectsAndEachShiftSlowsItsOwnPlayer()
+	{
+		ToPlayMenu();
+		Assert.Contains("diff: CO-OP PASSIVE", Play.Do("press X", "wait 0.3", "press Z", "wait 0.3", "show"));
+		Play.Do("press Space", "wait 2");
+		foreach (int i in new[] { 0, 1 })
+			dm.wm.pix.lonePix.spawn(0, Pos(i) + new Vector3(0, 0.1f, 0), Vector2.zero);
+		Play.Do("wait 1", "hold RightShift", "wait 0.1");
+		Assert.Equal(new[] { 0, 0 }, dm.players.Select(p => p.pCollected));
+		Assert.Equal(new[] { 0.1f, 0.075f }, dm.players.Select(p => p.e.box.radius));
+		Play.Do("release RightShift", "hold LeftShift", "wait 0.1");
+		Assert.Equal(new[] { 0.075f, 0.1f }, dm.players.Select(p => p.e.box.radius));
+		Play.NoExceptions();
+	}
+
+	[Fact]
 	public void EachModesBestLandsInItsOwnColumnOfTheScoresMenu()
 	{
 		ToPlayMenu();
