@@ -12,7 +12,7 @@ public class TutorialTests
 
 	/// <summary>
 	/// Plays the running tutorial until the player is gone: touches the nearest pixel to collect it,
-	/// keeps level with a boss core so the ship's friends shoot it, waits between the bullet rows,
+	/// keeps in line with a boss core so the ship's friends shoot it, waits between the bullet rows,
 	/// and at a curtain of bullets stays in the middle turning its shield pixels to the firing edge.
 	/// Returns the hints shown, in order.
 	/// </summary>
@@ -44,9 +44,9 @@ public class TutorialTests
 				else if (near != null) target = near.box.globalPos;
 				else if (core != null)
 				{
-					Vector2 q = core.box.globalPos;
-					float side = p.x < q.x ? -1.5f : 1.5f;
-					target = new Vector2(Mathf.Abs(q.x + side) > 8.5f ? q.x - side : q.x + side, q.y);
+					// from each side in turn, every 5 s, so that each of the friends gets its turn to shoot
+					Vector2 q = core.box.globalPos, side = new[] { Vector2.left, Vector2.right, Vector2.down, Vector2.up }[k / 300 % 4] * 1.5f;
+					target = Mathf.Abs((q + side).x) > 8.5f || Mathf.Abs((q + side).y) > 4.5f ? q - side : q + side;
 				}
 				else if (walls.Count > 0) target = new Vector2(0, 0.75f);
 			}
@@ -76,7 +76,7 @@ public class TutorialTests
 		Play.Do("seed 1", "press Space", "wait 1", "press Space", "wait 2");
 		Assert.Equal(168, dm.curWave);
 		Assert.Equal(new[] { "You are a white pixel", "Bullets destroy you", "Collect friends to defend youself", "Friends shoot for you",
-			"Shoot the core to collect the boss", "Survive! \n ... If you can..." }, PlayThrough(150));
+			"Shoot the core to collect the boss", "Survive! \n ... If you can..." }, PlayThrough(300));
 		string show = Play.Do("wait 1", "show");
 		Assert.Contains("objects 1 tutComplete", show);
 		Assert.Contains("tutDiff: Difficulty 1", show);
@@ -105,7 +105,7 @@ public class TutorialTests
 			"press DownArrow", "wait 0.5", "press DownArrow", "wait 0.5", "press Space", "wait 2.5");
 		Assert.Equal(169, dm.curWave);
 		Assert.Equal(new[] { "Speed pixels make you faster", "Shield pixels take 5 hits", "Boss pixels are extra lives \n if you can keep them",
-			"Rotate to block", "Bombs are dangerous \n stay away!" }, PlayThrough(150));
+			"Rotate to block", "Bombs are dangerous \n stay away!" }, PlayThrough(300));
 		Assert.True(iconsSeen);
 		string show = Play.Do("wait 1", "show");
 		Assert.Contains("objects 1 tutComplete", show);
