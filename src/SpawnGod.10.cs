@@ -213,9 +213,10 @@ public partial class SpawnGod : MonoBehaviour {
 	/// bullets then set off again at that speed toward where the player is.
 	/// </summary>
 	IEnumerator slowDown(Bullet b, float stopTime, bool reAim){
-		while(b.activated && b.velocity == Vector2.zero){
+		// Armed before it is let go: the first look is a frame after activate.
+		do{
 			yield return null;
-		}
+		}while(b.activated && b.velocity == Vector2.zero);
 		float spd = b.velocity.magnitude;
 		// The floor keeps the bullet from slowing through zero and flying back.
 		b.setMaxMin(spd, .1f);
