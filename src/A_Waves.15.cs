@@ -278,25 +278,25 @@ public partial class A_Waves : MonoBehaviour {
 		tl.setBulSpdAll(0);
 		// The corner shooters form mirror pairs: top-left and bottom-right use +20, top-right and
 		// bottom-left use -20, and the left shooters face 180 while the right ones face 0.
-		tl.weapons[4].setSpawnerProps(20,0.01f,180,0.1f,1,486,0.2f);
+		tl.weapons[0].setSpawnerProps(20,0.01f,180,0.1f,1,486,0.2f);
 		tl.setMVs(new float[]{ -6, 4.5f, 5,50,6});
 		tl.activate();
 		
 		Enemy tr = lonePix.spawn(1, new Vector2(5, 7),Vector2.right, 10, 107, 50); 
 		tr.setBulSpdAll(0);
-		tr.weapons[4].setSpawnerProps(-20,0.01f,0,0.1f,1,486,0.2f);
+		tr.weapons[0].setSpawnerProps(-20,0.01f,0,0.1f,1,486,0.2f);
 		tr.setMVs(new float[]{  6, 4.5f, 5,50,5});
 		tr.activate();
 		
 		Enemy br = lonePix.spawn(1, new Vector2(5, -7),Vector2.right, 10, 107, 50); 
 		br.setBulSpdAll(0);
-		br.weapons[4].setSpawnerProps(20,0.01f,0,0.1f,1,486,0.2f);
+		br.weapons[0].setSpawnerProps(20,0.01f,0,0.1f,1,486,0.2f);
 		br.setMVs(new float[]{  6, -4.5f, 5,50,7});
 		br.activate();
 		
 		Enemy bl = lonePix.spawn(1, new Vector2(-5, -7),Vector2.right, 10, 107, 50); 
 		bl.setBulSpdAll(0);
-		bl.weapons[4].setSpawnerProps(-20,0.01f,180,0.1f,1,486,0.2f);
+		bl.weapons[0].setSpawnerProps(-20,0.01f,180,0.1f,1,486,0.2f);
 		bl.setMVs(new float[]{ -6, -4.5f, 5,50,8});
 		bl.activate();
 		// A separate coroutine watches the four corner shooters together with the leader; this
