@@ -5,17 +5,17 @@ using System.Collections.Generic;
 public partial class H_Waves : MonoBehaviour
 {
     /// <summary>
-    /// Counts the boss's four outer pixels toward the nuke charge. Each pixel sits 6 grid cells
+    /// Counts the boss's four outer pixels toward the nuke charge. Each pixel sits 1 grid cell
     /// from the centre along one axis, and these four lookups must find pixels, since each is
     /// dereferenced every frame.
     /// </summary>
     static IEnumerator phaserUp (Enemy e)
     {
         
-        Pixel p1 = e.p.getPixelAtID(0,6);
-        Pixel p2 = e.p.getPixelAtID(6,0);
-        Pixel p3 = e.p.getPixelAtID(0,-6);
-        Pixel p4 = e.p.getPixelAtID(-6,0);
+        Pixel p1 = e.p.getPixelAtID(0,1);
+        Pixel p2 = e.p.getPixelAtID(1,0);
+        Pixel p3 = e.p.getPixelAtID(0,-1);
+        Pixel p4 = e.p.getPixelAtID(-1,0);
         // One flag per pixel, so each pixel adds to nukeOnWeap at most once, even though it stays
         // inactive across many later frames.
         bool p1called = false;
