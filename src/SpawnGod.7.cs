@@ -614,9 +614,9 @@ public partial class SpawnGod : MonoBehaviour {
 
 		PlayerMovement p = null;
 		for(int i = 0; i < s.numShots; i++){
-			// Both player slots are aimed at in each volley. If either slot is null the coroutine
+			// Each player slot is aimed at in each volley. If a slot is null the coroutine
 			// exits at once, without clearing behaviorActive or calling invokeFire.
-			for (int j = 0; j < 2; j++) {
+			for (int j = 0; j < DungeonMaster.dm.players.Count; j++) {
 				if (DungeonMaster.dm.players [j] == null) {
 					yield break;
 				}
