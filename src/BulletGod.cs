@@ -981,7 +981,7 @@ public class BulletGod : MonoBehaviour {
         while (b.activated) {
             float angle;
             if (!b.friendly && b.target != null && b.parent != null) {
-                if (b.parent != null && p.isActive) {
+                if (s.e != null && p.isActive) {
                     angle = Pixel.getAngle(s.e.box.globalPos - p.box.globalPos) + s.numShots;
                     b.myPos = new Vector2(Mathf.Cos(angle * Mathf.Deg2Rad), Mathf.Sin(angle * Mathf.Deg2Rad)) * radius;
                 } else {
