@@ -1,0 +1,60 @@
+// Every wave the sets name, and WaveMaster's own waves, launched in the running game (edit mode).
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+using Xunit.Abstractions;
+
+public class WaveTests
+{
+	readonly ITestOutputHelper output;
+	public WaveTests(ITestOutputHelper output) { this.output = output; }
+
+	static DungeonMaster dm => DungeonMaster.dm;
+
+	[Fact]
+	public void EveryWaveOfTheSetsPlacesEnemiesOrBulletsWithoutAnException()
+	{
+		Play.Start(null, "edit=true");
+		Play.ToMainMenu();
+		var ids = dm.wm.initWaves().SelectMany(s => s).Concat(Enumerable.Range(0, 7)).Distinct().OrderBy(i => i).ToList();
+		var failed = new List<string>();
+		var watch = Stopwatch.StartNew();
+		foreach (int id in ids)
+		{
+			// Between waves, the field is cleared as the editor's restart (Escape) does.
+			dm.restartGame();
+			Host.Step();
+			int before = Host.Exceptions.Count, players = dm.egod.getActiveCount(), placed = 0;
+			dm.wm.launchWave(id);
+			// Two seconds, longer through a boss's intro until something is placed (at most 8 s).
+			for (int f = 0; f < 120 || placed == 0 && f < 480; f++)
+			{
+				Host.Step();
+				placed = Mathf.Max(placed, dm.egod.getActiveCount() - players + dm.bgod.numActive());
+			}
+			if (Host.Exceptions.Count > before) failed.Add(id + ": " + Host.Exceptions[before]);
+			else if (placed == 0) failed.Add(id + ": placed nothing");
+		}
+		output.WriteLine(ids.Count + " waves in " + watch.Elapsed.TotalSeconds.ToString("0") + " s");
+		Assert.Empty(failed);
+	}
+
+	[Fact]
+	public void TheEditorSummonsAWaveOfEachFamilyByItsNumber()
+	{
+		Play.Start(null, "edit=true");
+		Play.ToMainMenu();
+		foreach (int id in new[] { 4, 101, 208, 301, 440, 512, 625, 700, 800, 905 })
+		{
+			Play.Do(id.ToString().Select(c => "press Alpha" + c).Concat(new[] { "press Return" }).ToArray());
+			// The boss (4) comes in after its 3 s intro.
+			string show = Play.Do(id < 100 ? "wait 4" : "wait 1.5", "show");
+			Assert.Matches(new Regex(@"^objects \d+ (Grey|Cyan|w#_(Tank|Speed|Shooter|Bomb))\.", RegexOptions.Multiline), show);
+			Play.Do("press Escape");
+		}
+		Play.NoExceptions();
+	}
+}
