@@ -28,18 +28,25 @@ public class UnlockTests
 		throw new Xunit.Sdk.XunitException("no boss came");
 	}
 
-	/// <summary>The boss's core is shot off its ship: the kill path the player's shots run.</summary>
-	internal static void KillBoss() => Boss().detach(true);
+	/// <summary>The boss's core is shot off its ship, once the boss has come in whole: the kill path
+	/// the player's shots run.</summary>
+	internal static void KillBoss()
+	{
+		Boss();
+		Play.Do("wait 1");
+		Boss().detach(true);
+	}
 
 	/// <summary>The players' cores are hit until the run ends; then the end screens come up.</summary>
 	internal static string Die()
 	{
 		dm.invuln = false;
-		for (int i = 0; i < 10 && dm.isPlaying(); i++)
+		for (int i = 0; i < 20 && dm.isPlaying(); i++)
 		{
 			foreach (var p in dm.players.ToList()) if (p) p.e.p.detach(true);
 			Play.Do("wait 0.2");
 		}
+		Assert.False(dm.isPlaying());
 		return Play.Do("wait 3", "show");
 	}
 
@@ -85,18 +92,49 @@ public class UnlockTests
 		Assert.Contains("text colosseumCurName: Boss 0", colosseum);
 	}
 
-	[Fact]
-	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenu()
+	[Theory]
+	[InlineData(4, "PASSIVE", 5)]
+	[InlineData(5, "Difficulty 7", 7)]
+	public void FirstRunBossAtFourUnlocksPassiveAndAtFiveBossRush(int diff, string unlocked, int lockNum)
 	{
-		string data = Play.Start(null, "invuln=true");
+		Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		dm.steam.setTuts(1, 1);
+		dm.steam.setTuts(2, 1);
+		dm.steam.setLockNum(diff, false);
+		ToDifficulty(diff);
+		Play.Do("press Space", "wait 2");
+		ToFirstBoss();
+		KillBoss();
+		for (int i = 0; i < 40 && dm.getUnlockCount(3) == 0; i++) Play.Do("wait 0.5");
+		string shown = Die();
+		Assert.Contains("text UnlockText: Difficulty " + (diff + 1), shown);
+		for (int i = 0; i < 3 && dm.menu.showingUnlocks; i++) shown += Play.Do("press Escape", "wait 2", "show");
+		Assert.Contains("text UnlockText: " + unlocked, shown);
+		Assert.Equal(lockNum, dm.steam.getLockNum());
+	}
+
+	[Fact]
+	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenuAndBoard()
+	{
+		// on the board: more bosses rank first, then the faster time (two bosses in 300 s, one in 1 s)
+		string data = Play.NewData();
+		System.IO.File.WriteAllLines(System.IO.Path.Combine(data, "steam.txt"), new[] {
+			"user\t1\tmore", "user\t2\tfaster",
+			"score\tHighScore6_0\t1\t2969900", "score\tHighScore6_0\t2\t1999800" });
+		Play.Start(data, "invuln=true");
 		Play.ToMainMenu();
 		Play.Do("type everythingispixel", "wait 0.5");
 		ToDifficulty(7);
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inRush);
+		int[] bosses = dm.wm.getWavesArray()[19];
 		KillBoss();
+		Assert.Equal(bosses[0], dm.curWave);
 		Assert.Equal(1, dm.wm.bossesCleared);
 		float cleared = dm.wm.bossClearTime;
+		for (int i = 0; i < 40 && dm.curWave != bosses[1]; i++) Play.Do("wait 0.5");
+		Assert.Equal(bosses[1], dm.curWave);
 		string end = Die();
 		Assert.Contains("text rushEndScreen[2]: 1", end);
 		Assert.Contains("text rushEndScreen[3]: 1", end);
@@ -109,34 +147,62 @@ public class UnlockTests
 		for (int i = 1; i < 7; i++) menu = Play.Do("press RightArrow", "wait 0.3", "show");
 		Assert.Contains("text bRScoreVals[0]: 1", menu);
 		Assert.Contains("text bRScoreVals[1]: " + cleared.ToString("#0.00"), menu);
+		Play.Do("press Escape", "wait 0.3", "press DownArrow", "wait 0.3", "press Space", "wait 0.3");
+		string board = Play.Do("press DownArrow", "wait 0.3", "press DownArrow", "wait 0.3", "press Space", "wait 1", "show");
+		Assert.Contains("text selectedPlayerName: more", board);
+		Assert.Contains("text selectedHighscore: 2      300.00", board); // bosses, then time
+		Assert.Contains("text playerNameLeaderboard[1]: faster", board);
+		Assert.Contains("text playerHighscore[2]: 1      " + cleared.ToString("#0.00"), board);
+		Assert.Contains("text miniRankOverRank: YOUR RANK : 3/3", board);
 	}
 
 	[Fact]
-	public void ColosseumBossDefeatedAloneSavesItsBestTime()
+	public void BossRushWithEveryBossClearedEndsWithAll()
+	{
+		Play.Start(null, "invuln=true");
+		Play.ToMainMenu();
+		Play.Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(7);
+		Play.Do("press Space", "wait 2");
+		dm.wm.bossesCleared = dm.wm.TotalBosses() - 1; // all but the one now coming
+		KillBoss();
+		string end = "";
+		for (int i = 0; i < 20 && dm.isPlaying(); i++) Play.Do("wait 0.5");
+		end = Play.Do("wait 2", "show");
+		Assert.Contains("text rushEndScreen[2]: ALL", end);
+		Assert.Contains("text rushEndScreen[3]: ALL", end);
+		Assert.True(dm.menu.subCol[13].gameObject.activeSelf);
+		Assert.Equal(dm.wm.TotalBosses(), dm.steam.getHighScore(7, 0));
+		Play.NoExceptions();
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ColosseumBossDefeatedAloneSavesItsBestTimeForItsMode(bool coop)
 	{
 		string data = Play.Start(null, "invuln=true");
 		Play.ToMainMenu();
 		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(8);
+		ToDifficulty(8, coop);
 		Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3");
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inColosseum);
 		Assert.Equal(dm.menu.waveNumOfBosses[0], dm.colWave);
 		KillBoss();
-		string end = "";
-		for (int i = 0; i < 20 && dm.isPlaying(); i++) end = Play.Do("wait 0.5");
-		end = Play.Do("wait 2", "show");
+		for (int i = 0; i < 20 && dm.isPlaying(); i++) Play.Do("wait 0.5");
+		string end = Play.Do("wait 2", "show");
 		Assert.Contains("text coloEndScreen[0]: Boss 0", end);
 		Assert.Contains("text coloEndScreen[1]: DEFEATED!", end);
-		float best = dm.steam.getHighScoreCol(0);
+		float best = coop ? dm.steam.getCoOpColosseum(0) : dm.steam.getHighScoreCol(0);
 		Assert.True(best > 0);
 		Assert.Contains("text GO_Best: " + best.ToString("#0.00"), end);
-		Assert.Equal(0, dm.steam.getCoOpColosseum(0));
+		Assert.Equal(0, coop ? dm.steam.getHighScoreCol(0) : dm.steam.getCoOpColosseum(0));
 		Play.NoExceptions();
 
 		Play.Start(data);
 		Play.ToMainMenu();
-		ToDifficulty(8);
+		ToDifficulty(8, coop);
 		string menu = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
 		Assert.Contains("text colosseumCurTime: " + best.ToString("#0.00"), menu);
 	}
