@@ -10,9 +10,10 @@ public class CoopPassiveTests
 
 	// From the intro to the play menu on difficulty 3 (difficulty 1 starts the tutorial first),
 	// everything unlocked by the game's own cheat code typed in the main menu.
-	static void ToPlayMenu(string data = null)
+	static void ToPlayMenu()
 	{
-		Play.Start(data, "invuln=true");
+		Play.Start(null, "invuln=true");
+		Play.Do("seed 1");
 		Play.ToMainMenu();
 		Play.Do("type everythingispixel", "wait 0.5", "press Space", "wait 1");
 		while (dm.difficulty < 3) Play.Do("press RightArrow", "wait 0.3");
