@@ -71,6 +71,31 @@ public class ModeTests
 		Play.NoExceptions();
 	}
 
+	static float Survived() => float.Parse(System.Array.Find(Play.Texts(Play.Do("show")), t => t.StartsWith("GO_Time: ")).Substring(9),
+		System.Globalization.CultureInfo.InvariantCulture);
+
+	[Fact]
+	public void DemoEndsPlayAfterFiveMinutesWithTheThanksScreen()
+	{
+		Play.Start(null, "demo=true");
+		DieInFirstRun();
+		var dm = DungeonMaster.dm;
+		float played = Survived();
+		// short runs, each retried from the game-over screen: the time there is not counted
+		for (Play.Do("press Space"); dm.isPlaying(); Play.Do("press Space"))
+		{
+			Play.Do("wait 3.8", "press Escape", "wait 0.2", "press Escape", "wait 0.5");
+			played += Survived();
+			Assert.True(played < 310f);
+		}
+		Assert.InRange(played, 300f, 304f);
+		Assert.True(dm.menu.splash2.activeSelf);
+		Play.Do("wait 10");
+		Assert.False(dm.menu.splash2.activeSelf);
+		Assert.Contains("QUIT", Play.Do("show"));
+		Play.NoExceptions();
+	}
+
 	[Fact]
 	public void EndlessPlayerTakesThreeBreaks()
 	{
