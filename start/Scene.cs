@@ -508,6 +508,7 @@ public static class Scene
 		// the rows: main menu 0-2 (the texts leaveScoreMenu puts back), tutorials 3-4, options 5-8, graphics 9-10
 		var rows = new[] { "SCORES", "OPTIONS", "QUIT", "TUTORIAL 1", "TUTORIAL 2", "MUSIC", "EFFECTS", "GRAPHICS", "CREDITS", "RESOLUTION", "DISPLAY" };
 		menu.selections = Many(rows.Length, i => Text("selections[" + i + "]", i < 3 ? gui : i < 5 ? tut : i < 9 ? options : graphics, rows[i]));
+		menu.play = Text("play", gui, "PLAY").gameObject; // the main menu's first row
 		menu.pulsers = Many(28, i => Add<Pulser>(Obj("pulsers[" + i + "]", m)));
 		menu.pauseButtons = Many(3, i =>
 		{
@@ -535,7 +536,7 @@ public static class Scene
 		// the rest: placeholders, under the screen that shows them
 		var on = new Dictionary<string, Transform>();
 		void Place(Transform parent, params string[] fields) { foreach (var f in fields) on[f] = parent; }
-		Place(gui, "play", "diff", "menuAbutton", "lockGraphic", "normVis", "demoVis",
+		Place(gui, "diff", "menuAbutton", "lockGraphic", "normVis", "demoVis",
 			"locked", "lockedC", "space", "spaceC", "menuText", "menuSprites", "littleBoxes", "littleBlackBox", "littleBlackBox2");
 		Place(options, "Percents", "OptSlider");
 		Place(graphics, "resolution", "windowed", "gArrows");
