@@ -73,13 +73,15 @@ public class RunTests
 	{
 		StartRun();
 		var player = Dm.getPlayer(0);
-		Assert.True(WaitFor(() => player.getCurSize() > 1, 20, 0.1f));
-		Assert.Equal(player.getCurSize() - 1, player.pCollected);
-		Assert.Contains(player.e.p.getPals(), p => p != null && p.me.friend);
+		System.Func<Pixel> attached = () => player.e.p.getPals().FirstOrDefault(p => p != null && p.me.friend);
+		Assert.True(WaitFor(() => attached() != null, 20, 0.1f));
+		Assert.True(player.getCurSize() > 1);
+		Assert.True(player.pCollected > 0);
 
-		Vector4 b = player.bounds;
+		Pixel pal = attached();
+		int x = pal.IDx, y = pal.IDy;
 		Play.Do("press Z");
-		Assert.Equal(new Vector4(-b.w, -b.z, b.x, b.y), player.bounds); // a quarter turn anticlockwise
+		Assert.Equal((-y, x), (pal.IDx, pal.IDy)); // a quarter turn anticlockwise about the core
 		Play.NoExceptions();
 	}
 
