@@ -21,12 +21,12 @@ public class TutorialTests
 		var hints = new List<string>();
 		var text = dm.tutText.GetComponent<UnityEngine.UI.Text>();
 		Vector2 target = Vector2.zero;
-		bool turn = false;
+		bool turn = false, ccw = false;
 		float cool = 0;
 		iconsSeen = false;
-		for (int k = 0; k < seconds * 60 && dm.getPlayer() != null; k++)
+		for (int k = 0; k < seconds * 60 && dm.getPlayer(0) != null; k++)
 		{
-			Vector2 p = dm.getPlayer().e.box.globalPos;
+			Vector2 p = dm.getPlayer(0).e.box.globalPos;
 			if (k % 6 == 0)
 			{
 				var all = Host.Objects.Select(g => g.GetComponent<Enemy>()).Where(e => e != null && e.isActive && e.gameObject.activeInHierarchy).ToList();
@@ -39,7 +39,9 @@ public class TutorialTests
 					target = Vector2.zero;
 					Vector2 edge = walls.Select(e => (Vector2)e.box.globalPos).Select(q => Mathf.Abs(q.x) > 9f ? new Vector2(Mathf.Sign(q.x), 0) : new Vector2(0, Mathf.Sign(q.y)))
 						.GroupBy(v => v).OrderByDescending(g => g.Count()).First().Key;
-					turn = cool <= 0 && all.Where(e => e.friend && e.name.StartsWith("w0_Tank")).Sum(e => Vector2.Dot((Vector2)e.box.globalPos - p, edge)) < 1f;
+					Vector2 shield = all.Where(e => e.friend && e.name.StartsWith("w0_Tank")).Aggregate(Vector2.zero, (s, e) => s + ((Vector2)e.box.globalPos - p));
+					turn = cool <= 0 && Vector2.Dot(shield.normalized, edge) < 0.7f;
+					ccw = shield.x * edge.y - shield.y * edge.x > 0;
 				}
 				else if (near != null) target = near.box.globalPos;
 				else if (core != null)
@@ -55,7 +57,7 @@ public class TutorialTests
 			Host.SetKey(KeyCode.LeftArrow, d.x < -0.1f);
 			Host.SetKey(KeyCode.UpArrow, d.y > 0.05f);
 			Host.SetKey(KeyCode.DownArrow, d.y < -0.05f);
-			Host.SetKey(KeyCode.X, turn);
+			Host.SetKey(ccw ? KeyCode.Z : KeyCode.X, turn);
 			if (turn) cool = 0.4f;
 			turn = false;
 			cool -= Time.deltaTime;
@@ -63,8 +65,20 @@ public class TutorialTests
 			if (dm.tutText.activeInHierarchy && (hints.Count == 0 || hints[hints.Count - 1] != text.text)) hints.Add(text.text);
 			iconsSeen |= GameObject.Find("lbIcon") != null && GameObject.Find("rbIcon") != null;
 		}
-		foreach (var key in new[] { KeyCode.RightArrow, KeyCode.LeftArrow, KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.X }) Host.SetKey(key, false);
+		foreach (var key in new[] { KeyCode.RightArrow, KeyCode.LeftArrow, KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.X, KeyCode.Z }) Host.SetKey(key, false);
 		return hints;
+	}
+
+	/// <summary>Plays the tutorial, and again from its game-over screen after a death (at most three times). The last try's hints.</summary>
+	static List<string> PlayToTheEnd()
+	{
+		for (int i = 1; ; i++)
+		{
+			var hints = PlayThrough(300);
+			Play.Do("wait 2");
+			if (dm.menu.tutComplete.activeInHierarchy || i == 3) return hints;
+			Play.Do("press Space", "wait 1");
+		}
 	}
 
 	[Fact]
@@ -76,8 +90,8 @@ public class TutorialTests
 		Play.Do("seed 1", "press Space", "wait 1", "press Space", "wait 2");
 		Assert.Equal(168, dm.curWave);
 		Assert.Equal(new[] { "You are a white pixel", "Bullets destroy you", "Collect friends to defend youself", "Friends shoot for you",
-			"Shoot the core to collect the boss", "Survive! \n ... If you can..." }, PlayThrough(300));
-		string show = Play.Do("wait 1", "show");
+			"Shoot the core to collect the boss", "Survive! \n ... If you can..." }, PlayToTheEnd());
+		string show = Play.Do("show");
 		Assert.Contains("objects 1 tutComplete", show);
 		Assert.Contains("tutDiff: Difficulty 1", show);
 		Assert.Equal(1, dm.steam.getTuts(1));
@@ -105,9 +119,9 @@ public class TutorialTests
 			"press DownArrow", "wait 0.5", "press DownArrow", "wait 0.5", "press Space", "wait 2.5");
 		Assert.Equal(169, dm.curWave);
 		Assert.Equal(new[] { "Speed pixels make you faster", "Shield pixels take 5 hits", "Boss pixels are extra lives \n if you can keep them",
-			"Rotate to block", "Bombs are dangerous \n stay away!" }, PlayThrough(300));
+			"Rotate to block", "Bombs are dangerous \n stay away!" }, PlayToTheEnd());
 		Assert.True(iconsSeen);
-		string show = Play.Do("wait 1", "show");
+		string show = Play.Do("show");
 		Assert.Contains("objects 1 tutComplete", show);
 		Assert.Contains("tutDiff: Difficulty 2", show);
 		Assert.Equal(1, dm.steam.getTuts(2));
@@ -124,7 +138,7 @@ public class TutorialTests
 		Play.Do("type everythingispixel", "wait 1", "press Space", "wait 1", "press Space", "wait 3");
 		Assert.Equal(168, dm.curWave);
 		Play.Do("wait 10"); // standing in a row of bullets
-		Assert.Null(dm.getPlayer());
+		Assert.Null(dm.getPlayer(0));
 		string show = Play.Do("press Space", "wait 1", "show");
 		Assert.Equal(168, dm.curWave);
 		Assert.Contains("tutText: You are a white pixel", show);
