@@ -17,12 +17,14 @@ namespace UnityEngine
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		internal static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		internal static int pendingLevel = -1;
+		static int invokePass;
 
 		sealed class Invocation
 		{
 			internal MonoBehaviour mb;
 			internal Func<MonoBehaviour, object> call;
 			internal double due;
+			internal int pass; // the Invoke pass that was running when it was made
 		}
 
 		// Behaviours that answer FixedUpdate (0), Update (1) or LateUpdate (2), in the order they were switched on.
@@ -178,18 +180,21 @@ namespace UnityEngine
 		{
 			var call = mb.script.Method(name);
 			if (call == null) { Debug.LogError("Trying to Invoke method: " + mb.GetType().Name + "." + name + " couldn't be called."); return; }
-			invokes.Add(new Invocation { mb = mb, call = call, due = Time.timeD + time });
+			invokes.Add(new Invocation { mb = mb, call = call, due = Time.timeD + time, pass = invokePass });
 		}
 
 		internal static void CancelInvoke(MonoBehaviour mb) { invokes.RemoveAll(v => v.mb == (object)mb); }
 
+		// An Invoke made by an invoked method waits for the next frame, as in Unity, so a 0 s Invoke
+		// that invokes itself again can't loop within one frame.
 		static void RunInvokes()
 		{
+			invokePass++;
 			for (int i = 0; i < invokes.Count; i++)
 			{
 				var v = invokes[i];
 				if (v.mb.destroyed) { invokes.RemoveAt(i--); continue; }
-				if (Time.timeD + 1e-6 < v.due) continue;
+				if (v.pass == invokePass || Time.timeD + 1e-6 < v.due) continue;
 				invokes.RemoveAt(i--);
 				Call(v.mb, v.call);
 			}
