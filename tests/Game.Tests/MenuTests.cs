@@ -10,24 +10,13 @@ public class MenuTests
 {
 	static menuScript Menu => DungeonMaster.dm.menu;
 
-	// Each key pressed, then the game's menu cooldown waited out; returns a show.
-	static string Keys(params string[] keys)
-	{
-		foreach (var k in keys) Play.Do("press " + k, "wait 0.3");
-		return Play.Do("show");
-	}
-
-	// The text that a show lists for an object, or null.
-	static string Shown(string show, string name) =>
-		Play.Texts(show).Where(l => l.StartsWith(name + ": ")).Select(l => l.Substring(name.Length + 2)).FirstOrDefault();
-
 	[Fact]
 	public void IntroAndTitleRunByThemselvesToTheMainMenu()
 	{
 		Play.Start();
-		Assert.Null(Shown(Play.Do("wait 20", "show"), "selections[0]"));
+		Assert.Null(Play.Shown(Play.Do("wait 20", "show"), "selections[0]"));
 		string show = Play.Do("wait 20", "show");
-		Assert.Equal("SCORES", Shown(show, "selections[0]"));
+		Assert.Equal("SCORES", Play.Shown(show, "selections[0]"));
 		Assert.True(Menu.titleFlash);
 		Assert.Equal(0, Menu.menuID);
 		Play.NoExceptions();
@@ -38,21 +27,21 @@ public class MenuTests
 	{
 		Play.Start();
 		Play.ToMainMenu();
-		Keys("DownArrow", "DownArrow", "DownArrow", "DownArrow");
+		Play.Keys("DownArrow", "DownArrow", "DownArrow", "DownArrow");
 		Assert.Equal(3, Menu.curSel); // Quit is the last row
-		Keys("UpArrow");
+		Play.Keys("UpArrow");
 		Assert.Equal(2, Menu.curSel);
 		Assert.Equal(51, Menu.selections[1].fontSize); // OPTIONS highlighted
 		Assert.Equal(42, Menu.selections[2].fontSize);
-		Keys("UpArrow", "UpArrow", "UpArrow");
+		Play.Keys("UpArrow", "UpArrow", "UpArrow");
 		Assert.Equal(0, Menu.curSel); // Play
-		string scores = Keys("DownArrow", "Space");
+		string scores = Play.Keys("DownArrow", "Space");
 		Assert.Equal(4, Menu.menuID);
 		Assert.Equal(new[] { "HIGH SCORES", "PLAYER TOTALS", "LEADERBOARDS" },
-			new[] { 0, 1, 2 }.Select(i => Shown(scores, "selections[" + i + "]")));
-		string main = Keys("Escape");
+			new[] { 0, 1, 2 }.Select(i => Play.Shown(scores, "selections[" + i + "]")));
+		string main = Play.Keys("Escape");
 		Assert.Equal(0, Menu.menuID);
-		Assert.Equal("SCORES", Shown(main, "selections[0]"));
+		Assert.Equal("SCORES", Play.Shown(main, "selections[0]"));
 		Play.NoExceptions();
 	}
 
@@ -62,16 +51,16 @@ public class MenuTests
 		Play.Start();
 		Play.ToMainMenu();
 		DungeonMaster.dm.steam.setLockNum(5, false); // difficulties 1-5 and passive unlocked
-		Assert.Equal("Difficulty 1", Shown(Keys("Space"), "diff"));
+		Assert.Equal("Difficulty 1", Play.Shown(Play.Keys("Space"), "diff"));
 		Assert.Equal(3, Menu.menuID);
-		Assert.Equal("CO-OP Difficulty 1", Shown(Keys("X"), "diff"));
-		Assert.Equal("CO-OP PASSIVE Difficulty 1", Shown(Keys("Z"), "diff"));
-		Assert.Equal("CO-OP PASSIVE Difficulty 5", Shown(Keys("RightArrow", "RightArrow", "RightArrow", "RightArrow"), "diff"));
+		Assert.Equal("CO-OP Difficulty 1", Play.Shown(Play.Keys("X"), "diff"));
+		Assert.Equal("CO-OP PASSIVE Difficulty 1", Play.Shown(Play.Keys("Z"), "diff"));
+		Assert.Equal("CO-OP PASSIVE Difficulty 5", Play.Shown(Play.Keys("RightArrow", "RightArrow", "RightArrow", "RightArrow"), "diff"));
 		// Difficulty 6 is locked: both modes go off and neither key turns them on.
-		Assert.Equal("Difficulty 6", Shown(Keys("RightArrow", "X", "Z"), "diff"));
+		Assert.Equal("Difficulty 6", Play.Shown(Play.Keys("RightArrow", "X", "Z"), "diff"));
 		Assert.False(DungeonMaster.dm.coop || DungeonMaster.dm.solo);
-		Assert.Equal("Difficulty 5", Shown(Keys("LeftArrow"), "diff"));
-		Assert.Equal("SCORES", Shown(Keys("Escape"), "selections[0]"));
+		Assert.Equal("Difficulty 5", Play.Shown(Play.Keys("LeftArrow"), "diff"));
+		Assert.Equal("SCORES", Play.Shown(Play.Keys("Escape"), "selections[0]"));
 		Play.NoExceptions();
 	}
 
@@ -80,20 +69,20 @@ public class MenuTests
 	{
 		string data = Play.Start();
 		Play.ToMainMenu();
-		string show = Keys("DownArrow", "DownArrow", "Space");
-		Assert.Equal("100%", Shown(show, "Percents[0]"));
-		show = Keys("LeftArrow", "LeftArrow", "DownArrow", "LeftArrow", "LeftArrow", "LeftArrow", "RightArrow");
-		Assert.Equal("90%", Shown(show, "Percents[0]"));
-		Assert.Equal("90%", Shown(show, "Percents[1]"));
-		Keys("Escape");
+		string show = Play.Keys("DownArrow", "DownArrow", "Space");
+		Assert.Equal("100%", Play.Shown(show, "Percents[0]"));
+		show = Play.Keys("LeftArrow", "LeftArrow", "DownArrow", "LeftArrow", "LeftArrow", "LeftArrow", "RightArrow");
+		Assert.Equal("90%", Play.Shown(show, "Percents[0]"));
+		Assert.Equal("90%", Play.Shown(show, "Percents[1]"));
+		Play.Keys("Escape");
 		Assert.Equal(0, Menu.menuID);
 
 		Play.Start(data);
 		Play.ToMainMenu();
 		Assert.Equal(0.9f, DungeonMaster.dm.music.volume, 3);
-		show = Keys("DownArrow", "DownArrow", "Space");
-		Assert.Equal("90%", Shown(show, "Percents[0]"));
-		Assert.Equal("90%", Shown(show, "Percents[1]"));
+		show = Play.Keys("DownArrow", "DownArrow", "Space");
+		Assert.Equal("90%", Play.Shown(show, "Percents[0]"));
+		Assert.Equal("90%", Play.Shown(show, "Percents[1]"));
 		Play.NoExceptions();
 	}
 
@@ -102,22 +91,22 @@ public class MenuTests
 	{
 		string data = Play.Start();
 		Play.ToMainMenu();
-		string show = Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "Space");
+		string show = Play.Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "Space");
 		Assert.Equal(7, Menu.menuID);
-		string before = Shown(show, "resolution"), beforeDisplay = Shown(show, "windowed");
-		show = Keys("LeftArrow", "DownArrow", "RightArrow", "Space");
-		string res = Shown(show, "resolution"), display = Shown(show, "windowed");
+		string before = Play.Shown(show, "resolution"), beforeDisplay = Play.Shown(show, "windowed");
+		show = Play.Keys("LeftArrow", "DownArrow", "RightArrow", "Space");
+		string res = Play.Shown(show, "resolution"), display = Play.Shown(show, "windowed");
 		Assert.NotEqual(before, res);
 		Assert.NotEqual(beforeDisplay, display);
 		Assert.Equal(res, PlayerPrefs.GetInt("screenWidth") + " X " + PlayerPrefs.GetInt("screenHeight"));
 		Assert.Equal(display == "FULLSCREEN" ? 1 : 0, PlayerPrefs.GetInt("fullscreen"));
-		Assert.Equal("MUSIC", Shown(Keys("Escape"), "selections[5]"));
+		Assert.Equal("MUSIC", Play.Shown(Play.Keys("Escape"), "selections[5]"));
 
 		Play.Start(data);
 		Play.ToMainMenu();
-		show = Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "Space");
-		Assert.Equal(res, Shown(show, "resolution"));
-		Assert.Equal(display, Shown(show, "windowed"));
+		show = Play.Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "Space");
+		Assert.Equal(res, Play.Shown(show, "resolution"));
+		Assert.Equal(display, Play.Shown(show, "windowed"));
 		Play.NoExceptions();
 	}
 
@@ -126,16 +115,16 @@ public class MenuTests
 	{
 		Play.Start();
 		Play.ToMainMenu();
-		string show = Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "DownArrow", "Space");
+		string show = Play.Keys("DownArrow", "DownArrow", "Space", "DownArrow", "DownArrow", "DownArrow", "Space");
 		Assert.Equal(9, Menu.menuID);
-		Assert.Equal("Name 0", Shown(show, "compNamesText"));
-		Assert.Equal("Name 1", Shown(Play.Do("wait 5", "show"), "compNamesText"));
+		Assert.Equal("Name 0", Play.Shown(show, "compNamesText"));
+		Assert.Equal("Name 1", Play.Shown(Play.Do("wait 5", "show"), "compNamesText"));
 		string user = SteamFriends.GetFriendPersonaName(SteamUser.GetSteamID());
-		Assert.Equal("And " + user + "!", Shown(Play.Do("wait 42", "show"), "yourName"));
+		Assert.Equal("And " + user + "!", Play.Shown(Play.Do("wait 42", "show"), "yourName"));
 		show = Play.Do("wait 40", "show");
 		Assert.Equal(2, Menu.menuID);
-		Assert.Equal("CREDITS", Shown(show, "selections[8]"));
-		Assert.Null(Shown(show, "yourName"));
+		Assert.Equal("CREDITS", Play.Shown(show, "selections[8]"));
+		Assert.Null(Play.Shown(show, "yourName"));
 		Play.NoExceptions();
 	}
 
@@ -151,33 +140,33 @@ public class MenuTests
 		steam.setTotalScores(0, 0, 99.5f);
 		steam.setTotal(300f, 40, 50);
 
-		string show = Keys("DownArrow", "Space", "Space");
+		string show = Play.Keys("DownArrow", "Space", "Space");
 		Assert.Equal(1, Menu.menuID);
-		Assert.Equal("12.50", Shown(show, "scoreVals[0]"));
-		Assert.Equal("7", Shown(show, "scoreVals[1]"));
-		Assert.Equal("30.25", Shown(Keys("RightArrow"), "scoreVals[0]"));
-		Assert.Equal("12.50", Shown(Keys("LeftArrow"), "scoreVals[0]"));
+		Assert.Equal("12.50", Play.Shown(show, "scoreVals[0]"));
+		Assert.Equal("7", Play.Shown(show, "scoreVals[1]"));
+		Assert.Equal("30.25", Play.Shown(Play.Keys("RightArrow"), "scoreVals[0]"));
+		Assert.Equal("12.50", Play.Shown(Play.Keys("LeftArrow"), "scoreVals[0]"));
 
-		show = Keys("Escape", "DownArrow", "Space");
+		show = Play.Keys("Escape", "DownArrow", "Space");
 		Assert.Equal(6, Menu.menuID);
-		Assert.Equal("99.50", Shown(show, "ptVals[0]"));
-		show = Keys("LeftArrow");
-		Assert.Equal("ALL DIFFICULTIES", Shown(show, "ptOtherColThings[1]"));
-		Assert.Equal("300.00", Shown(show, "ptTotalVals[0]"));
-		Assert.Equal("40", Shown(show, "ptTotalVals[8]"));
+		Assert.Equal("99.50", Play.Shown(show, "ptVals[0]"));
+		show = Play.Keys("LeftArrow");
+		Assert.Equal("ALL DIFFICULTIES", Play.Shown(show, "ptOtherColThings[1]"));
+		Assert.Equal("300.00", Play.Shown(show, "ptTotalVals[0]"));
+		Assert.Equal("40", Play.Shown(show, "ptTotalVals[8]"));
 
-		show = Keys("Escape", "DownArrow", "Space");
+		show = Play.Keys("Escape", "DownArrow", "Space");
 		Assert.Equal(8, Menu.menuID);
 		string user = SteamFriends.GetFriendPersonaName(SteamUser.GetSteamID());
-		Assert.Equal(user, Shown(show, "selectedPlayerName"));
-		Assert.Equal("12.50", Shown(show, "selectedHighscore"));
-		Assert.Equal("GLOBAL", Shown(show, "leaderboardGlobalName"));
-		show = Keys("Space");
-		Assert.Equal("FRIENDS", Shown(show, "leaderboardGlobalName"));
-		Assert.Equal("GLOBAL LEADERBOARD", Shown(show, "leaderboardToggle"));
-		Assert.Equal(user, Shown(show, "selectedPlayerName"));
-		Assert.Equal("LEADERBOARDS", Shown(Keys("Escape"), "selections[2]"));
-		Assert.Equal("SCORES", Shown(Keys("Escape"), "selections[0]"));
+		Assert.Equal(user, Play.Shown(show, "selectedPlayerName"));
+		Assert.Equal("12.50", Play.Shown(show, "selectedHighscore"));
+		Assert.Equal("GLOBAL", Play.Shown(show, "leaderboardGlobalName"));
+		show = Play.Keys("Space");
+		Assert.Equal("FRIENDS", Play.Shown(show, "leaderboardGlobalName"));
+		Assert.Equal("GLOBAL LEADERBOARD", Play.Shown(show, "leaderboardToggle"));
+		Assert.Equal(user, Play.Shown(show, "selectedPlayerName"));
+		Assert.Equal("LEADERBOARDS", Play.Shown(Play.Keys("Escape"), "selections[2]"));
+		Assert.Equal("SCORES", Play.Shown(Play.Keys("Escape"), "selections[0]"));
 		Play.NoExceptions();
 	}
 
@@ -186,7 +175,7 @@ public class MenuTests
 	{
 		Play.Start();
 		Play.ToMainMenu();
-		Keys("DownArrow", "DownArrow", "DownArrow", "Space");
+		Play.Keys("DownArrow", "DownArrow", "DownArrow", "Space");
 		Assert.True(Host.QuitRequested);
 	}
 
@@ -195,7 +184,7 @@ public class MenuTests
 	{
 		Play.Start(null, "demo=true");
 		Play.ToMainMenu();
-		Keys("DownArrow", "DownArrow", "DownArrow", "Space");
+		Play.Keys("DownArrow", "DownArrow", "DownArrow", "Space");
 		Assert.False(Host.QuitRequested);
 	}
 
@@ -213,7 +202,7 @@ public class MenuTests
 		Assert.Equal(2, printed.ToString().Split('\n').Count(l => l.StartsWith("http")));
 		string show = Play.Do("click button6", "wait 0.1", "show");
 		Assert.False(Menu.splash2.activeSelf);
-		Assert.Equal("SCORES", Shown(show, "selections[0]"));
+		Assert.Equal("SCORES", Play.Shown(show, "selections[0]"));
 		Menu.demoSplash();
 		Play.Do("click button3");
 		Assert.True(Host.QuitRequested);

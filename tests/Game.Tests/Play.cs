@@ -39,6 +39,17 @@ public static class Play
 	/// <summary>From the intro to the main menu, as the README's example does.</summary>
 	public static string ToMainMenu() => Do("wait 1", "press Space", "wait 1", "press Space", "wait 1", "show");
 
+	/// <summary>Each key pressed, then the game's menu cooldown waited out; returns a show.</summary>
+	public static string Keys(params string[] keys)
+	{
+		foreach (var k in keys) Do("press " + k, "wait 0.3");
+		return Do("show");
+	}
+
+	/// <summary>The text that a show lists for an object, or null.</summary>
+	public static string Shown(string show, string name) =>
+		Texts(show).Where(l => l.StartsWith(name + ": ")).Select(l => l.Substring(name.Length + 2)).FirstOrDefault();
+
 	/// <summary>The text lines of a show, "name: text".</summary>
 	public static string[] Texts(string show) =>
 		show.Split('\n').Where(l => l.StartsWith("text ")).Select(l => l.Substring(5)).ToArray();

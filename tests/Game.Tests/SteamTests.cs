@@ -10,15 +10,6 @@ public class SteamTests
 {
 	static DungeonMaster dm => DungeonMaster.dm;
 
-	static string Keys(params string[] keys)
-	{
-		foreach (var k in keys) Play.Do("press " + k, "wait 0.3");
-		return Play.Do("show");
-	}
-
-	static string Shown(string show, string name) =>
-		Play.Texts(show).Where(l => l.StartsWith(name + ": ")).Select(l => l.Substring(name.Length + 2)).FirstOrDefault();
-
 	/// <summary>A run at a difficulty (tutorials done, difficulties up to lockNum open) that lasts
 	/// some seconds and ends with the players' deaths; returns the end screen.</summary>
 	static string Run(int diff, int lockNum, float seconds, bool coop = false, bool passive = false)
@@ -44,22 +35,22 @@ public class SteamTests
 		Play.Start(data);
 		Play.ToMainMenu();
 		string end = Run(1, 1, 6);
-		string time = Shown(end, "GO_Time");
-		Assert.Equal(time, Shown(end, "GO_Best"));
+		string time = Play.Shown(end, "GO_Time");
+		Assert.Equal(time, Play.Shown(end, "GO_Best"));
 		Play.NoExceptions();
 
 		Play.Start(data);
 		Play.ToMainMenu();
-		Assert.Equal(time, Shown(Keys("DownArrow", "Space", "Space"), "scoreVals[0]"));
-		string board = Keys("Escape", "DownArrow", "DownArrow", "Space");
+		Assert.Equal(time, Play.Shown(Play.Keys("DownArrow", "Space", "Space"), "scoreVals[0]"));
+		string board = Play.Keys("Escape", "DownArrow", "DownArrow", "Space");
 		Assert.Equal(8, dm.menu.menuID);
-		Assert.Equal("first", Shown(board, "selectedPlayerName"));
-		Assert.Equal("50.00", Shown(board, "selectedHighscore"));
-		Assert.Equal("2.", Shown(board, "playerRank[1]"));
-		Assert.Equal(SteamFriends.GetFriendPersonaName(SteamUser.GetSteamID()), Shown(board, "playerNameLeaderboard[1]"));
-		Assert.Equal(time, Shown(board, "playerHighscore[1]"));
-		Assert.Equal("third", Shown(board, "playerNameLeaderboard[2]"));
-		Assert.Equal("YOUR RANK : 2/3", Shown(board, "miniRankOverRank"));
+		Assert.Equal("first", Play.Shown(board, "selectedPlayerName"));
+		Assert.Equal("50.00", Play.Shown(board, "selectedHighscore"));
+		Assert.Equal("2.", Play.Shown(board, "playerRank[1]"));
+		Assert.Equal(SteamFriends.GetFriendPersonaName(SteamUser.GetSteamID()), Play.Shown(board, "playerNameLeaderboard[1]"));
+		Assert.Equal(time, Play.Shown(board, "playerHighscore[1]"));
+		Assert.Equal("third", Play.Shown(board, "playerNameLeaderboard[2]"));
+		Assert.Equal("YOUR RANK : 2/3", Play.Shown(board, "miniRankOverRank"));
 		Play.NoExceptions();
 	}
 
@@ -68,14 +59,14 @@ public class SteamTests
 	{
 		Play.Start();
 		Play.ToMainMenu();
-		string time = Shown(Run(5, 5, 2, coop: true, passive: true), "GO_Time");
+		string time = Play.Shown(Run(5, 5, 2, coop: true, passive: true), "GO_Time");
 		Assert.Equal(float.Parse(time), dm.steam.getHighScore(4, 3), 2);
 		Assert.Equal(0, dm.steam.getHighScore(4, 0));
-		string scores = Keys("Escape", "DownArrow", "Space", "Space");
+		string scores = Play.Keys("Escape", "DownArrow", "Space", "Space");
 		Assert.Equal(5, dm.difficulty);
-		Assert.Equal(time, Shown(scores, "scoreVals[6]"));
-		Assert.Equal("0.00", Shown(scores, "scoreVals[0]"));
-		Assert.Equal("0.00", Shown(scores, "scoreVals[5]"));
+		Assert.Equal(time, Play.Shown(scores, "scoreVals[6]"));
+		Assert.Equal("0.00", Play.Shown(scores, "scoreVals[0]"));
+		Assert.Equal("0.00", Play.Shown(scores, "scoreVals[5]"));
 		Play.NoExceptions();
 	}
 
@@ -104,7 +95,7 @@ public class SteamTests
 		Assert.Equal(0, dm.steam.getLockNum());
 		Assert.All(dm.steam.bossesUnlocked, b => Assert.Equal(0, b));
 		Assert.DoesNotContain(File.ReadAllLines(Path.Combine(data, "steam.txt")), l => l.StartsWith("achievement"));
-		Assert.Equal("0.00", Shown(Keys("DownArrow", "Space", "Space"), "scoreVals[0]"));
+		Assert.Equal("0.00", Play.Shown(Play.Keys("DownArrow", "Space", "Space"), "scoreVals[0]"));
 		Play.NoExceptions();
 	}
 }
