@@ -10,7 +10,6 @@ using UnityEngine;
 
 public partial class A_Waves : MonoBehaviour {
 
-
     //Objectives
     // -Random but must involve different patterns.
 

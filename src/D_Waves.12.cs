@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 public partial class D_Waves : MonoBehaviour {
 
-
 	private static IEnumerator EasiestAtoms() {
 		float x = 0f;
 		float y = 0f;

@@ -9,10 +9,6 @@ using UnityEngine;
 /// </summary>
 public partial class D_Waves : MonoBehaviour {
 
-
-
-
-
 	/// <summary>
 	/// The centre pattern is placed first. One more pattern then enters from a randomly chosen
 	/// edge, one unit outside the bound, and moves inward at 1.5.

@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine API (no Unity code): PlayerPrefs — int/float/string values by key, kept in
+// Stand-in for Unity's engine API (no Unity code): PlayerPrefs — int/float values by key, kept in
 // the file PlayerPrefs.txt under Host.DataPath (read on first use, written on each change and on Save),
 // numbers in the invariant culture.
 using System;
@@ -56,11 +56,8 @@ namespace UnityEngine
 
 		public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
 		public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
-		public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static void SetString(string key, string value) { Set(key, value); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
 		public static void DeleteAll() { Values.Clear(); Save(); }
 

@@ -122,10 +122,10 @@ public class ModeTests
 	{
 		string data = Play.Start(null, "recData=true");
 		DieInFirstRun();
-		Assert.True(PlayerPrefs.HasKey("GameTime"));
+		Assert.NotEqual(-1f, PlayerPrefs.GetFloat("GameTime", -1f));
 		Assert.NotEqual(0f, DungeonMaster.dm.steam.getHighScore(-1, 0));
 		Play.Do("hold LeftShift", "press P", "release LeftShift");
-		Assert.False(PlayerPrefs.HasKey("GameTime"));
+		Assert.Equal(-1f, PlayerPrefs.GetFloat("GameTime", -1f));
 		Assert.Equal(0f, DungeonMaster.dm.steam.getHighScore(-1, 0));
 		Play.Do("press Escape", "wait 3", "press Escape", "wait 3");
 		// what was handed over when the run was left stays; the death recorded after it is gone

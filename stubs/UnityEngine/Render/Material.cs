@@ -1,6 +1,6 @@
 // Stand-in for Unity's engine API (written from the game's callers, no Unity code):
 // Material and Shader. A material keeps the named colours, floats, matrices and textures set
-// on it (color is "_Color", mainTexture is "_MainTex"); copies take all of them.
+// on it (color is "_Color"); copies take all of them.
 using System;
 using System.Collections.Generic;
 
@@ -24,7 +24,6 @@ namespace UnityEngine
 		}
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		public Texture mainTexture { get { return props.TryGetValue("_MainTex", out object t) ? (Texture)t : null; } set { SetTexture("_MainTex", value); } }
 
 		public void SetColor(string name, Color value) { props[name] = value; }
 		public Color GetColor(string name) { return props.TryGetValue(name, out object c) ? (Color)c : default(Color); }
