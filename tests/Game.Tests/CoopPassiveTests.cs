@@ -128,21 +128,4 @@ public class CoopPassiveTests
 		Assert.True(0 < best[0] && best[0] + 0.5f < best[1] && best[1] + 0.5f < best[2], string.Join(" ", best));
 		Play.NoExceptions();
 	}
-
-	[Fact]
-	public void PassiveWaitsForLockNumberFiveAndCoopForAnUnlockedDifficulty()
-	{
-		Play.Start();
-		Play.ToMainMenu();
-		dm.steam.setLockNum(4, false);
-		Play.Do("press Space", "wait 1");
-		while (dm.difficulty < 4) Play.Do("press RightArrow", "wait 0.3");
-		Play.Do("press Z", "wait 0.3", "press X", "wait 0.3");
-		Assert.False(dm.solo);
-		Assert.True(dm.coop);
-		Play.Do("press X", "wait 0.3", "press RightArrow", "wait 0.3", "press X", "wait 0.3");
-		Assert.Equal(5, dm.difficulty);
-		Assert.False(dm.coop);
-		Play.NoExceptions();
-	}
 }

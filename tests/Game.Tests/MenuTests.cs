@@ -50,8 +50,10 @@ public class MenuTests
 	{
 		Play.Start();
 		Play.ToMainMenu();
+		DungeonMaster.dm.steam.setLockNum(4, false);
+		Assert.Equal("Difficulty 1", Play.Shown(Play.Keys("Space", "Z"), "diff")); // passive waits for lock number 5
 		DungeonMaster.dm.steam.setLockNum(5, false); // difficulties 1-5 and passive unlocked
-		Assert.Equal("Difficulty 1", Play.Shown(Play.Keys("Space"), "diff"));
+		Assert.Equal("Difficulty 1", Play.Shown(Play.Keys("Escape", "Space"), "diff"));
 		Assert.Equal(3, Menu.menuID);
 		Assert.Equal("CO-OP Difficulty 1", Play.Shown(Play.Keys("X"), "diff"));
 		Assert.Equal("CO-OP PASSIVE Difficulty 1", Play.Shown(Play.Keys("Z"), "diff"));

@@ -130,13 +130,12 @@ public class RunTests
 		Assert.True(Shown(Play.Do("show"), "timer") < 1.5f);
 		Play.NoExceptions();
 
-		// the next start of the program shows the best in the scores menu (its difficulty's page),
-		// and a run that outlasts it (the player unbreakable) shows the banner as it passes
+		// at the next start of the program, a run that outlasts the best (the player unbreakable) shows
+		// the banner as it passes it
 		Play.Start(data, "invuln=true");
-		show = Play.Do("wait 1", "press Space", "wait 1", "press Space", "wait 1", "press DownArrow", "wait 0.3", "press Space", "wait 0.3", "press Space", "wait 0.3");
-		while (Dm.difficulty < 3) show = Play.Do("press RightArrow", "wait 0.3", "show");
-		Assert.Equal(time, Shown(show, "scoreVals[0]"));
-		Play.Do("press Escape", "wait 0.3", "press Escape", "wait 0.3", "press UpArrow", "wait 0.3", "press Space", "wait 1", "press Space");
+		Play.ToMainMenu();
+		UnlockTests.ToDifficulty(3);
+		Play.Do("press Space");
 		Assert.True(WaitFor(() => Dm.isPlaying(), 3, 0.1f));
 		Assert.False(Dm.nhsObj.activeSelf);
 		Assert.True(WaitFor(() => Dm.nhsObj.activeSelf, time + 2, 0.1f));

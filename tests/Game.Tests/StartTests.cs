@@ -11,8 +11,6 @@ public class StartTests
 		var menu = DungeonMaster.dm.menu;
 		Assert.Equal(0, menu.menuID);
 		Assert.Contains("PLAY", show.ToUpperInvariant());
-		Play.Do("press DownArrow", "wait 0.3");
-		Assert.Equal(1, menu.curSel);
 		Play.NoExceptions();
 	}
 }

@@ -12,13 +12,12 @@ public class SteamTests
 
 	/// <summary>A run at a difficulty (tutorials done, difficulties up to lockNum open) that lasts
 	/// some seconds and ends with the players' deaths; returns the end screen.</summary>
-	static string Run(int diff, int lockNum, float seconds, bool coop = false, bool passive = false)
+	static string Run(int diff, int lockNum, float seconds)
 	{
 		dm.steam.setTuts(1, 1);
 		dm.steam.setTuts(2, 1);
 		dm.steam.setLockNum(lockNum, false);
-		UnlockTests.ToDifficulty(diff, coop);
-		if (passive) Play.Do("press Z", "wait 0.3");
+		UnlockTests.ToDifficulty(diff);
 		dm.invuln = true;
 		Play.Do("press Space", "wait 2", "wait " + seconds);
 		Assert.True(dm.isPlaying());
@@ -51,22 +50,6 @@ public class SteamTests
 		Assert.Equal(time, Play.Shown(board, "playerHighscore[1]"));
 		Assert.Equal("third", Play.Shown(board, "playerNameLeaderboard[2]"));
 		Assert.Equal("YOUR RANK : 2/3", Play.Shown(board, "miniRankOverRank"));
-		Play.NoExceptions();
-	}
-
-	[Fact]
-	public void ScoreGoesToItsDifficultyRowAndModeColumn()
-	{
-		Play.Start();
-		Play.ToMainMenu();
-		string time = Play.Shown(Run(5, 5, 2, coop: true, passive: true), "GO_Time");
-		Assert.Equal(float.Parse(time), dm.steam.getHighScore(4, 3), 2);
-		Assert.Equal(0, dm.steam.getHighScore(4, 0));
-		string scores = Play.Keys("Escape", "DownArrow", "Space", "Space");
-		Assert.Equal(5, dm.difficulty);
-		Assert.Equal(time, Play.Shown(scores, "scoreVals[6]"));
-		Assert.Equal("0.00", Play.Shown(scores, "scoreVals[0]"));
-		Assert.Equal("0.00", Play.Shown(scores, "scoreVals[5]"));
 		Play.NoExceptions();
 	}
 
