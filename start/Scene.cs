@@ -547,10 +547,12 @@ public static class Scene
 		Place(pause, "pauseRush", "pauseTime", "pauseMainText", "pauseSubText");
 		Place(tutDone, "tutDiff");
 		Place(unlock, "unlockText");
-		Place(totals, "ptTotalTimes", "ptOtherTimes", "ptVals", "ptTotalVals", "ptOtherColThings", "ptArrowLeft", "ptArrowRight");
+		Place(totals, "ptOtherColThings", "ptArrowLeft", "ptArrowRight");
+		Place((menu.ptOtherTimes = Obj("ptOtherTimes", totals)).transform, "ptVals");
+		Place((menu.ptTotalTimes = Obj("ptTotalTimes", totals)).transform, "ptTotalVals");
+		Place((menu.yourRankGUI = Obj("yourRankGUI", board)).transform, "miniPlayerRank", "miniPlayerName", "miniPlayerScore", "miniRankOverRank");
 		Place(board, "players", "selectedPlayer", "playerRank", "playerNameLeaderboard", "playerHighscore", "selectedPlayerRank",
-			"selectedPlayerName", "selectedHighscore", "leaderboardDif", "leaderboardToggle", "leaderboardGlobalName", "arrows",
-			"PG_loading", "miniPlayerRank", "miniPlayerName", "miniPlayerScore", "miniRankOverRank", "yourRankGUI");
+			"selectedPlayerName", "selectedHighscore", "leaderboardDif", "leaderboardToggle", "leaderboardGlobalName", "arrows", "PG_loading");
 		Place(credits, "compNamesText", "compTitlesText", "yourName");
 		Place(controls, "wasd", "arrs");
 		Place(rush, "bRScoreHeaders", "bRScoreVals");

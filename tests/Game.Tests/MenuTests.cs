@@ -131,7 +131,9 @@ public class MenuTests
 	[Fact]
 	public void ScoresShowHighScoresTotalsAndTheLeaderboardWithItsToggle()
 	{
-		Play.Start();
+		string data = Play.NewData(); // another player below on the first two boards, so that the rank panel has rows
+		File.WriteAllLines(Path.Combine(data, "steam.txt"), new[] { "user\t1\tother", "score\tHighScore0_0\t1\t100", "score\tHighScore1_0\t1\t100" });
+		Play.Start(data);
 		Play.ToMainMenu();
 		var steam = DungeonMaster.dm.steam;
 		steam.setHighScore(0, 0, 12.5f, 0);
@@ -154,6 +156,8 @@ public class MenuTests
 		Assert.Equal("ALL DIFFICULTIES", Play.Shown(show, "ptOtherColThings[1]"));
 		Assert.Equal("300.00", Play.Shown(show, "ptTotalVals[0]"));
 		Assert.Equal("40", Play.Shown(show, "ptTotalVals[8]"));
+		Assert.Null(Play.Shown(show, "ptVals[0]")); // each page shows its own values only, in either order
+		Assert.Null(Play.Shown(Play.Keys("RightArrow"), "ptTotalVals[0]"));
 
 		show = Play.Keys("Escape", "DownArrow", "Space");
 		Assert.Equal(8, Menu.menuID);
@@ -161,10 +165,14 @@ public class MenuTests
 		Assert.Equal(user, Play.Shown(show, "selectedPlayerName"));
 		Assert.Equal("12.50", Play.Shown(show, "selectedHighscore"));
 		Assert.Equal("GLOBAL", Play.Shown(show, "leaderboardGlobalName"));
+		Assert.Equal("YOUR RANK : 1/2", Play.Shown(show, "miniRankOverRank"));
 		show = Play.Keys("Space");
 		Assert.Equal("FRIENDS", Play.Shown(show, "leaderboardGlobalName"));
 		Assert.Equal("GLOBAL LEADERBOARD", Play.Shown(show, "leaderboardToggle"));
 		Assert.Equal(user, Play.Shown(show, "selectedPlayerName"));
+		Assert.DoesNotContain(Play.Texts(show), l => l.StartsWith("mini")); // the rank panel is the global board's
+		show = Play.Keys("Space", "RightArrow", "RightArrow"); // global, difficulty 2 (with the panel), then 3 (empty)
+		Assert.DoesNotContain(Play.Texts(show), l => l.StartsWith("mini"));
 		Assert.Equal("LEADERBOARDS", Play.Shown(Play.Keys("Escape"), "selections[2]"));
 		Assert.Equal("SCORES", Play.Shown(Play.Keys("Escape"), "selections[0]"));
 		Play.NoExceptions();
