@@ -67,8 +67,9 @@ public class SteamAchivStuff : MonoBehaviour {
 	}
 
 	//unlocks
+	//an index outside the table (a wave not in the boss list: -1) is no boss to unlock
 	public int getBossesunlocked(int i){
-		return bossesUnlocked[i];
+		return i < 0 || i >= bossesUnlocked.Length ? 1 : bossesUnlocked[i];
 	}
 
 	public void setBossUnlocked(int i, int v){

@@ -189,6 +189,8 @@ public class UnlockTests
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inColosseum);
 		Assert.Equal(dm.menu.waveNumOfBosses[0], dm.colWave);
+		// a boss that leaves here is checked for its unlock as curWave, still 0 (no boss): unlocked
+		Assert.Equal(1, dm.steam.getBossesunlocked(dm.menu.waveNumOfBosses.IndexOf(dm.curWave)));
 		KillBoss();
 		for (int i = 0; i < 20 && dm.isPlaying(); i++) Play.Do("wait 0.5");
 		string end = Play.Do("wait 2", "show");
