@@ -8,17 +8,6 @@ public class CoopPassiveTests
 	static DungeonMaster dm => DungeonMaster.dm;
 	static Vector3 Pos(int i) => dm.players[i].e.box.globalPos;
 
-	// From the intro to the play menu on difficulty 3 (difficulty 1 starts the tutorial first),
-	// everything unlocked by the game's own cheat code typed in the main menu.
-	static void ToPlayMenu()
-	{
-		Play.Start(null, "invuln=true");
-		Play.Do("seed 1");
-		Play.ToMainMenu();
-		Play.Do("type everythingispixel", "wait 0.5", "press Space", "wait 1");
-		while (dm.difficulty < 3) Play.Do("press RightArrow", "wait 0.3");
-	}
-
 	// Kills a player's core as a hit does (the start runs invulnerable so waves can't).
 	static void Kill(int i)
 	{
@@ -31,7 +20,7 @@ public class CoopPassiveTests
 	[Fact]
 	public void CoopRunHasTwoPlayersTheSecondOnWasdWithItsOwnRotateKeys()
 	{
-		ToPlayMenu();
+		Play.Unlocked(3);
 		Assert.Contains("diff: CO-OP", Play.Do("press X", "wait 0.3", "show"));
 		string show = Play.Do("press Space", "wait 3", "show");
 		Assert.Contains("objects 2 Player#", show);
@@ -47,7 +36,7 @@ public class CoopPassiveTests
 	[Fact]
 	public void DeadPartnerStaysAShellUntilTheOtherTouchesIt()
 	{
-		ToPlayMenu();
+		Play.Unlocked(3);
 		Play.Do("press X", "wait 0.3", "press Space", "wait 2");
 		Kill(1);
 		Assert.True(dm.isPlaying());
@@ -75,7 +64,7 @@ public class CoopPassiveTests
 	[Fact]
 	public void PassivePlayerCollectsNothingAndShiftSlowsIt()
 	{
-		ToPlayMenu();
+		Play.Unlocked(3);
 		Assert.Contains("diff: PASSIVE", Play.Do("press Z", "wait 0.3", "show"));
 		Play.Do("press Space", "wait 2");
 		var p = dm.players[0];
@@ -94,7 +83,7 @@ public class CoopPassiveTests
 	[Fact]
 	public void CoopPassiveNeitherCollectsAndEachShiftSlowsItsOwnPlayer()
 	{
-		ToPlayMenu();
+		Play.Unlocked(3);
 		Assert.Contains("diff: CO-OP PASSIVE", Play.Do("press X", "wait 0.3", "press Z", "wait 0.3", "show"));
 		Play.Do("press Space", "wait 2");
 		foreach (int i in new[] { 0, 1 })
@@ -110,7 +99,7 @@ public class CoopPassiveTests
 	[Fact]
 	public void EachModesBestLandsInItsOwnColumnOfTheScoresMenu()
 	{
-		ToPlayMenu();
+		Play.Unlocked(3);
 		// co-op lasts about 0.5 s, passive 1.5 s, co-op passive 2.5 s of game time
 		string[] modes = { "X", "Z", "X Z" };
 		for (int m = 0; m < 3; m++)

@@ -39,6 +39,28 @@ public static class Play
 	/// <summary>From the intro to the main menu, as the README's example does.</summary>
 	public static string ToMainMenu() => Do("wait 1", "press Space", "wait 1", "press Space", "wait 1", "show");
 
+	/// <summary>From the main menu into the play menu, moved to a difficulty; X toggles co-op there.</summary>
+	public static void ToDifficulty(int diff, bool coop = false)
+	{
+		Do("press Space", "wait 1");
+		for (int i = 1; i < diff; i++) Do("press RightArrow", "wait 0.3");
+		if (coop) Do("press X", "wait 0.3");
+		Assert.Equal(diff, DungeonMaster.dm.difficulty);
+	}
+
+	/// <summary>Started (seeded first, in a new data folder if null, the players unbreakable unless
+	/// invuln is false), from the intro to the play menu with everything unlocked by the game's own
+	/// typed code, moved to a difficulty (3 is the first where no tutorial is forced).</summary>
+	public static string Unlocked(int diff, bool coop = false, string data = null, bool invuln = true)
+	{
+		data = Start(data, invuln ? new[] { "invuln=true" } : new string[0]);
+		Do("seed 1");
+		ToMainMenu();
+		Do("type everythingispixel", "wait 0.5");
+		ToDifficulty(diff, coop);
+		return data;
+	}
+
 	/// <summary>Each key pressed, then the game's menu cooldown waited out; returns a show.</summary>
 	public static string Keys(params string[] keys)
 	{

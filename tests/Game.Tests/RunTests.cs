@@ -8,13 +8,10 @@ public class RunTests
 {
 	static DungeonMaster Dm => DungeonMaster.dm;
 
-	// From the intro to the play menu, every difficulty unlocked by the game's own typed code, then
-	// Right to difficulty 3 (where no tutorial is forced) and Space to start.
+	// A run at difficulty 3, everything unlocked, started from the play menu with Space.
 	static string StartRun()
 	{
-		string data = Play.Start();
-		Play.Do("wait 1", "press Space", "wait 1", "press Space", "wait 1", "type everythingispixel", "wait 0.5", "press Space", "wait 1");
-		while (Dm.difficulty < 3) Play.Do("press RightArrow", "wait 0.3");
+		string data = Play.Unlocked(3, invuln: false);
 		Play.Do("press Space");
 		Assert.True(WaitFor(() => Dm.isPlaying(), 3, 0.1f));
 		return data;
@@ -134,7 +131,7 @@ public class RunTests
 		// the banner as it passes it
 		Play.Start(data, "invuln=true");
 		Play.ToMainMenu();
-		UnlockTests.ToDifficulty(3);
+		Play.ToDifficulty(3);
 		Play.Do("press Space");
 		Assert.True(WaitFor(() => Dm.isPlaying(), 3, 0.1f));
 		Assert.False(Dm.nhsObj.activeSelf);

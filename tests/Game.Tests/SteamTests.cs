@@ -17,7 +17,7 @@ public class SteamTests
 		dm.steam.setTuts(1, 1);
 		dm.steam.setTuts(2, 1);
 		dm.steam.setLockNum(lockNum, false);
-		UnlockTests.ToDifficulty(diff);
+		Play.ToDifficulty(diff);
 		dm.invuln = true;
 		Play.Do("press Space", "wait 2", "wait " + seconds);
 		Assert.True(dm.isPlaying());

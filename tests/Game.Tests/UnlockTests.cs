@@ -7,15 +7,6 @@ public class UnlockTests
 {
 	static DungeonMaster dm => DungeonMaster.dm;
 
-	/// <summary>From the main menu into the play menu, moved to a difficulty; X toggles co-op there.</summary>
-	internal static void ToDifficulty(int diff, bool coop = false)
-	{
-		Play.Do("press Space", "wait 1");
-		for (int i = 1; i < diff; i++) Play.Do("press RightArrow", "wait 0.3");
-		if (coop) Play.Do("press X", "wait 0.3");
-		Assert.Equal(diff, dm.difficulty);
-	}
-
 	/// <summary>The live boss core (a cyan boss pixel still holding its ship), waiting up to 10 s for it.</summary>
 	static Pixel Boss()
 	{
@@ -65,7 +56,7 @@ public class UnlockTests
 		Play.ToMainMenu();
 		dm.steam.setTuts(1, 1); // the first tutorial is done: difficulty 1 is the highest open
 		dm.steam.setLockNum(1, false);
-		ToDifficulty(1);
+		Play.ToDifficulty(1);
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.firstRun);
 		ToFirstBoss();
@@ -87,7 +78,7 @@ public class UnlockTests
 		Play.Start(data);
 		Play.ToMainMenu();
 		Assert.Equal(2, dm.steam.getLockNum());
-		ToDifficulty(8);
+		Play.ToDifficulty(8);
 		string colosseum = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
 		Assert.Contains("text colosseumCurName: Boss 0", colosseum);
 	}
@@ -102,7 +93,7 @@ public class UnlockTests
 		dm.steam.setTuts(1, 1);
 		dm.steam.setTuts(2, 1);
 		dm.steam.setLockNum(diff, false);
-		ToDifficulty(diff);
+		Play.ToDifficulty(diff);
 		Play.Do("press Space", "wait 2");
 		ToFirstBoss();
 		KillBoss();
@@ -122,10 +113,7 @@ public class UnlockTests
 		System.IO.File.WriteAllLines(System.IO.Path.Combine(data, "steam.txt"), new[] {
 			"user\t1\tmore", "user\t2\tfaster",
 			"score\tHighScore6_0\t1\t2969900", "score\tHighScore6_0\t2\t1999800" });
-		Play.Start(data, "invuln=true");
-		Play.ToMainMenu();
-		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(7);
+		Play.Unlocked(7, data: data);
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inRush);
 		int[] bosses = dm.wm.getWavesArray()[19];
@@ -159,10 +147,7 @@ public class UnlockTests
 	[Fact]
 	public void BossRushWithEveryBossClearedEndsWithAll()
 	{
-		Play.Start(null, "invuln=true");
-		Play.ToMainMenu();
-		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(7);
+		Play.Unlocked(7);
 		Play.Do("press Space", "wait 2");
 		dm.wm.bossesCleared = dm.wm.TotalBosses() - 1; // all but the one now coming
 		KillBoss();
@@ -181,10 +166,7 @@ public class UnlockTests
 	[InlineData(true)]
 	public void ColosseumBossDefeatedAloneSavesItsBestTimeForItsMode(bool coop)
 	{
-		string data = Play.Start(null, "invuln=true");
-		Play.ToMainMenu();
-		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(8, coop);
+		string data = Play.Unlocked(8, coop);
 		Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3");
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inColosseum);
@@ -204,7 +186,7 @@ public class UnlockTests
 
 		Play.Start(data);
 		Play.ToMainMenu();
-		ToDifficulty(8, coop);
+		Play.ToDifficulty(8, coop);
 		string menu = Play.Do("press Space", "wait 1", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "press UpArrow", "wait 0.3", "show");
 		Assert.Contains("text colosseumCurTime: " + best.ToString("#0.00"), menu);
 	}
@@ -212,10 +194,7 @@ public class UnlockTests
 	[Fact]
 	public void ColosseumLostInCoOpFailsAndKeepsNoTime()
 	{
-		Play.Start(null, "invuln=true");
-		Play.ToMainMenu();
-		Play.Do("type everythingispixel", "wait 0.5");
-		ToDifficulty(8, coop: true);
+		Play.Unlocked(8, coop: true);
 		Play.Do("press Space", "wait 1", "press Space", "wait 2");
 		Assert.True(dm.inColosseum && dm.coop);
 		string end = Die();
@@ -238,7 +217,7 @@ public class UnlockTests
 		Play.ToMainMenu();
 		Assert.Equal(8, dm.steam.getLockNum());
 		Assert.All(dm.steam.bossesUnlocked, b => Assert.Equal(1, b));
-		ToDifficulty(8);
+		Play.ToDifficulty(8);
 		string colosseum = Play.Do("press Space", "wait 1", "show");
 		Assert.DoesNotContain("??????????", colosseum);
 		Assert.Contains("text colosseumCurName: Boss 3", colosseum);
