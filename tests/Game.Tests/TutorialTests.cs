@@ -11,7 +11,7 @@ public class TutorialTests
 	static bool iconsSeen;
 
 	/// <summary>
-	/// Plays the running tutorial until the player is gone: touches the nearest pixel to collect it,
+	/// Plays the running tutorial until the player is gone: touches the nearest pixel (not a bomb) to collect it,
 	/// keeps in line with a boss core so the ship's friends shoot it, waits between the bullet rows,
 	/// and at a curtain of bullets stays in the middle turning its shield pixels to the firing edge.
 	/// Returns the hints shown, in order.
@@ -31,7 +31,7 @@ public class TutorialTests
 			{
 				var all = Host.Objects.Select(g => g.GetComponent<Enemy>()).Where(e => e != null && e.isActive && e.gameObject.activeInHierarchy).ToList();
 				var walls = all.Where(e => !e.friend && e.p.noCollection).ToList();
-				var foes = all.Where(e => !e.friend && !e.p.noCollection && Mathf.Abs(e.box.globalPos.x) < 8.8f && Mathf.Abs(e.box.globalPos.y) < 4.8f).ToList();
+				var foes = all.Where(e => !e.friend && !e.p.noCollection && !e.name.Contains("_Bomb.") && Mathf.Abs(e.box.globalPos.x) < 8.8f && Mathf.Abs(e.box.globalPos.y) < 4.8f).ToList();
 				var core = foes.FirstOrDefault(e => e.name.StartsWith("Cyan.113"));
 				var near = foes.Where(e => core == null || e.name.StartsWith("w0_Shooter")).OrderBy(e => ((Vector2)e.box.globalPos - p).sqrMagnitude).FirstOrDefault();
 				if (walls.Count > 0 && dm.curWave == 169)
@@ -85,9 +85,10 @@ public class TutorialTests
 	public void FirstTutorialFromThePlayMenuCompletesAndIsNotForcedInTheNextRun()
 	{
 		string data = Play.Start();
+		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// nothing unlocked: the play menu opens on the tutorial, its first entry chosen
-		Play.Do("seed 1", "press Space", "wait 1", "press Space", "wait 2");
+		Play.Do("press Space", "wait 1", "press Space", "wait 2");
 		Assert.Equal(168, dm.curWave);
 		Assert.Equal(new[] { "You are a white pixel", "Bullets destroy you", "Collect friends to defend youself", "Friends shoot for you",
 			"Shoot the core to collect the boss", "Survive! \n ... If you can..." }, PlayToTheEnd());
@@ -100,6 +101,7 @@ public class TutorialTests
 		Play.NoExceptions();
 
 		Play.Start(data);
+		Play.Do("seed 1");
 		Play.ToMainMenu();
 		show = Play.Do("press Space", "wait 1", "show");
 		Assert.Contains("diff: Difficulty 1", show);
@@ -113,9 +115,10 @@ public class TutorialTests
 	public void SecondTutorialFromThePlayMenuCompletes()
 	{
 		Play.Start();
+		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// everything unlocked: difficulty 0 of the play menu offers both tutorials, the second one row down
-		Play.Do("seed 1", "type everythingispixel", "wait 1", "press Space", "wait 1", "press LeftArrow", "wait 0.5",
+		Play.Do("type everythingispixel", "wait 1", "press Space", "wait 1", "press LeftArrow", "wait 0.5",
 			"press DownArrow", "wait 0.5", "press DownArrow", "wait 0.5", "press Space", "wait 2.5");
 		Assert.Equal(169, dm.curWave);
 		Assert.Equal(new[] { "Speed pixels make you faster", "Shield pixels take 5 hits", "Boss pixels are extra lives \n if you can keep them",
@@ -133,6 +136,7 @@ public class TutorialTests
 	public void ForcedFirstTutorialIsPlayedAgainAfterADeath()
 	{
 		Play.Start();
+		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// difficulty 1 unlocked with the first tutorial not done: it is forced
 		Play.Do("type everythingispixel", "wait 1", "press Space", "wait 1", "press Space", "wait 3");
