@@ -19,12 +19,14 @@ public static class Play
 		return d;
 	}
 
-	/// <summary>Starts the program in a data folder (a new one if null) with DungeonMaster settings.</summary>
+	/// <summary>Starts the program in a data folder (a new one if null) with DungeonMaster settings,
+	/// seeded before anything draws, so that a test repeats.</summary>
 	public static string Start(string data = null, params string[] settings)
 	{
 		data = data ?? NewData();
 		Host.DataPath = data;
 		Scene.Start(settings);
+		Do("seed 1");
 		return data;
 	}
 
@@ -48,13 +50,12 @@ public static class Play
 		Assert.Equal(diff, DungeonMaster.dm.difficulty);
 	}
 
-	/// <summary>Started (seeded first, in a new data folder if null, the players unbreakable unless
+	/// <summary>Started (in a new data folder if null, the players unbreakable unless
 	/// invuln is false), from the intro to the play menu with everything unlocked by the game's own
 	/// typed code, moved to a difficulty (3 is the first where no tutorial is forced).</summary>
 	public static string Unlocked(int diff, bool coop = false, string data = null, bool invuln = true)
 	{
 		data = Start(data, invuln ? new[] { "invuln=true" } : new string[0]);
-		Do("seed 1");
 		ToMainMenu();
 		Do("type everythingispixel", "wait 0.5");
 		ToDifficulty(diff, coop);

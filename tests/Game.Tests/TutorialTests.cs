@@ -85,7 +85,6 @@ public class TutorialTests
 	public void FirstTutorialFromThePlayMenuCompletesAndIsNotForcedInTheNextRun()
 	{
 		string data = Play.Start();
-		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// nothing unlocked: the play menu opens on the tutorial, its first entry chosen
 		Play.Do("press Space", "wait 1", "press Space", "wait 2");
@@ -101,7 +100,6 @@ public class TutorialTests
 		Play.NoExceptions();
 
 		Play.Start(data);
-		Play.Do("seed 1");
 		Play.ToMainMenu();
 		show = Play.Do("press Space", "wait 1", "show");
 		Assert.Contains("diff: Difficulty 1", show);
@@ -115,7 +113,6 @@ public class TutorialTests
 	public void SecondTutorialFromThePlayMenuCompletes()
 	{
 		Play.Start();
-		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// everything unlocked: difficulty 0 of the play menu offers both tutorials, the second one row down
 		Play.Do("type everythingispixel", "wait 1", "press Space", "wait 1", "press LeftArrow", "wait 0.5",
@@ -136,7 +133,6 @@ public class TutorialTests
 	public void ForcedFirstTutorialIsPlayedAgainAfterADeath()
 	{
 		Play.Start();
-		Play.Do("seed 1");
 		Play.ToMainMenu();
 		// difficulty 1 unlocked with the first tutorial not done: it is forced
 		Play.Do("type everythingispixel", "wait 1", "press Space", "wait 1", "press Space", "wait 3");
