@@ -195,10 +195,8 @@ public partial class A_Waves : MonoBehaviour
         Enemy e;
 
         e = lonePix.spawn(6, pos, dir, move, 107);
-        // This line and the next require weapon set 107 to fill slot 4. A null slot throws
-        // NullReferenceException and a shorter array throws IndexOutOfRangeException.
-        e.weapons[4].modelBullet.lifeTime = .8f;
-        e.weapons[4].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
+        e.weapons[0].modelBullet.lifeTime = .8f;
+        e.weapons[0].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
         e.setFireRateAll(0.02f);
         e.setBulSpdAll(0f);
         // count is passed as a float entry of the movement values.
@@ -215,8 +213,8 @@ public partial class A_Waves : MonoBehaviour
         Enemy e;
 
         e = lonePix.spawn(6, pos, dir, move, 107);
-        e.weapons[4].modelBullet.lifeTime = .8f;
-        e.weapons[4].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
+        e.weapons[0].modelBullet.lifeTime = .8f;
+        e.weapons[0].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
         e.setFireRateAll(0.02f);
         e.setBulSpdAll(0f);
         // Unlike triboxSnake, the fourth movement value is fixed at 80 and the third is 0.5.
@@ -234,7 +232,7 @@ public partial class A_Waves : MonoBehaviour
 
         Enemy e;
 
-        // Weapon set 113 must also fill slot 4 for the lines below.
+        // Weapon set 113 must fill slot 4 for the lines below.
         e = lonePix.spawn(6, pos, dir, move, 113);
         e.weapons[4].modelBullet.lifeTime = .8f;
         e.weapons[4].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
@@ -254,8 +252,8 @@ public partial class A_Waves : MonoBehaviour
         Enemy e;
 
         e = lonePix.spawn(6, pos, dir, move, 107);
-        e.weapons[4].modelBullet.lifeTime = .8f;
-        e.weapons[4].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
+        e.weapons[0].modelBullet.lifeTime = .8f;
+        e.weapons[0].setSpawnerProps(0, 0, 90, 0.3f, 1, 1, 0);
         e.setFireRateAll(0.02f);
         e.setBulSpdAll(0f);
         e.setMVs(new float[] { dir.x, dir.y, 2f, count, 3.8f });
@@ -430,9 +428,8 @@ public partial class A_Waves : MonoBehaviour
 
         Enemy e;
         e = lonePix.spawn(6, pos, dir, move, 107);
-        // Requires weapon set 107 to fill slot 4.
-        e.weapons[4].modelBullet.lifeTime = .8f;
-        e.weapons[4].setSpawnerProps(0,0,90,0.3f, 1,1,0);
+        e.weapons[0].modelBullet.lifeTime = .8f;
+        e.weapons[0].setSpawnerProps(0,0,90,0.3f, 1,1,0);
         e.setFireRateAll(0.02f);
         e.setBulSpdAll(0f);
         e.setMVs(new float[] { 4f, 3, 4f, 4, 4, -4, 4, 0, -4, 0, -4, 4 });

@@ -442,9 +442,9 @@ public partial class A_Waves : MonoBehaviour {
     Vector2 newpos = new Vector2(pos.x + 0.01f, pos.y + 0.05f);
     Enemy en = lonePix.spawn(6, newpos, dir, 5, 107);
     en.setMVs(new float[] { pos.x, pos.y, 4.5f, pause, 1 });
-    // Fires from slot 4 back along dir with very slow bullets (speed 0.08), so shots linger near
+    // Fires from slot 0 back along dir with very slow bullets (speed 0.08), so shots linger near
     // the path.
-    en.weapons[4].setSpawnerProps(15, 0, angle + 180, 0f, 24, 1, 0.2f);
+    en.weapons[0].setSpawnerProps(15, 0, angle + 180, 0f, 24, 1, 0.2f);
     en.setBulSpdAll(0.08f);
     en.setFireRateAll(1f);
     en.activate();

@@ -15,32 +15,32 @@ public partial class A_Waves : MonoBehaviour {
         // by the same offset as its spawn point, so the group keeps its shape on arrival.
         sp = new Vector2(-4.5f, -3);
         Enemy e = lonePix.spawn(6, new Vector2(pos.x, pos.y+0.5f), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x, sp.y+0.5f, 3, 8, 9 });
         e.activate();
 
         e = lonePix.spawn(6, new Vector2(pos.x - 0.5f, pos.y+0.5f), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x-0.5f, sp.y + 0.5f, 3, 8, 9 });
         e.activate();
 
         e = lonePix.spawn(6, new Vector2(pos.x - 1, pos.y + 0.5f), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(-0.5f, 0, 90, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x-1, sp.y + 0.5f, 3, 8, 9 });
         e.activate();
 
         e = lonePix.spawn(6, new Vector2(pos.x+0.5f, pos.y), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x+0.5f, sp.y, 3, 8, 9 });
         e.activate();
 
         e = lonePix.spawn(6, new Vector2(pos.x + 0.5f, pos.y-0.5f), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x+0.5f, sp.y - 0.5f, 3, 8, 9 });
         e.activate();
 
         e = lonePix.spawn(6, new Vector2(pos.x + 0.5f, pos.y-1), dir, 10, 107);
-        e.weapons[4].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
+        e.weapons[0].setSpawnerProps(0.5f, 0, 0, 0.05f, 1, 120, 0.2f);
         e.setMVs(new float[] { sp.x + 0.5f, sp.y - 1, 3, 8, 9 });
         e.activate();
 
