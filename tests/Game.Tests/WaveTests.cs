@@ -47,12 +47,25 @@ public class WaveTests
 	{
 		Play.Start(null, "edit=true");
 		Play.ToMainMenu();
-		foreach (int id in new[] { 4, 101, 208, 301, 440, 512, 625, 700, 800, 905 })
+		Play.Do("seed 1");
+		// Waves of enemies with weapon 107 (its gun in slot 0), and the enemies each puts in play.
+		var gun107 = new Dictionary<int, int> { { 114, 1 }, { 117, 2 }, { 122, 1 }, { 124, 1 }, { 125, 1 }, { 149, 10 } };
+		foreach (int id in new[] { 4, 101, 208, 301, 440, 512, 625, 700, 800, 905 }.Concat(gun107.Keys))
 		{
 			Play.Do(id.ToString().Select(c => "press Alpha" + c).Concat(new[] { "press Return" }).ToArray());
 			// The boss (4) comes in after its 3 s intro.
 			string show = Play.Do(id < 100 ? "wait 4" : "wait 1.5", "show");
 			Assert.Matches(new Regex(@"^objects \d+ (Grey|Cyan|w#_(Tank|Speed|Shooter|Bomb))\.", RegexOptions.Multiline), show);
+			if (gun107.ContainsKey(id))
+			{
+				var placed = Host.Objects.Select(g => g.GetComponent<Enemy>()).Where(e => e != null && e.gameObject.activeSelf && e.pm == null).ToList();
+				Assert.True(placed.Count(e => e.isActive) >= gun107[id], id + ": " + placed.Count(e => e.isActive) + " enemies in play");
+				// Its guns of 107 are all in play, and they fire (those of 149 at their mark, up to 7 s in).
+				var guns = placed.Where(e => e.weapT == 107).ToList();
+				Assert.All(guns, e => Assert.True(e.isActive, id + ": a gun of 107 is not in play"));
+				for (int f = 0; f < 480 && !guns.Any(e => e.weapons[0].shotsFired.Count > 0); f++) Host.Step();
+				Assert.True(guns.Any(e => e.weapons[0].shotsFired.Count > 0), id + ": its guns of 107 are silent");
+			}
 			Play.Do("press Escape");
 		}
 		Play.NoExceptions();
