@@ -26,23 +26,6 @@ public class ModeTests
 	static bool PlayerShown() => System.Text.RegularExpressions.Regex.IsMatch(Play.Do("show"), @"objects \d+ Player#\n");
 
 	[Fact]
-	public void EditModeDigitsThenEnterSummonTheWave()
-	{
-		StartEdit();
-		var dm = DungeonMaster.dm;
-		Assert.True(dm.isPlaying());
-		Assert.DoesNotContain("QUIT", Play.Do("show"));
-		Assert.Equal(0, dm.egod.getActiveCount());
-		Play.Do("press Alpha1", "press Alpha0", "press Alpha1", "press Return", "wait 3");
-		Assert.True(dm.egod.getActiveCount() > 0);
-		Assert.Contains("_Shooter", Play.Do("show"));
-		Assert.Equal(0, dm.num);
-		Play.Do("press C");
-		Assert.True(dm.coop);
-		Play.NoExceptions();
-	}
-
-	[Fact]
 	public void EditModeTRunsTheWaveTestAndTogglesTheTimer()
 	{
 		string data = StartEdit();

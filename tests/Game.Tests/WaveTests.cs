@@ -46,8 +46,8 @@ public class WaveTests
 	public void TheEditorSummonsAWaveOfEachFamilyByItsNumber()
 	{
 		Play.Start(null, "edit=true");
-		Play.ToMainMenu();
-		Play.Do("seed 1");
+		Assert.DoesNotContain("QUIT", Play.ToMainMenu()); // edit mode skips the menu, straight into play
+		Assert.True(dm.isPlaying());
 		// Waves of enemies with weapon 107 (its gun in slot 0), and the enemies each puts in play.
 		var gun107 = new Dictionary<int, int> { { 114, 1 }, { 117, 2 }, { 122, 1 }, { 124, 1 }, { 125, 1 }, { 149, 10 } };
 		foreach (int id in new[] { 4, 101, 208, 301, 440, 512, 625, 700, 800, 905 }.Concat(gun107.Keys))
@@ -66,8 +66,11 @@ public class WaveTests
 				for (int f = 0; f < 480 && !guns.Any(e => e.weapons[0].shotsFired.Count > 0); f++) Host.Step();
 				Assert.True(guns.Any(e => e.weapons[0].shotsFired.Count > 0), id + ": its guns of 107 are silent");
 			}
+			Assert.Equal(0, dm.num); // the number typed is cleared when its wave is launched
 			Play.Do("press Escape");
 		}
+		Play.Do("press C"); // the editor's key for another player
+		Assert.True(dm.coop);
 		Play.NoExceptions();
 	}
 }
