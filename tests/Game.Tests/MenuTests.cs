@@ -133,8 +133,8 @@ public class MenuTests
 	[Fact]
 	public void ScoresShowHighScoresTotalsAndTheLeaderboardWithItsToggle()
 	{
-		string data = Play.NewData(); // another player below on the first two boards, so that the rank panel has rows
-		File.WriteAllLines(Path.Combine(data, "steam.txt"), new[] { "user\t1\tother", "score\tHighScore0_0\t1\t100", "score\tHighScore1_0\t1\t100" });
+		// another player below on the first two boards, so that the rank panel has rows
+		string data = Play.NewData("user\t1\tother", "score\tHighScore0_0\t1\t100", "score\tHighScore1_0\t1\t100");
 		Play.Start(data);
 		Play.ToMainMenu();
 		var steam = DungeonMaster.dm.steam;

@@ -54,8 +54,7 @@ public class ModeTests
 		Play.NoExceptions();
 	}
 
-	static float Survived() => float.Parse(System.Array.Find(Play.Texts(Play.Do("show")), t => t.StartsWith("GO_Time: ")).Substring(9),
-		System.Globalization.CultureInfo.InvariantCulture);
+	static float Survived() => float.Parse(Play.Shown(Play.Do("show"), "GO_Time"));
 
 	[Fact]
 	public void DemoEndsPlayAfterFiveMinutesWithTheThanksScreen()

@@ -11,11 +11,13 @@ using Xunit;
 
 public static class Play
 {
-	/// <summary>A new empty data folder (PlayerPrefs, Steam stand-in, play data).</summary>
-	public static string NewData()
+	/// <summary>A new data folder (PlayerPrefs, Steam stand-in, play data), empty but for the Steam
+	/// stand-in's records given, a line each.</summary>
+	public static string NewData(params string[] steam)
 	{
 		string d = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(d);
+		if (steam.Length > 0) File.WriteAllLines(Path.Combine(d, "steam.txt"), steam);
 		return d;
 	}
 
@@ -55,11 +57,18 @@ public static class Play
 	/// typed code, moved to a difficulty (3 is the first where no tutorial is forced).</summary>
 	public static string Unlocked(int diff, bool coop = false, string data = null, bool invuln = true)
 	{
-		data = Start(data, invuln ? new[] { "invuln=true" } : new string[0]);
+		data = Start(data, "invuln=" + invuln);
 		ToMainMenu();
 		Do("type everythingispixel", "wait 0.5");
 		ToDifficulty(diff, coop);
 		return data;
+	}
+
+	/// <summary>A wave summoned in edit mode by its number: its digits, then Return.</summary>
+	public static void Wave(int id)
+	{
+		foreach (char c in id.ToString()) Do("press Alpha" + c);
+		Do("press Return");
 	}
 
 	/// <summary>Each key pressed, then the game's menu cooldown waited out; returns a show.</summary>

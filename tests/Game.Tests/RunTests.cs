@@ -9,9 +9,9 @@ public class RunTests
 	static DungeonMaster Dm => DungeonMaster.dm;
 
 	// A run at difficulty 3, everything unlocked, started from the play menu with Space.
-	static string StartRun()
+	static string StartRun(string data = null, bool invuln = false)
 	{
-		string data = Play.Unlocked(3, invuln: false);
+		data = Play.Unlocked(3, data: data, invuln: invuln);
 		Play.Do("press Space");
 		Assert.True(WaitFor(() => Dm.isPlaying(), 3, 0.1f));
 		return data;
@@ -129,11 +129,7 @@ public class RunTests
 
 		// at the next start of the program, a run that outlasts the best (the player unbreakable) shows
 		// the banner as it passes it
-		Play.Start(data, "invuln=true");
-		Play.ToMainMenu();
-		Play.ToDifficulty(3);
-		Play.Do("press Space");
-		Assert.True(WaitFor(() => Dm.isPlaying(), 3, 0.1f));
+		StartRun(data, invuln: true);
 		Assert.False(Dm.nhsObj.activeSelf);
 		Assert.True(WaitFor(() => Dm.nhsObj.activeSelf, time + 2, 0.1f));
 		Assert.True(Dm.getGameTime() > time);

@@ -27,10 +27,9 @@ public class SteamTests
 	[Fact]
 	public void RunResultShowsInScoresAndOnTheLeaderboardInOrderAfterARestart()
 	{
-		string data = Play.NewData();
-		File.WriteAllLines(Path.Combine(data, "steam.txt"), new[] {
+		string data = Play.NewData(
 			"user\t1\tfirst", "user\t2\tthird",
-			"score\tHighScore0_0\t1\t5000", "score\tHighScore0_0\t2\t100" });
+			"score\tHighScore0_0\t1\t5000", "score\tHighScore0_0\t2\t100");
 		Play.Start(data);
 		Play.ToMainMenu();
 		string end = Run(1, 1, 6);

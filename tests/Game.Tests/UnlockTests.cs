@@ -109,10 +109,9 @@ public class UnlockTests
 	public void BossRushCountsBossesClearedAndKeepsItsBestForTheMenuAndBoard()
 	{
 		// on the board: more bosses rank first, then the faster time (two bosses in 300 s, one in 1 s)
-		string data = Play.NewData();
-		System.IO.File.WriteAllLines(System.IO.Path.Combine(data, "steam.txt"), new[] {
+		string data = Play.NewData(
 			"user\t1\tmore", "user\t2\tfaster",
-			"score\tHighScore6_0\t1\t2969900", "score\tHighScore6_0\t2\t1999800" });
+			"score\tHighScore6_0\t1\t2969900", "score\tHighScore6_0\t2\t1999800");
 		Play.Unlocked(7, data: data);
 		Play.Do("press Space", "wait 2");
 		Assert.True(dm.inRush);

@@ -52,7 +52,7 @@ public class WaveTests
 		var gun107 = new Dictionary<int, int> { { 114, 1 }, { 117, 2 }, { 122, 1 }, { 124, 1 }, { 125, 1 }, { 149, 10 } };
 		foreach (int id in new[] { 4, 101, 208, 301, 440, 512, 625, 700, 800, 905 }.Concat(gun107.Keys))
 		{
-			Play.Do(id.ToString().Select(c => "press Alpha" + c).Concat(new[] { "press Return" }).ToArray());
+			Play.Wave(id);
 			// The boss (4) comes in after its 3 s intro.
 			string show = Play.Do(id < 100 ? "wait 4" : "wait 1.5", "show");
 			Assert.Matches(new Regex(@"^objects \d+ (Grey|Cyan|w#_(Tank|Speed|Shooter|Bomb))\.", RegexOptions.Multiline), show);

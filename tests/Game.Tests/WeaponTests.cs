@@ -55,17 +55,11 @@ public class WeaponTests
 		return times;
 	}
 
-	static void Wave(int id)
-	{
-		foreach (char c in id.ToString()) Play.Do("press Alpha" + c);
-		Play.Do("press Return");
-	}
-
 	// Launches a boss wave in a new game and gives its leader (by its move code) after a wait.
 	static Enemy Boss(int wave, string wait, int leaderMove)
 	{
 		Edit();
-		Wave(wave);
+		Play.Wave(wave);
 		Play.Do("wait " + wait);
 		return Leader(leaderMove);
 	}
@@ -262,7 +256,7 @@ public class WeaponTests
 		Assert.True(Body(one) > 12);
 		Assert.True(ActiveLasers() > 0);
 
-		Wave(156); // Caltavel_MirrorBoss1 places pattern 154 at the bottom
+		Play.Wave(156); // Caltavel_MirrorBoss1 places pattern 154 at the bottom
 		Play.Do("wait 0.5");
 		Enemy boss = Leader(105), twin = Leader(103);
 		Assert.Equal(Body(boss), Body(twin));
