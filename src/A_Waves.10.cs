@@ -398,7 +398,7 @@ public partial class A_Waves : MonoBehaviour
                 }
                 break;
             case 8:
-                for (int i = 1; i < count + 1; i++)
+                for (int i = 1; i < count / 2 + 1; i++)
                 {
                     Enemy e;
                     e = lonePix.spawn(6, new Vector2(pos.x + Mathf.Cos(270 * i * Mathf.Deg2Rad), pos.y + Mathf.Sin(270 * i * Mathf.Deg2Rad)), dir, 8, weap, 0);

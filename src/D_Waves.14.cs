@@ -370,10 +370,10 @@ public partial class D_Waves : MonoBehaviour
                 }
                 break;
             case 8:
-                for (int i = 1; i < count + 1; i++)
+                for (int i = 1; i < count / 2 + 1; i++)
                 {
-                    // Each of the eight iterations spawns two spokes, the second offset by 45
-                    // degrees, which makes 16 enemies in total. Only the offset spoke gets the
+                    // Each of the four iterations spawns two spokes, the second offset by 45
+                    // degrees, which makes 8 enemies in total. Only the offset spoke gets the
                     // custom fire rate and bullet speed.
                     var e = lonePix.spawn(2, new Vector2(pos.x + Mathf.Cos(270 * i * (Mathf.PI / 180)), pos.y + Mathf.Sin(270 * i * (Mathf.PI / 180))), dir, 8, weap, 0);
                     e.setMVs(new float[] { pos.x, pos.y, 3f, 0f, 2f, 3f, 1 });
