@@ -130,10 +130,8 @@ public class Bullet : MonoBehaviour
             if (Mathf.Abs(globalPos.x) > DungeonMaster.xBound + 2 || Mathf.Abs(globalPos.y) > DungeonMaster.yBound + 2)
             {
                 deactivate();
-                return;
             }
-
-            if (lifeTime > 0 && time - startTime > lifeTime)
+            else if (lifeTime > 0 && time - startTime > lifeTime)
             {
                 // The disappear effect is spawned only when the bullet is strictly inside the
                 // visible bounds; between the bounds and the margin of 2 it expires without one.
@@ -142,7 +140,6 @@ public class Bullet : MonoBehaviour
                     bgod.dm.ePool.bulletDisappear(new Vector4(globalPos.x, globalPos.y, velocity.x, velocity.y), friendly, radius);
                 }
                 lifeOver();
-                return;
             }
         }
         if (visualType != 1)
