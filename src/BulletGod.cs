@@ -224,7 +224,7 @@ public class BulletGod : MonoBehaviour {
         if (tree == null) {
             // screen is the bottom-left world corner at depth 10, so width and height are the
             // negated x and y doubled, assuming the camera is centred on the origin.
-            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, screen.y * 2));
+            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, -screen.y * 2));
         }
     }
     /// <summary>
@@ -309,7 +309,7 @@ public class BulletGod : MonoBehaviour {
     /// </summary>
     public void quadFriendlies() {
         if (tree == null) {
-            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, screen.y * 2));
+            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, -screen.y * 2));
         }
         tree.clear();
 
@@ -329,7 +329,7 @@ public class BulletGod : MonoBehaviour {
     /// </summary>
     public void quadEvils() {
         if (tree == null) {
-            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, screen.y * 2));
+            tree = new QuadTree(0, new Rect(screen.x, screen.y, -screen.x * 2, -screen.y * 2));
         }
         tree.clear();
 
