@@ -120,18 +120,18 @@ public class CollisionGrid {
 		}
 
 		// Corners more than one cell apart in x or in y leave cells between them; those are filled
-		// row by row below the top edge.
+		// row by row from the top edge down.
 		if (topLeft[1] - topLeft[0] > 1 || topLeft[2] - topLeft[0] < -1){
 			int Xdif = topLeft[1] - topLeft[0];
 			// Row difference from the index difference; 70 is the row width set by containingGrid.
-			int Ydif = (topLeft[2] - topLeft[0]) / 70; // Doesn't work if width of grid is <18 (or whatever). Column size doesn't matter
+			int Ydif = (topLeft[3] - topLeft[0]) / 70; // Doesn't work if width of grid is <18 (or whatever). Column size doesn't matter
 			
 			// fills in middle grids
 			
-			for (int j = 1; j < Mathf.Max(Xdif, 2); j++){
-				for (int i = -1; i > Ydif; i--){
+			for (int j = 0; j <= Xdif; j++){
+				for (int i = 0; i >= Ydif; i--){
 					int val = topLeft[0] + j + 70*(i);
-					if (val >= 0 && val < CollisionGrid.max){
+					if (val >= 0 && val < CollisionGrid.max && !inL(val, 4, topLeft)){
 						fill[num] = val; // j*(1-i) - bullet's width; i*(-1*70) - bullet's height
 						num++;
 						if (num >= 1060){ // a bullet of max radius 0.1 and min width 0.001 does not seem to be
