@@ -33,6 +33,7 @@ public class ComputeTest : MonoBehaviour {
             Debug.Log("made adta");
             // Reads back whatever the last A press dispatched; the buffer field is null until A
             // has been pressed once.
+            if (buffer == null) return;
             buffer.GetData(testArr);
             Debug.Log("got data");
             string thigns = string.Empty;
@@ -42,8 +43,9 @@ public class ComputeTest : MonoBehaviour {
            
             Debug.Log("made string");
             
-            // After release, pressing B again without a new A press reads a released buffer.
+            // After release the field is cleared, so pressing B again without a new A press finds no buffer.
             buffer.Release();
+            buffer = null;
             Debug.Log("release buffer");
             tx.text = testArr[0].ToString();
             Debug.Log("???");
