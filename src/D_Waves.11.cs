@@ -298,20 +298,20 @@ public partial class D_Waves : MonoBehaviour {
 			wm.nextWave(2f);
 		}
 		else {
-			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
-			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
 			yield return new WaitForSeconds(0.2f);
-			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
-			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
 			yield return new WaitForSeconds(0.2f);
-			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
-			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
 			yield return new WaitForSeconds(0.2f);
-			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
-			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
 			yield return new WaitForSeconds(0.2f);
-			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
-			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(-DungeonMaster.xBound, DungeonMaster.yBound, 0), Vector2.right, 1, 6);
+			pix.placePattern (344, new Vector3(DungeonMaster.xBound, -DungeonMaster.yBound, 0), -Vector2.right, 1, 6);
 			wm.nextWave(2f);
 		}
 	}
