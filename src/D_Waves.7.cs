@@ -19,9 +19,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(-DungeonMaster.xBound, 2.8f), Vector2.right, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(-DungeonMaster.xBound,-4f), Vector2.right, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(-DungeonMaster.xBound, 4f), Vector2.right, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			// The 0.2 s gap between activation and fire applies to every layout. Keep it if the
 			// order of steps changes.
 			yield return new WaitForSeconds(0.2f);
@@ -35,9 +35,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(DungeonMaster.xBound, 2.8f), -Vector2.right, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(DungeonMaster.xBound,-4f), -Vector2.right, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(DungeonMaster.xBound,4f), -Vector2.right, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();	
 		}
@@ -48,9 +48,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(3f, DungeonMaster.yBound),- Vector2.up,1, 451,1);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(-4.5f, DungeonMaster.yBound),- Vector2.up,1, 451,1);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(4.5f, DungeonMaster.yBound), - Vector2.up,1, 451,1);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 			
@@ -62,9 +62,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(3f, -DungeonMaster.yBound), Vector2.up, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(-5f, -DungeonMaster.yBound), Vector2.up, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(5f, -DungeonMaster.yBound), Vector2.up,1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 		}
@@ -75,9 +75,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(-1.7f+DungeonMaster.xBound, -DungeonMaster.yBound-1.7f), -Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(3+DungeonMaster.xBound, -DungeonMaster.yBound+3f), -Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(-3+DungeonMaster.xBound, -DungeonMaster.yBound-3f), -Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 		}
@@ -88,9 +88,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(1.7f-DungeonMaster.xBound, -DungeonMaster.yBound-1.7f), Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(-3f-DungeonMaster.xBound, -DungeonMaster.yBound+3f), Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(3-DungeonMaster.xBound, -DungeonMaster.yBound-3f), Vector2.right*1.2f + Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 		}
@@ -101,9 +101,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(-1.7f-DungeonMaster.xBound, DungeonMaster.yBound-1.7f), Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(3-DungeonMaster.xBound, DungeonMaster.yBound+3f), Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(-3f-DungeonMaster.xBound, DungeonMaster.yBound-3f), Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 		}
@@ -114,9 +114,9 @@ public partial class D_Waves : MonoBehaviour
 			Enemy s4 = lonePix.spawn (6, new Vector2(1.7f+DungeonMaster.xBound, DungeonMaster.yBound-1.7f), -Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
 			s4.activate();
 			Enemy s1 = lonePix.spawn (6, new Vector2(-3+DungeonMaster.xBound, DungeonMaster.yBound+3f), -Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s1.activate();
 			Enemy s2 = lonePix.spawn (6, new Vector2(3+DungeonMaster.xBound, DungeonMaster.yBound-3f), -Vector2.right*1.2f - Vector2.up*0.8f, 1, 451, 1f);
-			s3.activate();
+			s2.activate();
 			yield return new WaitForSeconds(0.2f);
 			s3.fire();s4.fire();s1.fire();s2.fire();
 		}
