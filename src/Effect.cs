@@ -90,8 +90,8 @@ public class Effect : MonoBehaviour {
 					myPos = new Vector3 (cos * r1, sin * r1, myPos.z);
 				} else {
 					// Ellipse with radii r1 and r2, rotated by phi. With phi = 0 (cphi 1, sphi 0)
-					// this gives (r1*cos, -r1*sin).
-					myPos = new Vector3 (cphi * r1 * cos - sphi * r2 * sin, sphi * r2 * cos - cphi * r1 * sin, myPos.z);
+					// this gives (r1*cos, r2*sin).
+					myPos = new Vector3 (cphi * r1 * cos - sphi * r2 * sin, sphi * r1 * cos + cphi * r2 * sin, myPos.z);
 				}
 				// Without orbRot the angle only drives the position, and cos = 1, sin = 0 keep the
 				// quad unrotated in calcPoints.
@@ -101,8 +101,8 @@ public class Effect : MonoBehaviour {
 				}
 				if (sqOrbit) {
 					// r1 / rt2 is the half-side of the square inscribed in the circle. For r1 = 2
-					// both x and y are capped at about 1.414, and only from above.
-					myPos = new Vector3 (Mathf.Min (myPos.x, r1 / rt2), Mathf.Min (myPos.y, r1 / rt2), myPos.z);
+					// both x and y are capped at about 1.414, on both sides.
+					myPos = new Vector3 (Mathf.Clamp (myPos.x, -r1 / rt2, r1 / rt2), Mathf.Clamp (myPos.y, -r1 / rt2, r1 / rt2), myPos.z);
 				}
 			}
 			if (dAlpha != 0) {
