@@ -203,16 +203,30 @@ public class EffectsPool : MonoBehaviour
     {
         for (int i = max; i >= min; i--)
         {
-            if (i < lens[0] && pool[activeLower[i]].active)
-                pool[activeLower[i]].up(dt);
-            if (i < lens[1] && pool[activeUpper[i]].active)
-                pool[activeUpper[i]].up(dt);
-            if (i < lens[2] && poolBG[bgLower[i]].active)
-                poolBG[bgLower[i]].up(dt);
-            if (i < lens[3] && poolBG[bgUpper[i]].active)
-                poolBG[bgUpper[i]].up(dt);
-            if (i < fakeBullets.Count && pool[fakeBullets[i]].active)
-                pool[fakeBullets[i]].up(dt);
+            int lo = -1, hi = -1, bl = -1, bu = -1, fb = -1;
+            lock (updateLock) //lock list sync
+            {
+                if (i < lens[0] && i < activeLower.Count)
+                    lo = activeLower[i];
+                if (i < lens[1] && i < activeUpper.Count)
+                    hi = activeUpper[i];
+                if (i < lens[2] && i < bgLower.Count)
+                    bl = bgLower[i];
+                if (i < lens[3] && i < bgUpper.Count)
+                    bu = bgUpper[i];
+                if (i < fakeBullets.Count)
+                    fb = fakeBullets[i];
+            }
+            if (lo >= 0 && pool[lo].active)
+                pool[lo].up(dt);
+            if (hi >= 0 && pool[hi].active)
+                pool[hi].up(dt);
+            if (bl >= 0 && poolBG[bl].active)
+                poolBG[bl].up(dt);
+            if (bu >= 0 && poolBG[bu].active)
+                poolBG[bu].up(dt);
+            if (fb >= 0 && pool[fb].active)
+                pool[fb].up(dt);
         }
     }
 
@@ -279,7 +293,7 @@ public class EffectsPool : MonoBehaviour
         if (!filled)
             return;
         for (int i = 0; i < bgLower.Count; i++)
-            pool[bgLower[i]].setTex(getCloudCol(), 0);
+            poolBG[bgLower[i]].setTex(getCloudCol(), 0);
     }
 
     /// <summary>
@@ -720,35 +734,41 @@ public class EffectsPool : MonoBehaviour
     public void poolAt(int i, bool upper, bool bg)
     {
         Effect e;
-        if (!bg)
+        lock (updateLock) //lock list sync
         {
-            if (upper)
+            if (!bg)
             {
-                e = pool[activeUpper[i]];
-                activeUpper.RemoveAt(i);
+                if (upper)
+                {
+                    e = pool[activeUpper[i]];
+                    activeUpper.RemoveAt(i);
+                }
+                else
+                {
+                    e = pool[activeLower[i]];
+                    activeLower.RemoveAt(i);
+                }
+            }
+            else if (upper)
+            {
+                e = poolBG[bgUpper[i]];
+                bgUpper.RemoveAt(i);
             }
             else
             {
-                e = pool[activeLower[i]];
-                activeLower.RemoveAt(i);
+                e = poolBG[bgLower[i]];
+                bgLower.RemoveAt(i);
             }
-        }
-        else if (upper)
-        {
-            e = poolBG[bgUpper[i]];
-            bgUpper.RemoveAt(i);
-        }
-        else
-        {
-            e = poolBG[bgLower[i]];
-            bgLower.RemoveAt(i);
         }
         e.reset();
         e.gameObject.SetActive(false); e.name = "inactiveEffect";
-        if (bg)
-            availBG.Add(e.id);
-        else
-            avail.Add(e.id);
+        lock (updateLock) //lock list sync
+        {
+            if (bg)
+                availBG.Add(e.id);
+            else
+                avail.Add(e.id);
+        }
     }
 
     public void drawBGU()
@@ -756,7 +776,7 @@ public class EffectsPool : MonoBehaviour
         // Only effects with alpha above 0.01 are drawn from the grid, so the many dark cells cost
         // nothing to draw.
         for (int i = 0; i < bgUpper.Count; i++)
-            pool[bgUpper[i]].draw();
+            poolBG[bgUpper[i]].draw();
         if (!fillG)
             return;
         for (int i = 0; i < Grid.Length; i++)
@@ -769,9 +789,9 @@ public class EffectsPool : MonoBehaviour
     {
         for (int i = 0; i < bgLower.Count; i++)
         {
-            if (hideNeb && pool[bgLower[i]].neb)
+            if (hideNeb && poolBG[bgLower[i]].neb)
                 continue;
-            pool[bgLower[i]].draw();
+            poolBG[bgLower[i]].draw();
         }
     }
 
@@ -2348,11 +2368,13 @@ public class EffectsPool : MonoBehaviour
 
         // Lights a cross through pt: the whole column and then the whole row, 0.003 s apart per
         // cell, with fade shrinking along the sweep down to 0.01.
+        if (pt.y >= 0 && pt.y < Grid[0].Length)
         for (int i = 0; i < Grid.Length; i++)
         {
             float time = i * 0.003f;
             Grid[i][(int)pt.y].lightIn(0.5f, dm.getGridCol(false), time, Mathf.Max(0.4f-time,0.01f));
         }
+        if (pt.x >= 0 && pt.x < Grid.Length)
         for (int j = 0; j < Grid[0].Length; j++)
         {
             float time = j * 0.003f;
