@@ -731,8 +731,11 @@ public class Enemy : MonoBehaviour
                     weapons[4].numShots -= 2;
                 }
                 break;
-            // Only type 6 is reverted here, while powerUp also speeds up types 61 to 63.
+            // Types 6 and 61 to 63 revert the speed-up applied in powerUp.
             case 6:
+            case 61:
+            case 62:
+            case 63:
                 for (int i = 0; i < 5; i++)
                 {
                     if (weapons[i] != null)
