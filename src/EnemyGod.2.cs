@@ -2382,7 +2382,7 @@ public partial class EnemyGod : MonoBehaviour
                     // p % 4 + 2 gives the slot. For p = 0 it is slot 2, and for p = 1 it is slot
                     // 3.
                     newEnem.addWeapon(sgod.CreateSpawner(904, pos), p % 4 + 2);
-                    newEnem.setWeaponIAng(ang + 180, 0);
+                    newEnem.setWeaponIAng(ang + 180, Pixel.inRange5(p % 4 + 2));
                     break;
                 }
             case 906:
