@@ -264,8 +264,8 @@ public partial class EnemyGod:MonoBehaviour
 			{
 				break;
 			}
-			epos = (Vector2)e.box.globalPos;
 			last = (epos - ppos).sqrMagnitude;
+			epos = (Vector2)e.box.globalPos;
 			yield return null;
 		}
 		// On arrival the enemy turns to the perpendicular of its original direction at the same
