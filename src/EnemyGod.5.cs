@@ -18,7 +18,7 @@ public partial class EnemyGod : MonoBehaviour {
         // Keeps cycling while the player exists and either the leave flag is unset or no boss
         // remains; the inner legs break out when bossLeave or a missing player is seen, and the
         // checks after each leg stop the whole cycle only when pm is null.
-        while (!bossLeave || pm != null || dm.wm.bossCount <= 0) {
+        while (pm != null && (!bossLeave || dm.wm.bossCount <= 0)) {
             dm.setColorMode(0);
             Vector2 epos;
             Vector2 ppos;
@@ -34,8 +34,8 @@ public partial class EnemyGod : MonoBehaviour {
                 if(bossLeave) {break;}
                 if(pm == null) {break;}
                 e.setLinear((ppos - epos).normalized * spd, Vector2.zero);
-                epos = e.box.globalPos;
                 last = (epos - ppos).sqrMagnitude;
+                epos = e.box.globalPos;
                 yield return null;
             }
             if(pm == null) {break;}
@@ -47,8 +47,8 @@ public partial class EnemyGod : MonoBehaviour {
                 if(bossLeave) {break;}
                 if(pm == null) {break;}
                 e.setLinear((ppos - epos).normalized * spd, Vector2.zero);
-                epos = e.box.globalPos;
                 last = (epos - ppos).sqrMagnitude;
+                epos = e.box.globalPos;
                 yield return null;
             } 
             if(pm == null) {break;}
@@ -60,8 +60,8 @@ public partial class EnemyGod : MonoBehaviour {
                 if(bossLeave) {break;}
                 if(pm == null) {break;}
                 e.setLinear((ppos - epos).normalized * spd, Vector2.zero);
-                epos = e.box.globalPos;
                 last = (epos - ppos).sqrMagnitude;
+                epos = e.box.globalPos;
                 yield return null;
             }
             if(pm == null) {break;}
@@ -71,8 +71,8 @@ public partial class EnemyGod : MonoBehaviour {
                 if(bossLeave) {break;}
                 if(pm == null) {break;}
                 e.setLinear((ppos - epos).normalized * spd, Vector2.zero);
-                epos = e.box.globalPos;
                 last = (epos - ppos).sqrMagnitude;
+                epos = e.box.globalPos;
                 yield return null;
             }
             if(pm == null) {break;}
@@ -82,8 +82,8 @@ public partial class EnemyGod : MonoBehaviour {
                 if(bossLeave) {break;}
                 if(pm == null) {break;}
                 e.setLinear((ppos - epos).normalized * spd, Vector2.zero);
-                epos = e.box.globalPos;
                 last = (epos - ppos).sqrMagnitude;
+                epos = e.box.globalPos;
                 yield return null;
             }
             if(pm == null) {break;}
