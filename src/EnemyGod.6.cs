@@ -395,7 +395,10 @@ public partial class EnemyGod:MonoBehaviour
             while(e.box.globalPos.x > -9 && e.box.globalPos.x < 9 && e.box.globalPos.y < 5 && e.box.globalPos.y > -5)
             {
                 if (Time.time - timer > e.moveVars[2])
+                {
+                    e.behaviorActive = false;
                     yield break;
+                }
                 if (Time.time - accswitch > e.moveVars[3])
                 {
                     Debug.Log(accswitch);
@@ -457,10 +460,10 @@ public partial class EnemyGod:MonoBehaviour
                     angle += spd * Time.deltaTime;
                 if (cw)
                     angle -= spd * Time.deltaTime;
-                // Positions are computed around the world origin with radius minr, not around o;
+                // Positions are computed around the centre o with radius minr;
                 // the radius grows by 0.0025 each frame out to maxr.
                 v = new Vector2(Mathf .Cos(angle)*minr, Mathf.Sin(angle)*minr);
-                e.box.globalPos = v;
+                e.box.globalPos = o + v;
                 minr += .0025f;
                 last = (o - (Vector2)e.box.globalPos).sqrMagnitude;
                 yield return null;
@@ -476,7 +479,7 @@ public partial class EnemyGod:MonoBehaviour
                 if (cw)
                     angle -= spd * Time.deltaTime;
                 v = new Vector2(Mathf.Cos(angle) * minr, Mathf.Sin(angle) * minr);
-                e.box.globalPos = v;
+                e.box.globalPos = o + v;
                 minr -= .0025f;
                 last = (o - (Vector2)e.box.globalPos).sqrMagnitude;
                 yield return null;
@@ -623,6 +626,8 @@ public partial class EnemyGod:MonoBehaviour
                 }
                 if (dm.wm.bossCount == 0)
                 {
+                    if (e.box.parent == pm.e.box)
+                        e.box.remParent();
                     e.setLinear(E_Waves.RandomSpawnPoint(1f).normalized * 4, Vector2.zero);
                     e.activate();
                     yield break;
@@ -658,7 +663,7 @@ public partial class EnemyGod:MonoBehaviour
                             }
                             yield break;
                         }
-                        yield break;
+                        break;
                     }
                     if (dm.wm.bossCount == 0)
                     {
@@ -684,6 +689,9 @@ public partial class EnemyGod:MonoBehaviour
                 }
                 yield return null;
             }
+            if (pm != null && e.box.parent == pm.e.box)
+                e.box.remParent();
+            e.behaviorActive = false;
         }
         yield return null;
     }
