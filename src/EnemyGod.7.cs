@@ -291,6 +291,7 @@ public partial class EnemyGod : MonoBehaviour
         // The second argument is 3 times the direction, the same pattern used by the other exit
         // moves.
         e.setLinear((spd * v), (v * 3));
+        e.behaviorActive = false;
     }
     //elem 0: x target
     //elem 1: y target
