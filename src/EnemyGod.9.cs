@@ -140,6 +140,7 @@ public partial class EnemyGod : MonoBehaviour {
         int a;
         bool vulnerable=false;
         Debug.Log("MOVEMENT CHECK"+corner+'-'+rotation);
+        rotation=((rotation%360)+360)%360;
         // Uses the same every-fourth-turn rule as the wait in Rotissimo, so the short wait and the
         // opening line up.
         if (turnCount%4==0){
@@ -151,8 +152,8 @@ public partial class EnemyGod : MonoBehaviour {
         Debug.Log("BOSS IS VULNERABLE"+vulnerable);
         //IF CORNER 1 = TOP RIGHT
         if(corner==1){
-            // A multiple of 360 also passes every later test, so this branch must come first; 180
-            // and 540 reach the 90 branch, not the 180 one.
+            // The rotation is brought into 0-359 above, so each facing matches exactly one
+            // branch.
             if (rotation%360==0){ // Facing UP
                 //Always rotate if counter time over four turns
                 if (vulnerable==true){
@@ -165,7 +166,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%90==0){//Facing RIGHT
+            else if (rotation==90){//Facing RIGHT
                 if (vulnerable==true){
                     e.p.rotate(true);
                     return a=1; //roatate 90 right 
@@ -174,7 +175,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%180==0){//Facing DOWN
+            else if (rotation==180){//Facing DOWN
                 if (vulnerable==true){
                     return a=1; //empty
                 }
@@ -182,7 +183,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%270==0){//Facing LEFT
+            else if (rotation==270){//Facing LEFT
                 if (vulnerable==true){
                     e.p.rotate(false);
                     return a=1; //rotate 90 left
@@ -206,7 +207,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%90==0){//Facing RIGHT
+            else if (rotation==90){//Facing RIGHT
                 if (vulnerable==true){
                     return a=1; //empty
                 }
@@ -214,7 +215,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%180==0){//Facing DOWN
+            else if (rotation==180){//Facing DOWN
                 if (vulnerable==true){
                     e.p.rotate(true);
                     return a=1; //roatate 90 right 
@@ -223,7 +224,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%270==0){//Facing LEFT
+            else if (rotation==270){//Facing LEFT
                 if (vulnerable==true){
                     e.p.rotate(false); e.p.rotate(false);
                     return a=1; //Stay for extended time
@@ -244,7 +245,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%90==0){//Facing RIGHT
+            else if (rotation==90){//Facing RIGHT
                 if (vulnerable==true){
                     e.p.rotate(true);
                     return a=1; //roatate 90 right 
@@ -253,7 +254,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%180==0){//Facing DOWN
+            else if (rotation==180){//Facing DOWN
                 if (vulnerable==true){
                     e.p.rotate(true);e.p.rotate(true);
                     return a=1; //Stay for extended time
@@ -262,7 +263,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%270==0){//Facing LEFT
+            else if (rotation==270){//Facing LEFT
                 if (vulnerable==true){
                     e.p.rotate(false);
                     return a=1; //rotate 90 left
@@ -285,7 +286,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%90==0){//Facing RIGHT
+            else if (rotation==90){//Facing RIGHT
                 if (vulnerable==true){
                     e.p.rotate(false); e.p.rotate(false);
                     return a=1; //Rotate 180
@@ -294,7 +295,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%180==0){//Facing DOWN
+            else if (rotation==180){//Facing DOWN
                 if (vulnerable==true){
                     e.p.rotate(false);
                     return a=1; //rotate 90 left
@@ -303,7 +304,7 @@ public partial class EnemyGod : MonoBehaviour {
                     return a=Random.Range(2,6);
                 }
             }
-            else if (rotation%270==0){//Facing LEFT
+            else if (rotation==270){//Facing LEFT
                 if (vulnerable==true){
                     return a=1; //empty
                 }
