@@ -41,6 +41,7 @@ public partial class EnemyGod : MonoBehaviour
     public bool threaded;
     bool bossLeave;
     int bmove;
+    CountdownEvent pending = new CountdownEvent(0);
 
     void Start()
     {
@@ -139,15 +140,17 @@ public partial class EnemyGod : MonoBehaviour
         {
             dm.getPlayer(i).e.fixedUp(Time.deltaTime);
         }
-        // In threaded mode the work items are queued and not awaited, so onScreenCount and enemy
-        // state may still be changing when the empty-screen check and updateMesh run below.
+        // In threaded mode the work items are queued and awaited before the fated removal, the
+        // empty-screen check and updateMesh run below.
         if (threaded)
         {
+            pending.Reset(th);
             for (int i = 0; i < th - 1; i++)
             {
                 launchUp(i * batch, batch * (i + 1) - 1);
             }
             launchUp((th - 1) * batch, activeEnemies.Count - 1);
+            pending.Wait();
         }
         else
         {
@@ -201,7 +204,7 @@ public partial class EnemyGod : MonoBehaviour
         int mi = min;
         int ma = max;
         float dt = Time.deltaTime;
-        ThreadPool.QueueUserWorkItem(new WaitCallback(myLaunchy => { partialUp(ma, mi, dt); return; }));
+        ThreadPool.QueueUserWorkItem(new WaitCallback(myLaunchy => { try { partialUp(ma, mi, dt); } finally { pending.Signal(); } return; }));
     }
 
     void partialUp(int max, int min, float dt)
@@ -209,8 +212,9 @@ public partial class EnemyGod : MonoBehaviour
         // Walks each range from the top index down to min.
         for (int i = max; i >= min; i--)
         {
+            if (i >= activeEnemies.Count) { continue; }
             Enemy thisE = pool[activeEnemies[i]];
-            if (i < activeEnemies.Count && thisE.pm == null)
+            if (thisE.pm == null)
             {
                 thisE.fixedUp(dt);
             }
@@ -218,7 +222,7 @@ public partial class EnemyGod : MonoBehaviour
             {
                 // Counts only hostile on-screen enemies; friends do not keep the stage from
                 // looking empty.
-                onScreenCount++;
+                Interlocked.Increment(ref onScreenCount);
             }
 
         }
@@ -502,7 +506,7 @@ public partial class EnemyGod : MonoBehaviour
                 {
                     // Touching friendly pieces of two different roots in co-op revive both roots
                     // instead of attaching.
-                    if ((dm.coop && thisE.friend && otherE.friend && (thisE.p.root != otherE.p.root)))
+                    if ((dm.coop && thisE.friend && otherE.friend && otherE.p.root != null && (thisE.p.root != otherE.p.root)))
                     {
                         thisE.p.root.reviveIfDead();
                         otherE.p.root.reviveIfDead();
@@ -536,7 +540,7 @@ public partial class EnemyGod : MonoBehaviour
                 continue;
             }
             //setting onscreen
-            if (thisE.onScreen && Mathf.Abs(thisE.box.globalPos.x) > 9f || Mathf.Abs(thisE.box.globalPos.y) > 5.2f)
+            if (Mathf.Abs(thisE.box.globalPos.x) > 9f || Mathf.Abs(thisE.box.globalPos.y) > 5.2f)
             {
                 if (thisE.onScreen)
                 {
