@@ -246,7 +246,7 @@ public partial class G_Waves : MonoBehaviour {
 			// row (yOff 1), with xOff stepping by 0.25 from -1 at i = 0 to 1 at i = 8. Indices 9
 			// to 22 alternate sides, with xOff -1 for odd i and 1 for even i. Each pair rises
 			// 0.25: i = 9 gets yOff -0.75, and i = 22 gets (13 / 2) * 0.25 - 0.75 = 0.75.
-			var xOff = (i >= 9 && i <= 22) ? (i - 1) % 2 * 2 - 1 : 0.25f * ((i < 9) ? i : 22 - i) - 1;
+			var xOff = (i >= 9 && i <= 22) ? (i - 1) % 2 * 2 - 1 : 0.25f * ((i < 9) ? i : i - 23) - 1;
 			// (i - 9) / 2 is integer division, so Mathf.Floor only widens the result. The side
 			// pairs step by whole 0.25 units.
 			var yOff = (i >= 9 && i <= 22) ? Mathf.Floor((i - 9) / 2) * 0.25f - 0.75f : ((i < 9) ? 1 : -1);
