@@ -60,6 +60,8 @@ public partial class G_Waves : MonoBehaviour
                 for (int a = 0; a < 10; a++)
                     for (int b = 0; b < 10; b++)
                     {
+                        if (dm.getPlayer() == null)
+                            break;
 
                         // getPlayer() is called again for every lookup, so a player that
                         // disappears while the loop is running shows up as a null check failing
