@@ -431,7 +431,7 @@ public partial class G_Waves : MonoBehaviour {
         float difficulty = 2.5f;
         // Only e1 to e4 keep this loop alive. e5 to e8 are steered only while one of the first
         // four remains.
-        while (e1.gameObject != null || e2.gameObject != null || e3.gameObject != null || e4.gameObject != null) {
+        while (isLiveEnemy(e1) || isLiveEnemy(e2) || isLiveEnemy(e3) || isLiveEnemy(e4)) {
             yield return new WaitForSeconds(.2f);
             // Each enemy's movement is checked every 0.2 seconds. Once it reaches the turn line it
             // is sent back toward its own edge at unit speed.
@@ -463,6 +463,9 @@ public partial class G_Waves : MonoBehaviour {
             }
         }
         yield break;
+    }
+    private static bool isLiveEnemy(Enemy e) {
+        return e != null && e.gameObject.activeInHierarchy;
     }
     static IEnumerator Wave6(Vector2 pos, Vector2 dir, int x, int y, float time) {
         Enemy e1 = lonePix.spawn(3, new Vector2(-9.5f, 0), Vector2.right * 1, 1, 802);
