@@ -295,7 +295,7 @@ public partial class G_Waves : MonoBehaviour {
 								// has nothing in slot k, the settings go into the copy's slot 2
 								// instead. This branch requires the copy's pixel to have a slot 2
 								// weapon.
-								if (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null){
+								if (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
 									// The bullet template is copied only when both sides have one.
 									// Without that, the weapon keeps its own bullet while still
 									// taking the player's fire settings below.
@@ -381,7 +381,7 @@ public partial class G_Waves : MonoBehaviour {
 						if (mim.p.getPixelAtID(10 - j, 10 - i) != null){
 							for (int k = 0; k < 5; k++){
 							if (play1.p.getPixelAtID(-10 +j, -10 + i) != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null && mim.p.getPixelAtID(10 - j, 10 - i).me != null && play1.p.getPixelAtID(-10 +j, -10 + i).me != null)	{
-								if (play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null){
+								if (play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
 									// Forward-slot case for player 1, with the same slot 2 target
 									// and the same rules as the solo-player block above.
 									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
@@ -454,7 +454,7 @@ public partial class G_Waves : MonoBehaviour {
 						if (mim2.p.getPixelAtID(10 - j, 10 - i) != null){
 							for (int k = 0; k < 5; k++){
 							if (play2.p.getPixelAtID(-10 +j, -10 + i) != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null && mim2.p.getPixelAtID(10 - j, 10 - i).me != null && play2.p.getPixelAtID(-10 +j, -10 + i).me != null)	{
-								if (play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null){
+								if (play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
 									// Forward-slot case for player 2; the copy's slot 2 receives
 									// the settings.
 									if (mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
