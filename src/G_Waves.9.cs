@@ -182,11 +182,15 @@ public partial class G_Waves : MonoBehaviour {
 		Vector3 dirr=(Vector3.zero-e1.box.globalPos).normalized;
 		e1.setLinear(5*new Vector2(dirr.x,dirr.y),Vector2.zero);
 		
-		// The loop polls once per frame until the enemy is within 0.2 units of the origin. At 5
+		// The loop polls once per frame until the enemy is within 0.2 units of the origin or is no
+		// longer active. At 5
 		// units per second, one frame covers well under 0.2 at normal frame rates, so the check is
 		// not skipped over.
-		while((e1.box.globalPos-Vector3.zero).magnitude>0.2){
+		while(e1.gameObject.activeSelf && (e1.box.globalPos-Vector3.zero).magnitude>0.2){
 			yield return null;
+		}
+		if(!e1.gameObject.activeSelf){
+			yield break;
 		}
 		
 		e1.setLinear(Vector2.zero,Vector2.zero);
@@ -210,6 +214,9 @@ public partial class G_Waves : MonoBehaviour {
 			}
 			
 			yield return null;
+		}
+		if(!e1.gameObject.activeSelf){
+			yield break;
 		}
 		
 		// The enemy slows to a much lower fire rate for its exit.
