@@ -33,6 +33,7 @@ public partial class H_Waves : MonoBehaviour {
 					// the left. The 0.5 offset starts them just past the top bound.
 					e = lonePix.spawn (b, new Vector2(DungeonMaster.xBound - j, DungeonMaster.yBound + 0.5f), -Vector2.up, 1, 0);
 					e.setLinear (spd * (-Vector2.up), Vector2.zero);
+					e.activate ();
 
 					e = lonePix.spawn (b, new Vector2(-DungeonMaster.xBound + j, DungeonMaster.yBound + 0.5f), -Vector2.up, 1, 0);
 					e.setLinear (spd * (-Vector2.up), Vector2.zero);
@@ -48,6 +49,7 @@ public partial class H_Waves : MonoBehaviour {
 					}
 					e = lonePix.spawn (b, new Vector2(DungeonMaster.xBound - j, -DungeonMaster.yBound - 0.5f), Vector2.up, 1, 0);
 					e.setLinear (spd * Vector2.up, Vector2.zero);
+					e.activate ();
 
 					e = lonePix.spawn (b, new Vector2(-DungeonMaster.xBound + j, -DungeonMaster.yBound - 0.5f), Vector2.up, 1, 0);
 					e.setLinear (spd * Vector2.up, Vector2.zero);
@@ -62,6 +64,7 @@ public partial class H_Waves : MonoBehaviour {
 					}
 					e = lonePix.spawn (b, new Vector2(DungeonMaster.xBound + 0.5f, DungeonMaster.yBound - j), -Vector2.right, 1, 0);
 					e.setLinear (spd * (-Vector2.right), Vector2.zero);
+					e.activate ();
 
 					e = lonePix.spawn (b, new Vector2(DungeonMaster.xBound + 0.5f, -DungeonMaster.yBound + j), -Vector2.right, 1, 0);
 					e.setLinear (spd * (-Vector2.right), Vector2.zero);
@@ -76,6 +79,7 @@ public partial class H_Waves : MonoBehaviour {
 					}
 					e = lonePix.spawn (b, new Vector2(-DungeonMaster.xBound - 0.5f, DungeonMaster.yBound - j), Vector2.right, 1, 0);
 					e.setLinear (spd * Vector2.right, Vector2.zero);
+					e.activate ();
 
 					e = lonePix.spawn (b, new Vector2(-DungeonMaster.xBound - 0.5f, -DungeonMaster.yBound + j), Vector2.right, 1, 0);
 					e.setLinear (spd * Vector2.right, Vector2.zero);
