@@ -20,15 +20,19 @@ public partial class H_Waves : MonoBehaviour
         //First tier
         Enemy e = lonePix.spawn(1, top, dir);
         e.setLinear(-Vector2.up * 3.5f + -Vector2.right * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(1, bottom, dir);
         e.setLinear(Vector2.up * 3.5f + Vector2.right * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(1, right, dir);
         e.setLinear(-Vector2.right * 3.5f + Vector2.up * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(1, left, dir);
         e.setLinear(Vector2.right * 3.5f + -Vector2.up * 3.5f, Vector2.zero);
+        e.activate();
 
         //Second tier
         top = new Vector2(pos.x + 2.5f, pos.y + 9);
@@ -38,15 +42,19 @@ public partial class H_Waves : MonoBehaviour
 
         e = lonePix.spawn(0, top, dir);
         e.setLinear(-Vector2.up * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(0, bottom, dir);
         e.setLinear(Vector2.up * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(0, right, dir);
         e.setLinear(-Vector2.right * 3.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(0, left, dir);
         e.setLinear(Vector2.right * 3.5f, Vector2.zero);
+        e.activate();
 
         //Third tier
         top = new Vector2(pos.x - 1.5f, pos.y - 9f);
@@ -58,15 +66,19 @@ public partial class H_Waves : MonoBehaviour
         // they cross the centre while the first two tiers converge.
         e = lonePix.spawn(3, top, dir * 1.5f);
         e.setLinear(Vector2.up * 4.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, bottom, dir * 1.5f);
         e.setLinear(-Vector2.up * 4.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, right, dir * 1.5f);
         e.setLinear(Vector2.right * 4.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, left, dir * 1.5f);
         e.setLinear(-Vector2.right * 4.5f, Vector2.zero);
+        e.activate();
 
         //Fourth tier
         top = new Vector2(pos.x - 0.5f, pos.y - 9f);
@@ -76,17 +88,19 @@ public partial class H_Waves : MonoBehaviour
 
         e = lonePix.spawn(3, top, dir);
         e.setLinear(Vector2.up * 5.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, bottom, dir);
         e.setLinear(-Vector2.up * 5.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, right, dir);
         e.setLinear(Vector2.right * 5.5f, Vector2.zero);
+        e.activate();
 
         e = lonePix.spawn(3, left, dir);
         e.setLinear(-Vector2.right * 5.5f, Vector2.zero);
-        // Only the last spawned enemy is activated here; the other fifteen are left as
-        // lonePix.spawn returns them.
+        // The last spawned enemy is activated here, like each of the other fifteen above.
         e.activate();
 
         yield break;
