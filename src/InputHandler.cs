@@ -565,10 +565,10 @@ public class InputHandler : MonoBehaviour {
         if (Input.GetButtonDown(rBump1)) {
             dm.buttonPress(13);
         }
-        if (Input.GetButtonDown(aButton1) && dm.solo && !dm.menuing) { //localthingyo
+        if (Input.GetButtonDown(aButton1) && dm.solo && !dm.menuing && p.Count > 1) { //localthingyo
             p[1].slow();
         }
-        if (Input.GetButtonUp(aButton1) && dm.solo && !dm.menuing) { //localthingyo
+        if (Input.GetButtonUp(aButton1) && dm.solo && !dm.menuing && p.Count > 1) { //localthingyo
             p[1].unslow();
         }
         if (Input.GetButtonDown(startButton1)) {
