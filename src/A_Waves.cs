@@ -327,7 +327,6 @@ public partial class A_Waves : MonoBehaviour {
     }
     static IEnumerator Caltavel_FollowYou() {
         int r = UnityEngine.Random.Range(0, 2);
-        r = 0;
 
         if (r == 0) {
             pix.placePattern(180, new Vector2(-DungeonMaster.xBound, 3f), Vector2.right,

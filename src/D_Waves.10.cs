@@ -321,7 +321,6 @@ public partial class D_Waves : MonoBehaviour
             int rand = Random.Range(0, 2);
             // Integer Range gives -2..1, so the first-pair offset 2.5 + yrand falls in 0.5..3.5.
             float yrand = Random.Range(-2, 2);
-            rand = 0;
             Enemy e; Enemy a; Enemy b; Enemy c;
             if (rand == 0)
             {

@@ -148,7 +148,6 @@ public partial class D_Waves : MonoBehaviour {
 			// Both bounds are ints, so the int overload runs and yrand is a whole number from -2
 			// to 1. The spawn y is therefore one of 2.5 ± whole steps.
 			float yrand = Random.Range(-2, 2);
-			rand = 1;
 			Enemy e;
 			Enemy a;
 			if(rand == 0) {

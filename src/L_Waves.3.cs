@@ -87,7 +87,6 @@ public partial class L_Waves : MonoBehaviour {
 	}
 	static IEnumerator Vellatra_Diagonals() {
 		int rand = Random.Range(0,4);
-		rand = 2;
 		if(rand == 0) {
 			int randY = Random.Range(-5,-2);
 			// The two rows are 4 units apart in x and 3 in y, which staggers them into a diagonal

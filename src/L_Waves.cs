@@ -251,7 +251,6 @@ public partial class L_Waves : MonoBehaviour {
     /// </summary>
     private static IEnumerator Vellatra_BackwardHelixWave() {
         int rand = Random.Range(0, 4);
-        rand = 0;
         if (rand == 0) {
             pix.placePattern(402, new Vector2(-DungeonMaster.xBound - 1f, DungeonMaster.yBound - 2f), Vector2.right, 0, 4, 0.5f, 1f);
             pix.placePattern(402, new Vector2(DungeonMaster.xBound + 1f, -DungeonMaster.yBound + 2f), -Vector2.right, 0, 4, 0.5f, 1f);
