@@ -75,10 +75,10 @@ public partial class L_Waves : MonoBehaviour {
 			e = lonePix.spawn(1, new Vector2(DungeonMaster.xBound, -y), new Vector2(-9, 5).normalized, 2, 441, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
-			e = lonePix.spawn(1, new Vector2(-x, DungeonMaster.xBound), new Vector2(9, -5).normalized, 2, 441, rot);
+			e = lonePix.spawn(1, new Vector2(-x, DungeonMaster.yBound), new Vector2(9, -5).normalized, 2, 441, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
-			e = lonePix.spawn(1, new Vector2(x, -DungeonMaster.xBound), new Vector2(-9, 5).normalized, 2, 441, rot);
+			e = lonePix.spawn(1, new Vector2(x, -DungeonMaster.yBound), new Vector2(-9, 5).normalized, 2, 441, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
 		} else if (rand < 75) {
@@ -141,10 +141,10 @@ public partial class L_Waves : MonoBehaviour {
 			e = lonePix.spawn(1, new Vector2(DungeonMaster.xBound, y), new Vector2(-9, -5).normalized, 2, 440, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
-			e = lonePix.spawn(1, new Vector2(-x, -DungeonMaster.xBound), new Vector2(9, 5).normalized, 2, 440, rot);
+			e = lonePix.spawn(1, new Vector2(-x, -DungeonMaster.yBound), new Vector2(9, 5).normalized, 2, 440, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
-			e = lonePix.spawn(1, new Vector2(x, DungeonMaster.xBound), new Vector2(-9, -5).normalized, 2, 440, rot);
+			e = lonePix.spawn(1, new Vector2(x, DungeonMaster.yBound), new Vector2(-9, -5).normalized, 2, 440, rot);
 			e.setMVs(new float[] {2, 1, 1});
 			e.activate();
 		}
