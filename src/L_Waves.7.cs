@@ -166,8 +166,8 @@ public partial class L_Waves : MonoBehaviour
 				// the line lies on.
 				for (int y = 4, x = -8; x <= 2; x+= 2, y-= 2)
 				{
-					e = lonePix.spawn(6, new Vector2(x - 6, y - 6), new Vector2(1, -1), 5, weapon); e.setFireRateAll(firerate); e.setMVs(new float[] {x, y, speed, time, 1}); 	e.activate();
-					e = lonePix.spawn(6, new Vector2(-x + 6, -y + 6), new Vector2(-1, 1), 5, weapon); e.setFireRateAll(firerate); e.setMVs(new float[] {-x, -y, speed, time, 1}); e.activate();
+					e = lonePix.spawn(6, new Vector2(x - 6, y - 6), new Vector2(1, 1), 5, weapon); e.setFireRateAll(firerate); e.setMVs(new float[] {x, y, speed, time, 1}); 	e.activate();
+					e = lonePix.spawn(6, new Vector2(-x + 6, -y + 6), new Vector2(-1, -1), 5, weapon); e.setFireRateAll(firerate); e.setMVs(new float[] {-x, -y, speed, time, 1}); e.activate();
 				}
 			}
 		}
