@@ -222,7 +222,7 @@ public partial class L_Waves : MonoBehaviour {
             wm.nextWave(8f);
         } else if (rand == 2) {
             pix.placePattern(401, new Vector2(DungeonMaster.xBound - 4f, -DungeonMaster.yBound - 1f), Vector2.up, 0, 4, 0.5f, 1f);
-            pix.placePattern(401, new Vector2(-DungeonMaster.xBound - 4f, DungeonMaster.yBound + 1f), -Vector2.up, 0, 4, 0.5f, 1f);
+            pix.placePattern(401, new Vector2(-DungeonMaster.xBound + 4f, DungeonMaster.yBound + 1f), -Vector2.up, 0, 4, 0.5f, 1f);
             yield return new WaitForSeconds(2f);
             pix.placePattern(401, new Vector2(-DungeonMaster.xBound + 8f, DungeonMaster.yBound + 1f), new Vector2(-1f, -1f), 0, 3, 0.5f, 1f);
             pix.placePattern(401, new Vector2(DungeonMaster.xBound - 8f, -DungeonMaster.yBound - 1f), new Vector2(1f, 1f), 0, 3, 0.5f, 1f);
