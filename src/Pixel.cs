@@ -638,6 +638,7 @@ public class Pixel : MonoBehaviour{
 	/// fated is set before recursing so a block reached twice is not pooled twice.
 	/// </summary>
 	public void rollingDespawn(){
+		if (fated || !me.gameObject.activeSelf) return;
 		fated = true;
 		for(int i = 0; i < 4; ++i){
 			if (pals [i] != null) {
