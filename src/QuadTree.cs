@@ -180,8 +180,8 @@ public class QuadTree {
 	
 	public List<Bullet> hitTest(Bullet b) {//bullet refers to "self"
 		List<Bullet> result = new List<Bullet> ();
-		// Walks down only while the target fits in one child; otherwise it tests only this node's
-		// own list, not items in children.
+		// Walks down only while the target fits in one child; otherwise it tests this node's
+		// own list and every child.
 		if(level < MAX_LEVELS) {
 			int index = getIndex(b);
 			if(index == -1 || nodes[index] == null) {
@@ -190,9 +190,19 @@ public class QuadTree {
 						result.Add(bull[i]);
 					}
 				}
+				if(nodes[0] != null) {
+					for(int n = 0; n < nodes.Length; ++n) {
+						result.AddRange(nodes[n].hitTest(b));
+					}
+				}
 			} else {
-				// Items kept in parent nodes are not checked once the search moves into a child.
-				return nodes[index].hitTest(b);
+				// Items kept in this node are checked as well as those in the child.
+				for(int i = 0; i < bull.Count; ++i) {
+					if(bull[i].hitTest(b)) {
+						result.Add(bull[i]);
+					}
+				}
+				result.AddRange(nodes[index].hitTest(b));
 			}
 		} else {
 			for(int i = 0; i < bull.Count; ++i) {
@@ -214,8 +224,18 @@ public class QuadTree {
 						result.Add(bull[i]);
 					}
 				}
+				if(nodes[0] != null) {
+					for(int n = 0; n < nodes.Length; ++n) {
+						result.AddRange(nodes[n].hitTest(b));
+					}
+				}
 			} else {
-				return nodes[index].hitTest(b);
+				for(int i = 0; i < bull.Count; ++i) {
+					if(bull[i].hitTest(b)) {
+						result.Add(bull[i]);
+					}
+				}
+				result.AddRange(nodes[index].hitTest(b));
 			}
 		} else {
 			for(int i = 0; i < bull.Count; ++i) {
