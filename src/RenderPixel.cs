@@ -21,8 +21,8 @@ public class RenderPixel : MonoBehaviour {
 	
 		/// <summary>
 		/// Does nothing until MaterialManager has built its shared trail data. Triangles and
-		/// normals are set only when the mesh is first made; uvs are rewritten only when the friend
-		/// flag changes.
+		/// normals are set only when the mesh is first made; uvs are written when the mesh is first
+		/// made or the friend flag changes.
 		/// </summary>
 		public void setMesh(Vector3[] pts, bool friend) {
 				if(!MaterialManager.btComplete) return;
@@ -36,7 +36,7 @@ public class RenderPixel : MonoBehaviour {
 						m.triangles 	= MaterialManager.bt_tris;
 						m.normals       = MaterialManager.btNormals;
 				}
-				if(friend != curFr) {
+				if(needInit || friend != curFr) {
 						m.uv = friend ? MaterialManager.bullTrailF : MaterialManager.bullTrailE;
 						curFr = friend;
 				}
@@ -57,6 +57,7 @@ public class RenderPixel : MonoBehaviour {
 		public void setTex() {
         		if(mm == null) mm = MaterialManager.mm;
 				m = mm.getQuad (curColor, curFr);
+				dynamic = false;
 				mesher.mesh = m;
 		}
 		public void g_setTex(Vector2 v) {
@@ -72,6 +73,7 @@ public class RenderPixel : MonoBehaviour {
 				// A uv in the first row selects the friendly texture.
 				bool f = uv.y <= mm.TexUnit;
 				m = mm.getQuad (i, f);
+				dynamic = false;
 				curColor = i;
 				curFr = f;
 				mesher.mesh = m;
@@ -80,6 +82,7 @@ public class RenderPixel : MonoBehaviour {
 		public void setTex(int color, bool friend) {//Color is the index of the texture to grab along the horizontal axis
         		if(mm == null) mm = MaterialManager.mm;
 				m = mm.getQuad (color, friend);
+				dynamic = false;
 				curColor = color;
 				curFr = friend;
             	// Caches the first uv of the shared quad.
@@ -115,12 +118,14 @@ public class RenderPixel : MonoBehaviour {
 		public void setFriendlyGrid() {//Sets for display purposes, but does not mutate the pixel
         		if(mm == null) mm = MaterialManager.mm;
 				m = mm.getGridQuad (true);
+				dynamic = false;
 				mesher.mesh = m;
 		}
 		
 		public void setUnfriendlyGrid() {//Sets for display purposes, but does not mutate the pixel
         		if(mm == null) mm = MaterialManager.mm;
 				m = mm.getGridQuad (false);
+				dynamic = false;
 				mesher.mesh = m;
 		}
 		
