@@ -64,8 +64,10 @@ public partial class SpawnGod : MonoBehaviour {
 		positions.Add( whereItIs + (Vector3)Pixel.getDir((s.initialAngle+144)%360) * 4 );
 		positions.Add( whereItIs + (Vector3)Pixel.getDir((s.initialAngle+216)%360) * 4 );
 		positions.Add( whereItIs + (Vector3)Pixel.getDir((s.initialAngle+288)%360) * 4 );
-		s.modelBullet.lifeTime = 20;
-		s.modelBullet.StopAllCoroutines();
+		if (s.modelBullet != null) {
+			s.modelBullet.lifeTime = 20;
+			s.modelBullet.StopAllCoroutines();
+		}
 		// Index 4 is the point at +288 degrees; the outline is traced 4 -> 1 -> 3 -> 0 -> 2 -> 4,
 		// skipping one vertex each time, which draws the pentagram rather than a pentagon.
 		Vector3 curPosNow  = positions[4];
@@ -630,6 +632,7 @@ public partial class SpawnGod : MonoBehaviour {
 					}
 				}
 				b.deactivate();
+				yield break;
 			}
 			yield return new WaitForSeconds(0);
 		}
