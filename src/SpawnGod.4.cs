@@ -264,9 +264,8 @@ public partial class SpawnGod:MonoBehaviour {
 				//5
 				Bullet b5 = bgod.shoot(s);
 				
-					// This shot starts from box.myPos rather than box.globalPos, unlike the other
-					// four.
-					b5.myPos = s.e.box.myPos;
+					// This shot starts from box.globalPos, like the other four.
+					b5.myPos = s.e.box.globalPos;
 					//determine the speed
 					speed = (Vector2)( pPos-b5.myPos);
 					normSpeed = speed/Mathf.Sqrt(speed.sqrMagnitude);
@@ -471,10 +470,10 @@ public partial class SpawnGod:MonoBehaviour {
 			var i = 0f;
 			// This counts fixed steps instead of seconds. It equals dang seconds only at Unity's
 			// default 0.02 s fixed timestep; for example, dang 1 gives 50 steps.
-			while (i < dang*50){
+			do {
 				yield return new WaitForFixedUpdate();
 				i++;
-			}
+			} while (i < dang*50);
 		}
 		
 		
