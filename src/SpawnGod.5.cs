@@ -244,9 +244,8 @@ public partial class SpawnGod : MonoBehaviour {
 			}
 			yield return new WaitForSeconds (0.25f);
 			rad = l.getRadius ();
-			// The shower is started by name on purpose, because the string form of StopCoroutine
-			// below can only stop coroutines that were started by name.
-			StartCoroutine ("explodefrompoint", point);
+			// The shower's handle is kept so that the stop below ends only this bullet's shower.
+			Coroutine shower = StartCoroutine (explodefrompoint (point));
 			// The shrink time sets how long the shower runs. For example, from 0.85 at a step of
 			// 0.1 it lasts about 9 frames, and at 7 bullets a frame that is about 60 bullets.
 			for (float i = rad; i >= 0.02f; i -= 0.1f)
@@ -257,7 +256,7 @@ public partial class SpawnGod : MonoBehaviour {
 			l.lifeOver ();
 			// The shower loops forever, so this call is the only thing that ends it. If this
 			// coroutine is stopped early, the shower keeps firing.
-			StopCoroutine ("explodefrompoint");
+			StopCoroutine (shower);
 		}
 		else
 		{
@@ -274,14 +273,14 @@ public partial class SpawnGod : MonoBehaviour {
 			}
 			yield return new WaitForSeconds (0.25f);
 			rad = l.getRadius ();
-			StartCoroutine ("implodefrompoint", point);
+			Coroutine shower = StartCoroutine (implodefrompoint (point));
 			for (float i = rad; i >= 0.02f; i -= 0.05f)
 			{
 				l.setRadius (i);
 				yield return new WaitForEndOfFrame ();
 			}
 			l.lifeOver ();
-			StopCoroutine ("implodefrompoint");
+			StopCoroutine (shower);
 		}
 	}
 
@@ -306,14 +305,14 @@ public partial class SpawnGod : MonoBehaviour {
 			}
 			yield return new WaitForSeconds (0.125f);
 			rad = l.getRadius ();
-			StartCoroutine ("explodefrompoint", point);
+			Coroutine shower = StartCoroutine (explodefrompoint (point));
 			for (float i = rad; i >= 0.02f; i -= 0.05f)
 			{
 				l.setRadius (i);
 				yield return new WaitForEndOfFrame ();
 			}
 			l.lifeOver ();
-			StopCoroutine ("explodefrompoint");
+			StopCoroutine (shower);
 		}
 		else
 		{
@@ -330,14 +329,14 @@ public partial class SpawnGod : MonoBehaviour {
 			}
 			yield return new WaitForSeconds (0.125f);
 			rad = l.getRadius ();
-			StartCoroutine ("implodefrompoint", point);
+			Coroutine shower = StartCoroutine (implodefrompoint (point));
 			for (float i = rad; i >= 0.02f; i -= 0.05f)
 			{
 				l.setRadius (i);
 				yield return new WaitForEndOfFrame ();
 			}
 			l.lifeOver ();
-			StopCoroutine ("implodefrompoint");
+			StopCoroutine (shower);
 		}
 	}
 
@@ -370,7 +369,7 @@ public partial class SpawnGod : MonoBehaviour {
 
 
 	/// <summary>
-	/// Never ends by itself. It must be started and stopped by its string name.
+	/// Never ends by itself. Whoever starts it must also stop it.
 	/// </summary>
 	IEnumerator explodefrompoint(Vector2 point)
 	{

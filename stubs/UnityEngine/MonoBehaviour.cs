@@ -31,6 +31,7 @@ namespace UnityEngine
 		}
 		// As in Unity, only the coroutines started by that name.
 		public void StopCoroutine(string methodName) { Coroutines.StopWhere(this, c => c.methodName == methodName); }
+		public void StopCoroutine(Coroutine routine) { Coroutines.StopWhere(this, c => c == routine); }
 		public void StopAllCoroutines() { Coroutines.StopWhere(this, c => true); }
 
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
