@@ -21,7 +21,7 @@ public partial class SpawnGod : MonoBehaviour {
 		for (int i = 0; i < s.numShots; i++) {
 			Vector2 dir;
 
-			if(DungeonMaster.dm.getPlayer() != null)
+			if(DungeonMaster.dm.getPlayer() != null && (p ??= DungeonMaster.dm.getPlayer()) != null)
 				dir = (p.e.box.globalPos - s.e.box.globalPos).normalized;
 			else
 				dir = Vector2.up;
