@@ -52,7 +52,7 @@ public partial class T_Waves : MonoBehaviour
 			}
 			break;
 		case 5:
-			float[] leadPointsBotLeft = new float[] {Random.Range(-4, -6), 7.0f, Random.Range(0, -4), Random.Range(-3,-5), Random.Range(3,8), Random.Range(-2, 2), Random.Range(0, 4), Random.Range(3,5), Random.Range(3,5), -7.0f};
+			float[] leadPointsBotLeft = new float[] {Random.Range(-4, -6), 7.0f, Random.Range(0, -4), Random.Range(-3,-5), Random.Range(3,8), Random.Range(-2, 2), Random.Range(0, 4), Random.Range(3,5), Random.Range(-3,-5), -7.0f};
 			for (int i = 0; i < leadPoints.Length; i++)
 			{
 				leadPoints[i] = leadPointsBotLeft[i];
