@@ -244,7 +244,7 @@ public partial class T_Waves : MonoBehaviour {
 		// other way: Random.Range(+10,+12) gives 10 or 11, Random.Range(-2,-5) gives -2, -3 or -4.
 		pix.placePattern (925,
 			new Vector2 (Random.Range (+10, +12), Random.Range (-2, -5)),
-			Vector2.right,
+			-Vector2.right,
 			1,
 			1.5f);
 		pix.placePattern (925,
@@ -279,7 +279,7 @@ public partial class T_Waves : MonoBehaviour {
 				dir = -Vector2.up;
 			}
 			if(RandSpawn == 3){
-				pos = new Vector2(0, 8);
+				pos = new Vector2(0, -8);
 				dir = Vector2.up;
 			}
 			if(RandSpawn == 4){
