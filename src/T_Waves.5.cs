@@ -85,6 +85,7 @@ public partial class T_Waves : MonoBehaviour {
 			echo = lonePix.spawn (6, new Vector2 (pos.x - 2, pos.y + 1), Vector2.zero, 8, weapon);
 			echo.setMVs (new float[] {pos.x, pos.y, dir.x, dir.y, radius, speed, opt2 });
 			echo.setBulSpdAll (bulletSpeed);
+			echo.setFireRateAll (fireRate);
 			echo.activate();
 			echo = lonePix.spawn (6, new Vector2 (pos.x - 2, pos.y - 1), Vector2.zero, 8, weapon);
 			echo.setMVs (new float[] {pos.x, pos.y, dir.x, dir.y, radius, speed, opt2 });
