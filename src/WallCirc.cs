@@ -17,8 +17,8 @@ public class WallCirc : Wall {
 	public override void setMinMax() {
 		xVector =  new Vector2(Mathf.Cos(angle * Mathf.Deg2Rad), Mathf.Sin(angle * Mathf.Deg2Rad)); 
 		yVector =  new Vector2(Mathf.Sin(angle * Mathf.Deg2Rad), Mathf.Cos(angle * Mathf.Deg2Rad)); 
-		float x = xVector.x + yVector.x;
-		float y = xVector.y + yVector.y;
+		float x = Mathf.Abs(xVector.x) + Mathf.Abs(yVector.x);
+		float y = Mathf.Abs(xVector.y) + Mathf.Abs(yVector.y);
 		xMinMax = new Vector2(t.position.x - t.lossyScale.x*0.5f*x,
 		                      t.position.x + t.lossyScale.x*0.5f*x); 
 		yMinMax = new Vector2(t.position.y - t.lossyScale.y*0.5f*y,
