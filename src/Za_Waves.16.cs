@@ -79,6 +79,7 @@ public partial class Za_Waves : MonoBehaviour
         f3 = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 1, 2), new Vector2(-3, 2.5f) * damp, 7, 7);
         f3.setMVs(new float[] { size*1.25f, 25, rot2, 8 });
         f3.targetEnemy = e3;
+        f3.activate();
 
         yield return new WaitForSeconds(0.25f);
         Enemy e4 = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 1, -1), new Vector2(-3, -2.5f) * damp, 9,3);
