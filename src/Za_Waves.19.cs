@@ -62,13 +62,13 @@ public partial class Za_Waves : MonoBehaviour {
 			b3.setMVs(new float[] {amp,freq,spd2});
 			b3.activate();
 
-			Enemy b4 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+0.5f),(DungeonMaster.yBound+1)),new Vector2(-1,1),2);
+			Enemy b4 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+0.5f),(DungeonMaster.yBound+1)),new Vector2(-1,-1),2);
 			b4.setMVs(new float[] {amp,freq,spd2});
 			b4.activate();
-			Enemy b5 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+1.5f),(DungeonMaster.yBound+1.5f)),new Vector2(-1,1),2);
+			Enemy b5 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+1.5f),(DungeonMaster.yBound+1.5f)),new Vector2(-1,-1),2);
 			b5.setMVs(new float[] {amp,freq,spd2});
 			b5.activate();
-			Enemy b6 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+2f),(DungeonMaster.yBound+0.5f)),new Vector2(-1,1),2);
+			Enemy b6 = lonePix.spawn(0,new Vector2((DungeonMaster.xBound+2f),(DungeonMaster.yBound+0.5f)),new Vector2(-1,-1),2);
 			b6.setMVs(new float[] {amp,freq,spd2});
 			b6.activate();
 		}
