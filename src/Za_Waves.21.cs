@@ -144,26 +144,26 @@ public partial class Za_Waves : MonoBehaviour {
                 e.activate();
             }
             if (rand == 3) {
-                e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound - 1, DungeonMaster.yBound + 1), new Vector2(-1, 1), 2, weap);         // Corner unit
+                e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 1, -DungeonMaster.yBound - 1), new Vector2(-1, 1), 2, weap);         // Corner unit
                 e.setMVs(new float[] { amp, freq, spd / 2 });
                 e.weapons[4].modelBullet.lifeTime = 0.5f;
                 e.weapons[4].setSpawnerProps(0, 0, 90, 0.4f, 1, 1, 0);
                 e.setFireRateAll(0.02f);
                 e.setBulSpdAll(1f);
                 e.activate();
-                e = lonePix.spawn(1, new Vector2(-DungeonMaster.xBound - 1.5f, DungeonMaster.yBound + 1.5f), new Vector2(-1, 1), 2);        // small Clone
+                e = lonePix.spawn(1, new Vector2(DungeonMaster.xBound + 1.5f, -DungeonMaster.yBound - 1.5f), new Vector2(-1, 1), 2);        // small Clone
                 e.setMVs(new float[] { amp + 0.5f, freq, spd / 2 });
                 e.activate();
-                e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound - 2, DungeonMaster.yBound + 2), new Vector2(-1, 1), 2, weap2);       // Boss Unit
+                e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 2, -DungeonMaster.yBound - 2), new Vector2(-1, 1), 2, weap2);       // Boss Unit
                 e.setMVs(new float[] { amp + 1, freq, spd / 2 });
                 e.setFireRateAll(3.35f);
                 e.setBulSpdAll(2f);
                 e.weapons[1].modelBullet.lifeTime = 0.95f;
                 e.activate();
-                e = lonePix.spawn(1, new Vector2(-DungeonMaster.xBound - 2.5f, DungeonMaster.yBound + 2.5f), new Vector2(-1, 1), 2);      // small Clone
+                e = lonePix.spawn(1, new Vector2(DungeonMaster.xBound + 2.5f, -DungeonMaster.yBound - 2.5f), new Vector2(-1, 1), 2);      // small Clone
                 e.setMVs(new float[] { amp + 1.5f, freq, spd / 2 });
                 e.activate();
-                e = lonePix.spawn(6, new Vector2(-DungeonMaster.xBound - 3, DungeonMaster.yBound + 3), new Vector2(-1, 1), 2, weap);        // Corner unit
+                e = lonePix.spawn(6, new Vector2(DungeonMaster.xBound + 3, -DungeonMaster.yBound - 3), new Vector2(-1, 1), 2, weap);        // Corner unit
                 e.setMVs(new float[] { amp + 2, freq, spd / 2 });
                 e.weapons[4].modelBullet.lifeTime = 0.5f;
                 e.weapons[4].setSpawnerProps(0, 0, 90, 0.4f, 1, 1, 0);
