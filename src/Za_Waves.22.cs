@@ -406,7 +406,7 @@ public partial class Za_Waves : MonoBehaviour {
 					start = new Vector2(9,pos.y-radius-1);
 				}
 			}else{
-				if (9-pos.x > -5.1-pos.y){
+				if (9-pos.x > 5.1+pos.y){
 					pos = new Vector2(pos.x,-5.1f);
 					start = new Vector2(pos.x-radius-1,-5.1f);
 				}else{
@@ -416,7 +416,7 @@ public partial class Za_Waves : MonoBehaviour {
 			}
 		}else{
 			if (pos.y >= 0){
-				if (-9-pos.x > 5.1-pos.y){
+				if (9+pos.x > 5.1-pos.y){
 					pos = new Vector2(pos.x,5.1f);
 					start = new Vector2(pos.x+radius+1,5.1f);
 				}else{
@@ -424,7 +424,7 @@ public partial class Za_Waves : MonoBehaviour {
 					start = new Vector2(-9,pos.y+radius+1);
 				}
 			}else{
-				if (-9-pos.x > -5.1-pos.y){
+				if (9+pos.x > 5.1+pos.y){
 					pos = new Vector2(pos.x,-5.1f);
 					start = new Vector2(pos.x-radius-1,-5.1f);
 				}else{
@@ -547,7 +547,7 @@ public partial class Za_Waves : MonoBehaviour {
 					start = new Vector2(9,pos.y-radius-1);
 				}
 			}else{
-				if (9-pos.x > -5.1-pos.y){
+				if (9-pos.x > 5.1+pos.y){
 					pos = new Vector2(pos.x,-5.1f);
 					start = new Vector2(pos.x-radius-1,-5.1f);
 				}else{
@@ -557,7 +557,7 @@ public partial class Za_Waves : MonoBehaviour {
 			}
 		}else{
 			if (pos.y >= 0){
-				if (-9-pos.x > 5.1-pos.y){
+				if (9+pos.x > 5.1-pos.y){
 					pos = new Vector2(pos.x,5.1f);
 					start = new Vector2(pos.x+radius+1,5.1f);
 				}else{
@@ -565,7 +565,7 @@ public partial class Za_Waves : MonoBehaviour {
 					start = new Vector2(-9,pos.y+radius+1);
 				}
 			}else{
-				if (-9-pos.x > -5.1-pos.y){
+				if (9+pos.x > 5.1+pos.y){
 					pos = new Vector2(pos.x,-5.1f);
 					start = new Vector2(pos.x-radius-1,-5.1f);
 				}else{
