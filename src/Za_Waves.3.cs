@@ -137,7 +137,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(four, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
+            e = lonePix.spawn(6, new Vector2(four, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
             e.setMVs(2.25f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -190,7 +190,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(two, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
+            e = lonePix.spawn(6, new Vector2(two, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
             e.setMVs(2.75f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -253,7 +253,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(two, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
+            e = lonePix.spawn(6, new Vector2(two, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
             e.setMVs(2.75f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -267,7 +267,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(four, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
+            e = lonePix.spawn(6, new Vector2(four, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count1);
             e.setMVs(2.25f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -468,7 +468,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(two, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
+            e = lonePix.spawn(6, new Vector2(two, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
             e.setMVs(2.75f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -482,7 +482,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(four, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
+            e = lonePix.spawn(6, new Vector2(four, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
             e.setMVs(2.25f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -541,7 +541,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(four, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
+            e = lonePix.spawn(6, new Vector2(four, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
             e.setMVs(2.25f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
@@ -583,7 +583,7 @@ public partial class Za_Waves : MonoBehaviour {
             e.activate();
             yield return new WaitForSeconds(0.25f);
 
-            e = lonePix.spawn(6, new Vector2(two, DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
+            e = lonePix.spawn(6, new Vector2(two, -DungeonMaster.yBound - 3f), Vector2.up, 3, pee, count);
             e.setMVs(2.75f, hertz, liner1);
             e.setFireRateAll(.45f);
             e.setBulSpdAll(liner2);
