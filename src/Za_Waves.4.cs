@@ -408,12 +408,12 @@ public partial class Za_Waves : MonoBehaviour {
 
 		}
 		// This closing step runs after either branch: two enemies with weapon 427 enter at
-		// independent heights ypos and ypos2 (-5..5), both moving right.
+		// independent heights ypos and ypos2 (-5..5), one from each side edge, each moving inward.
 		yield return new WaitForSeconds(0.5f);
 		Enemy p = lonePix.spawn(6,new Vector2(-DungeonMaster.xBound-1,ypos), Vector2.right,4,427);
 		p.setMVs(new float[]{4});
 		p.activate();
-		p = lonePix.spawn(6,new Vector2(DungeonMaster.xBound+1,ypos2), Vector2.right,4,427);
+		p = lonePix.spawn(6,new Vector2(DungeonMaster.xBound+1,ypos2), -Vector2.right,4,427);
 		p.setMVs(new float[]{4});
 		p.activate();
 
