@@ -286,7 +286,7 @@ public partial class EnemyGod : MonoBehaviour {
 			ori = e.targetEnemy.box.globalPos;
 			// Petals run only while the parent sits within about 0.71 units of the screen origin.
 			// Otherwise the outer loop yields each frame with r reset to rMin.
-			while ((screenOri - ori).sqrMagnitude < 0.5f) {
+			while ((screenOri - ori).sqrMagnitude < 0.5f && Time.time - timer <= e.moveVars [0]) {
 				ori = e.targetEnemy.box.globalPos;
 				r = rMin;
 				while (r <= rMax) {
@@ -458,8 +458,8 @@ public partial class EnemyGod : MonoBehaviour {
 		float last = (epos - Vector2.zero).sqrMagnitude;
 		while ((epos-Vector2.zero).sqrMagnitude > 0.01f && last + 0.01f >= (epos - Vector2.zero).sqrMagnitude) {
 			e.setLinear ((Vector2.zero - epos).normalized * spdOn, Vector2.zero);
-			epos = e.box.globalPos;
 			last = (epos - Vector2.zero).sqrMagnitude;
+			epos = e.box.globalPos;
 			yield return null;
 		}
 		e.setLinear (Vector2.zero, Vector2.zero);
@@ -475,8 +475,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - bot).sqrMagnitude;
 				while ((epos-bot).sqrMagnitude > 0.01f && last + 0.01f >= (epos - bot).sqrMagnitude) {
 					e.setLinear ((bot - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - bot).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -485,8 +485,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - Vector2.zero).sqrMagnitude;
 				while ((epos-Vector2.zero).sqrMagnitude > 0.01f && last + 0.01f >= (epos - Vector2.zero).sqrMagnitude) {
 					e.setLinear ((Vector2.zero - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - Vector2.zero).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -495,8 +495,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - left).sqrMagnitude;
 				while ((epos-left).sqrMagnitude > 0.01f && last + 0.01f >= (epos - left).sqrMagnitude) {
 					e.setLinear ((left - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - left).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -505,8 +505,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - Vector2.zero).sqrMagnitude;
 				while ((epos-Vector2.zero).sqrMagnitude > 0.01f && last + 0.01f >= (epos - Vector2.zero).sqrMagnitude) {
 					e.setLinear ((Vector2.zero - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - Vector2.zero).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -515,8 +515,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - top).sqrMagnitude;
 				while ((epos-top).sqrMagnitude > 0.01f && last + 0.01f >= (epos - top).sqrMagnitude) {
 					e.setLinear ((top - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - top).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -525,8 +525,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - Vector2.zero).sqrMagnitude;
 				while ((epos-Vector2.zero).sqrMagnitude > 0.01f && last + 0.01f >= (epos - Vector2.zero).sqrMagnitude) {
 					e.setLinear ((Vector2.zero - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - Vector2.zero).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -535,8 +535,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - right).sqrMagnitude;
 				while ((epos-right).sqrMagnitude > 0.01f && last + 0.01f >= (epos - right).sqrMagnitude) {
 					e.setLinear ((right - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - right).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
@@ -545,8 +545,8 @@ public partial class EnemyGod : MonoBehaviour {
 				last = (epos - Vector2.zero).sqrMagnitude;
 				while ((epos-Vector2.zero).sqrMagnitude > 0.01f && last + 0.01f >= (epos - Vector2.zero).sqrMagnitude) {
 					e.setLinear ((Vector2.zero - epos).normalized * spdCol, Vector2.zero);
-					epos = e.box.globalPos;
 					last = (epos - Vector2.zero).sqrMagnitude;
+					epos = e.box.globalPos;
 					yield return null;
 				}
 				e.setLinear (Vector2.zero, Vector2.zero);
