@@ -21,6 +21,7 @@ public class WaveTests
 		Play.ToMainMenu();
 		var ids = dm.wm.initWaves().SelectMany(s => s).Concat(Enumerable.Range(0, 7)).Distinct().OrderBy(i => i).ToList();
 		var failed = new List<string>();
+		int workers = Scene.WorkerExceptions.Count;
 		var watch = Stopwatch.StartNew();
 		foreach (int id in ids)
 		{
@@ -40,6 +41,32 @@ public class WaveTests
 		}
 		output.WriteLine(ids.Count + " waves in " + watch.Elapsed.TotalSeconds.ToString("0") + " s");
 		Assert.Empty(failed);
+		// Nor on the pool threads that update the effects.
+		lock (Scene.WorkerExceptions) Assert.Empty(Scene.WorkerExceptions.Skip(workers).Select(e => e.ToString()));
+	}
+
+	static List<Enemy> Placed() =>
+		Host.Objects.Select(g => g.GetComponent<Enemy>()).Where(e => e != null && e.gameObject.activeSelf && e.pm == null).ToList();
+
+	[Fact]
+	public void AWavesEnemiesAreAllInPlayAndComeOntoTheField()
+	{
+		Play.Start(null, "edit=true", "invuln=true");
+		Play.ToMainMenu();
+		// Wave 334's four chargers are each put in play.
+		Play.Wave(334);
+		Play.Do("wait 0.5");
+		var chargers = Placed().Where(e => e.weapT == 451).ToList();
+		Assert.Equal(4, chargers.Count);
+		Assert.All(chargers, e => Assert.True(e.isActive));
+		Play.Do("press Escape");
+		// Wave 925's six shotgunners head in from the edges they start at.
+		Play.Wave(925);
+		Play.Do("wait 2.5");
+		var shotgunners = Placed().Where(e => e.moveT == 903 && e.weapT == 903).ToList();
+		Assert.Equal(6, shotgunners.Count);
+		Assert.All(shotgunners, e => Assert.True(Mathf.Abs(e.box.globalPos.x) < DungeonMaster.xBound && Mathf.Abs(e.box.globalPos.y) < DungeonMaster.yBound, e.box.globalPos + " is off the field"));
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -58,7 +85,7 @@ public class WaveTests
 			Assert.Matches(new Regex(@"^objects \d+ (Grey|Cyan|w#_(Tank|Speed|Shooter|Bomb))\.", RegexOptions.Multiline), show);
 			if (gun107.ContainsKey(id))
 			{
-				var placed = Host.Objects.Select(g => g.GetComponent<Enemy>()).Where(e => e != null && e.gameObject.activeSelf && e.pm == null).ToList();
+				var placed = Placed();
 				Assert.True(placed.Count(e => e.isActive) >= gun107[id], id + ": " + placed.Count(e => e.isActive) + " enemies in play");
 				// Its guns of 107 are all in play, and they fire (those of 149 at their mark, up to 7 s in).
 				var guns = placed.Where(e => e.weapT == 107).ToList();

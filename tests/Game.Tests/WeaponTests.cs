@@ -227,6 +227,20 @@ public class WeaponTests
 	}
 
 	[Fact]
+	public void ABulletIsCheckedForHitsInEveryGridCellItCovers()
+	{
+		Edit();
+		Bullet b = Dm.bgod.shoot(false);
+		b.globalPos = Vector3.zero;
+		b.setRadius(0.5f);
+		b.calcPoints();
+		// The square from -0.5 to 0.5 spans columns 33 to 36 and rows 18 to 23 of the 70-wide grid.
+		var fill = new int[1060];
+		var cells = fill.Take(CollisionGrid.getGrids(b, fill)).OrderBy(c => c);
+		Assert.Equal(from row in Enumerable.Range(18, 6) from col in Enumerable.Range(33, 4) select col + 70 * row, cells);
+	}
+
+	[Fact]
 	public void PixelSheddingWeaponsPutPixelsInPlayAndAShooterTakesItsBulletsWithItWhenItDies()
 	{
 		Edit();
