@@ -13,7 +13,7 @@ public class PixelPatternsTests
 		Play.Start(null, "edit=true");
 		Play.ToMainMenu();
 		dm.restartGame();
-		// caltavel_theRainbow (A_Waves.15), as spawnBoss built it: its leader (type 5) sits in row 17, column 6.
+		// caltavel_theRainbow (A_Waves.RainbowGridBosses), as spawnBoss built it: its leader (type 5) sits in row 17, column 6.
 		dm.wm.pix.placePattern(158, Vector2.zero, -Vector2.right);
 		Pixel leader = Host.Objects.Select(o => o.GetComponent<Pixel>()).Single(p => p != null && p.gameObject.activeSelf && p.type == 5 && p.me.isActive);
 		// Its row: 1,6,2,0,blank,1,leader,1; the row above: blank,1,6,blank,6,1,1,blank,1.
