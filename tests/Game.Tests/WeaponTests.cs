@@ -210,7 +210,7 @@ public class WeaponTests
 			foreach (var (e, w) in shooters)
 			{
 				var shots = Shots(w);
-				if (shots.Length == 0 || !placed.Add(w) || w.name == "Spawner_821") continue; // a star round the origin (SpawnGod.5)
+				if (shots.Length == 0 || !placed.Add(w) || w.name == "Spawner_821") continue; // a star round the origin (SpawnGod.TwistsAndStars)
 				Assert.True(shots.All(b => ((Vector2)(b.globalPos - e.box.globalPos)).magnitude < 2.1f), w.name);
 			}
 		}
