@@ -7,7 +7,7 @@ public partial class A_Waves : MonoBehaviour {
 	
 	static IEnumerator caltavel_theRainbow(Vector2 pos, Vector2 dir){
 		Enemy leader = lonePix.spawn(5, new Vector2(10, 0), -Vector2.right, 110);
-		leader.setMVs(new float[]{(float)5, (float)0, (float)1.4, (float)8, (float)10, (float)500});
+		leader.setMVs(new float[]{5, 0, 1.4f, 8, 10, 500});
 
 		
 		Vector2[][] data = new Vector2[][]{
@@ -68,14 +68,14 @@ public partial class A_Waves : MonoBehaviour {
 			e.weapons[0].setSpawnerProps(0,0,180,0.05f,1,1,0.2f);
 			e.weapons[0].setBulletSpeed(2);
 			e.weapons[0].setFireRate(0.1f);
-			e.setMVs(new float[]{(float)9, (float)3.5, (float)1.5, (float)2, (float)10, (float)0, (float)1});
+			e.setMVs(new float[]{9, 3.5f, 1.5f, 2, 10, 0, 1});
 			e.activate();
 			pos = new Vector2(9,-7);
 			e = lonePix.spawn(100, pos, dir, 109, 107);
 			e.weapons[0].setSpawnerProps(0,0,180,0.05f,1,1,0.2f);
 			e.weapons[0].setBulletSpeed(2);
 			e.weapons[0].setFireRate(0.1f);
-			e.setMVs(new float[]{(float)9, (float)-3.5, (float)1.5, (float)2, (float)10, (float)0, (float)-1});
+			e.setMVs(new float[]{9, -3.5f, 1.5f, 2, 10, 0, -1});
 			e.activate();
 			yield return new WaitForSeconds(10);
 			// The boss is checked again mid-pass so no left-side pair appears after it has died.
@@ -88,14 +88,14 @@ public partial class A_Waves : MonoBehaviour {
 			e.weapons[0].setSpawnerProps(0,0,0,0.05f,1,1,0.2f);
 			e.weapons[0].setBulletSpeed(2);
 			e.weapons[0].setFireRate(0.1f);
-			e.setMVs(new float[]{(float)-9, (float)3.5, (float)1.5, (float)2, (float)10, (float)0, (float)1});
+			e.setMVs(new float[]{-9, 3.5f, 1.5f, 2, 10, 0, 1});
 			e.activate();
 			pos = new Vector2(-9,-7);
 			e = lonePix.spawn(100, pos, dir, 109, 107);
 			e.weapons[0].setSpawnerProps(0,0,0,0.05f,1,1,0.2f);
 			e.weapons[0].setBulletSpeed(2);
 			e.weapons[0].setFireRate(0.1f);
-			e.setMVs(new float[]{(float)-9, (float)-3.5, (float)1.5, (float)2, (float)10, (float)0, (float)-1});
+			e.setMVs(new float[]{-9, -3.5f, 1.5f, 2, 10, 0, -1});
 			e.activate();
 			yield return new WaitForSeconds(10);
 		}
@@ -127,50 +127,50 @@ public partial class A_Waves : MonoBehaviour {
 		// Mathf.Sign returns 1 for zero, so an encounter starting at y = 0 uses the upper layout.
 		int sign = (int)Mathf.Sign(pos.y);
 		Enemy e = lonePix.spawn(100, new Vector2(-4.5F,6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(-4.5), (float)(5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{-4.5f, 5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,-90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		e = lonePix.spawn(100, new Vector2(-4.25F,-6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(-4.25), (float)(-5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{-4.25f, -5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		e = lonePix.spawn(100, new Vector2(-4.75F,-6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(-4.75), (float)(-5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{-4.75f, -5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		
 		e = lonePix.spawn(100, new Vector2(4.5F,6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(4.5), (float)(5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{4.5f, 5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,-90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		e = lonePix.spawn(100, new Vector2(4.25f,-6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(4.25), (float)(-5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{4.25f, -5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		e = lonePix.spawn(100, new Vector2(4.75f,-6.1f*sign), -Vector2.up, 108, 107);
-		e.setMVs(new float[]{(float)(4.75), (float)(-5.2f*sign), (float)3, (float)50/*duration*/, (float)1});
+		e.setMVs(new float[]{4.75f, -5.2f*sign, 3, 50/*duration*/, 1});
 		e.weapons[0].setSpawnerProps(0,0,90*sign, 0.1f,1,1,0.25f);
 		e.weapons[0].fireRate = 0.25f;
 		e.weapons[0].setBulletSpeed(3);
 		e.activate();
 		
 		e = lonePix.spawn(100, new Vector2(-10, 5.2f*sign), Vector2.right, 5, 11);
-		e.setMVs(new float[]{(float)(-4.75), (float)(5.2f*sign), (float)(1.7), 1, 1});
+		e.setMVs(new float[]{-4.75f, 5.2f*sign, 1.7f, 1, 1});
 		e.weapons[4].setSpawnerProps(0,0,-90*sign, 3,1,1, 5);
 		e.activate();
 
 		e = lonePix.spawn(100, new Vector2(10, 5.2f*sign), Vector2.right, 5, 11);
-		e.setMVs(new float[]{(float)(4.75), (float)(5.2f*sign), (float)(1.7), 1, 1});
+		e.setMVs(new float[]{4.75f, 5.2f*sign, 1.7f, 1, 1});
 		e.weapons[4].setSpawnerProps(0,0,-90*sign, 3,1,1, 5);
 		e.activate();
 		
@@ -181,7 +181,7 @@ public partial class A_Waves : MonoBehaviour {
 		// lanes are in place.
 		Enemy leader = lonePix.spawn(5, new Vector2(0,6*sign), -Vector2.up*sign, 107);
 		// The resting height is not symmetric: 3 above centre but -3.5 below.
-		leader.setMVs(new float[]{(float)(0), (float)(sign>0?3:-3.5), (float)(2), (float)2.25, (float)(100), (float)0, (float)1});
+		leader.setMVs(new float[]{0, (sign>0?3:-3.5f), 2, 2.25f, 100, 0, 1});
 		
 		
 		Vector2[][] data = new Vector2[][]{
@@ -246,7 +246,7 @@ public partial class A_Waves : MonoBehaviour {
 				// i = 0 gives x = -7 and i = 1 gives x = 7, so each wave puts three shooters on
 				// each side.
 				e = lonePix.spawn(1, new Vector2(7*(i*2-1),6*mult), Vector2.right, 5, 119);
-				e.setMVs(new float[]{(float)(7*(i*2-1)), (float)(yloc), (float)(6), (float)(6.5), (float)(1)});
+				e.setMVs(new float[]{7*(i*2-1), yloc, 6, 6.5f, 1});
 				// Left shooters fire at 0 degrees and right shooters at 180, both toward the
 				// centre.
 				e.weapons[4].setSpawnerProps(0, 0, i<1?0:180, 1,1,1, 2);//angles of bullets
@@ -260,7 +260,7 @@ public partial class A_Waves : MonoBehaviour {
 	
 	static IEnumerator caltavel_collectboss(Vector2 pos, Vector2 dir) {
 		Enemy leader = lonePix.spawn(5, pos, dir, 106, 0);
-		leader.setMVs(new float[]{(float)(50), (float)(5), (float)(12)});
+		leader.setMVs(new float[]{50, 5, 12});
 		// The leader drifts upward at 4 units per second with no acceleration.
 		leader.setLinear(Vector2.up * 4, Vector2.zero);
 		Vector2[][] data = new Vector2[][]{

@@ -19,7 +19,7 @@ public partial class G_Waves : MonoBehaviour {
 			// Each helper gets a single move variable, and its first weapon is turned off right
 			// after activation. From then on shootOutNew drives its firing, not its own weapon
 			// loop.
-			Enemy ennew = lonePix.spawn (6,  E_Waves.RandomSpawnPoint(3.0f), Vector2.zero, (int)115,  1);
+			Enemy ennew = lonePix.spawn (6,  E_Waves.RandomSpawnPoint(3.0f), Vector2.zero, 115,  1);
 			ennew.setMVs(new float[]{8.0f});
 			ennew.activate ();
 			ennew.weapons[0].deactivate();
@@ -31,7 +31,7 @@ public partial class G_Waves : MonoBehaviour {
 		// has finished.
 		System.Collections.Generic.List<Enemy> bombs = new System.Collections.Generic.List<Enemy>();
 		for(int i = 0; i < 6; i++){
-			Enemy ennew = lonePix.spawn (7, E_Waves.RandomSpawnPoint(3.0f), Vector2.zero, (int)0, (int)1);
+			Enemy ennew = lonePix.spawn (7, E_Waves.RandomSpawnPoint(3.0f), Vector2.zero, 0, 1);
 			bombs.Add(ennew);
 			// Sets the bomb's stats with 100 as the first value, and turns off collection for its
 			// pixels before activation.
@@ -295,35 +295,35 @@ public partial class G_Waves : MonoBehaviour {
 								// has nothing in slot k, the settings go into the copy's slot 2
 								// instead. This branch requires the copy's pixel to have a slot 2
 								// weapon.
-								if (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
+								if (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2] != null){
 									// The bullet template is copied only when both sides have one.
 									// Without that, the weapon keeps its own bullet while still
 									// taking the player's fire settings below.
-									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.clone(dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.velocity = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularA = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularV = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.minSpd2 = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.maxSpd2 = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
+									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.clone(dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.velocity = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularA = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularV = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.minSpd2 = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.maxSpd2 = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
 									}
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].velocity = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].acceleration = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].velocity = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].acceleration = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
 									// Turned by half a turn to face the other way. For example, 90
 									// becomes 270, and 270 becomes 90, since (270+180)%360 = 90.
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].initialAngle = (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180) %360;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fireRate = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].initialAngle = (dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180) %360;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fireRate = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
 									// The angle step is negated, so the copy's spread turns the
 									// opposite way to the player's.
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaAngle = -dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaRadius = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].radiusShot = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].numShots = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].bulletsPerShot = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaAngle = -dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaRadius = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].radiusShot = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].numShots = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].bulletsPerShot = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
 									// The copy's pixel also takes over the player's move
 									// variables, not just the weapon.
 									mim.p.getPixelAtID(10 - j, 10 - i).me.setMVs(dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.moveVars);
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].angularA = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].angularA = dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
 									// Both sides are stopped and then fired in the same frame, so
 									// the player's weapon and its copy restart their firing cycles
 									// together.
@@ -332,7 +332,7 @@ public partial class G_Waves : MonoBehaviour {
 									mim.p.getPixelAtID(10 - j, 10 - i).me.fireWeaps=false;
 									mim.p.getPixelAtID(10 - j, 10 - i).me.stopfire();
 									dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[dm.getPlayer().e.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fire();
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fire();
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fire();
 								}
 								else if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null){
 									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k].modelBullet != null && dm.getPlayer().e.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k].modelBullet != null)	{
@@ -381,34 +381,34 @@ public partial class G_Waves : MonoBehaviour {
 						if (mim.p.getPixelAtID(10 - j, 10 - i) != null){
 							for (int k = 0; k < 5; k++){
 							if (play1.p.getPixelAtID(-10 +j, -10 + i) != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null && mim.p.getPixelAtID(10 - j, 10 - i).me != null && play1.p.getPixelAtID(-10 +j, -10 + i).me != null)	{
-								if (play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
+								if (play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2] != null){
 									// Forward-slot case for player 1, with the same slot 2 target
 									// and the same rules as the solo-player block above.
-									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.clone(play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.velocity = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularA = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularV = play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.minSpd2 = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
-										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.maxSpd2 = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
+									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.clone(play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.velocity = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularA = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularV = play1.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play1.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.minSpd2 = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
+										 mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.maxSpd2 = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
 									}
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].velocity = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].acceleration = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].initialAngle = (play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180)%360;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fireRate = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaAngle = -play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaRadius = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].radiusShot = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].numShots = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].bulletsPerShot = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].velocity = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].acceleration = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].initialAngle = (play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180)%360;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fireRate = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaAngle = -play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaRadius = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].radiusShot = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].numShots = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].bulletsPerShot = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
 									mim.p.getPixelAtID(10 - j, 10 - i).me.setMVs(play1.p.getPixelAtID(-10 +j, -10 + i).me.moveVars);
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].angularA = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].angularA = play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
 									play1.p.getPixelAtID(-10 +j, -10 + i).me.fireWeaps = false;
 									play1.p.getPixelAtID(-10 +j, -10 + i).me.stopfire();
 									mim.p.getPixelAtID(10 - j, 10 - i).me.fireWeaps=false;
 									mim.p.getPixelAtID(10 - j, 10 - i).me.stopfire();
 									play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play1.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fire();
-									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fire();
+									mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fire();
 								}
 								else if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null){
 									if (mim.p.getPixelAtID(10 - j, 10 - i).me.weapons[k].modelBullet != null && play1.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k].modelBullet != null)	{
@@ -454,34 +454,34 @@ public partial class G_Waves : MonoBehaviour {
 						if (mim2.p.getPixelAtID(10 - j, 10 - i) != null){
 							for (int k = 0; k < 5; k++){
 							if (play2.p.getPixelAtID(-10 +j, -10 + i) != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null && mim2.p.getPixelAtID(10 - j, 10 - i).me != null && play2.p.getPixelAtID(-10 +j, -10 + i).me != null)	{
-								if (play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2] != null){
+								if (play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[k] != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside == k && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] == null && mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2] != null){
 									// Forward-slot case for player 2; the copy's slot 2 receives
 									// the settings.
-									if (mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.clone(play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.velocity = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularA = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.angularV = play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.minSpd2 = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
-										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].modelBullet.maxSpd2 = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
+									if (mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet != null)	{
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.clone(play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet);
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.velocity = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.velocity;
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularA = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.angularA;
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.angularV = play2.p.getPixelAtID(-10 +j, -10+ i).me.weapons[play2.p.getPixelAtID(-10 +j, -10 + i).me.forwardside].modelBullet.angularV;
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.minSpd2 = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.minSpd2;
+										 mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].modelBullet.maxSpd2 = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].modelBullet.maxSpd2;
 									}
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].velocity = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].acceleration = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].initialAngle = (play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180)%360;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fireRate = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaAngle = -play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].deltaRadius = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].radiusShot = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].numShots = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].bulletsPerShot = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].velocity = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].velocity;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].acceleration = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].acceleration;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].initialAngle = (play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].initialAngle+180)%360;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fireRate = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fireRate;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaAngle = -play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaAngle;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].deltaRadius = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].deltaRadius;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].radiusShot = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].radiusShot;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].numShots = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].numShots;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].bulletsPerShot = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].bulletsPerShot;
 									mim2.p.getPixelAtID(10 - j, 10 - i).me.setMVs(play2.p.getPixelAtID(-10 +j, -10 + i).me.moveVars);
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].angularA = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].angularA = play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].angularA;
 									play2.p.getPixelAtID(-10 +j, -10 + i).me.fireWeaps = false;
 									play2.p.getPixelAtID(-10 +j, -10 + i).me.stopfire();
 									mim2.p.getPixelAtID(10 - j, 10 - i).me.fireWeaps=false;
 									mim2.p.getPixelAtID(10 - j, 10 - i).me.stopfire();
 									play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[play2.p.getPixelAtID(-10 +j, -10+ i).me.forwardside].fire();
-									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[(int)2].fire();
+									mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[2].fire();
 								}
 								else if (mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k] != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k] != null){
 									if (mim2.p.getPixelAtID(10 - j, 10 - i).me.weapons[k].modelBullet != null && play2.p.getPixelAtID(-10 +j, -10 + i).me.weapons[k].modelBullet != null)	{

@@ -297,7 +297,7 @@ public partial class H_Waves : MonoBehaviour {
     private static IEnumerator Cyvoro_bombTest(Vector2 pos, Vector2 dir, int count, int move, int weapon)
     {
         Enemy e = pix.lonePix.spawn(7, (Vector3)new Vector2(0,0), Vector2.up, 0, 0);
-        e.weapons[4].setSpawnerProps((float)20, (float)0.005, (float)-750, (float)0.02, (int)1, (int)36, (float)0.03);
+        e.weapons[4].setSpawnerProps(20, 0.005f, -750, 0.02f, 1, 36, 0.03f);
         e.activate();
         e = pix.lonePix.spawn(6, (Vector3)new Vector2(-1,0), Vector2.up, 0, 1);
         e.activate();

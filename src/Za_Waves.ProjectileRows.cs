@@ -29,7 +29,7 @@ public partial class Za_Waves : MonoBehaviour
         int dirD = 4; //down
 
         //pos bounds
-        int topposy = (int)(4.0f);
+        int topposy = 4;
         int bottomposy = -topposy;
         // Despite the name, this is 8 and goes in the first setMVs slot of the right-hand row.
         // leftposy is -8 for the left row. Their second slot carries the row offsets 4 down to -4.

@@ -21,7 +21,7 @@ public partial class Za_Waves : MonoBehaviour
 		int spd = UnityEngine.Random.Range(8,15);
 		// Range(float, float) includes both ends, so rotspd is 3.8 to 4.5. The one value is shared
 		// by every escort ring in the wave, so all rings get the same rotspd.
-		float rotspd = UnityEngine.Random.Range((float)3.8,(float)4.5);
+		float rotspd = UnityEngine.Random.Range(3.8f,4.5f);
 		float pause = 2.5F;
 		int weap = 7;
 		int weap2 = 300;
