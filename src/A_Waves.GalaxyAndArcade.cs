@@ -596,16 +596,16 @@ public partial class A_Waves : MonoBehaviour
 	{
 		while (laz.box.globalPos.y > -4)
 		{
-			int thingy = 0;
+			int missingPlayers = 0;
 			for (int i = 0; i < DungeonMaster.dm.numOfPlayers(); i++)
 			{
 				if (DungeonMaster.dm.getPlayer(i) == null)
 				{
-					thingy++;
+					missingPlayers++;
 				}
 				
 			}
-			if (thingy == DungeonMaster.dm.numOfPlayers())
+			if (missingPlayers == DungeonMaster.dm.numOfPlayers())
 			{
 				Debug.Log("worked?");
 				yield break;

@@ -679,7 +679,7 @@ public class BulletGod : MonoBehaviour {
         float dt = Time.deltaTime;
         float time = Time.time;
         //launch threads.
-        ThreadPool.QueueUserWorkItem(myLaunchy =>
+        ThreadPool.QueueUserWorkItem(state =>
         {
             partialUp(lens, maxX, minX, dt, time, id);
         }

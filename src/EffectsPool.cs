@@ -190,7 +190,7 @@ public class EffectsPool : MonoBehaviour
         // values. Time.deltaTime is read here on the main thread because workers do not call the
         // Unity API.
         int mi = min; int ma = max; float dt = Time.deltaTime;
-        ThreadPool.QueueUserWorkItem(delegate (object myLaunchy) {
+        ThreadPool.QueueUserWorkItem(delegate (object state) {
             partialUp(lens, ma, mi, dt);
         });
     }

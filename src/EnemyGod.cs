@@ -204,7 +204,7 @@ public partial class EnemyGod : MonoBehaviour
         int mi = min;
         int ma = max;
         float dt = Time.deltaTime;
-        ThreadPool.QueueUserWorkItem(new WaitCallback(myLaunchy => { try { partialUp(ma, mi, dt); } finally { pending.Signal(); } return; }));
+        ThreadPool.QueueUserWorkItem(new WaitCallback(state => { try { partialUp(ma, mi, dt); } finally { pending.Signal(); } return; }));
     }
 
     void partialUp(int max, int min, float dt)

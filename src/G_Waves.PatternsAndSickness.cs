@@ -237,7 +237,7 @@ public partial class G_Waves : MonoBehaviour {
                                                  new Vector2[] { new Vector2(1, 0), new Vector2(1, 7), new Vector2(-2, 0), new Vector2(1, 7), new Vector2(1, 0)},
                                                  new Vector2[] { new Vector2(1, 0), new Vector2(1, 7), new Vector2(1, 7), new Vector2(1, 7), new Vector2(1, 0)},
                                                  new Vector2[] { b, new Vector2(1, 0), new Vector2(1, 0), new Vector2(1, 0), b } };
-                  bool shittosartcoru = false;
+                  bool listCoroStarted = false;
                   // The boss is built onto v1's p before any getPixelAtID lookups, so those
                   // lookups depend on this call having run first.
                   pix.spawnBoss(pos, new Vector2(0, -1), inh, v1.p, 100f);
@@ -408,10 +408,10 @@ public partial class G_Waves : MonoBehaviour {
                       }
                       // list is handed to listCoro a single time, and later helpers are added to
                       // the same list.
-                      if (!shittosartcoru && list.Count > 0) // start machine that repels stragglers
+                      if (!listCoroStarted && list.Count > 0) // start machine that repels stragglers
                       {
                           dm.wm.StartCoroutine(listCoro(list));
-                          shittosartcoru = true;
+                          listCoroStarted = true;
                       }
                       yield return new WaitForSeconds(Random.Range(0.2f, 0.3f));
                   }

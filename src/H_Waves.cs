@@ -275,13 +275,13 @@ public partial class H_Waves : MonoBehaviour {
 		// Integer Random.Range(0,2) gives only 0 or 1, so exactly one branch runs and schedules
 		// the next wave. Both branches move in -Vector2.up, whether the pattern starts above or
 		// below the screen.
-		int blah = Random.Range(0,2);
-		if(blah == 0){
+		int rand = Random.Range(0,2);
+		if(rand == 0){
 			pix.placePattern(617, new Vector3(0, DungeonMaster.yBound + 4, 0), 
 				-Vector2.up, 1, 11, 5);
 			wm.nextWave(5f);
 		}
-		if(blah == 1){
+		if(rand == 1){
 			pix.placePattern(617, new Vector3(0, -DungeonMaster.yBound - 4, 0), 
 				-Vector2.up, 1, 11, 5);
 			wm.nextWave(5f);
@@ -291,20 +291,20 @@ public partial class H_Waves : MonoBehaviour {
 	static IEnumerator Cyvoro_19(){
 		// Picks one of four spawn edges (top, bottom, left, right) with equal chance. The
 		// direction passed is the same in every case.
-		int blah = Random.Range(0,4);
-		if(blah == 0){
+		int rand = Random.Range(0,4);
+		if(rand == 0){
 			pix.placePattern(618, new Vector3(0, DungeonMaster.yBound + 2, 0), 
 				-Vector2.up, 1, 11, 4);
 			wm.nextWave(5f);
-		} else if(blah == 1){
+		} else if(rand == 1){
 			pix.placePattern(618, new Vector3(0, -DungeonMaster.yBound + -2, 0), 
 				-Vector2.up, 1, 11, 4);
 			wm.nextWave(5f);
-		} else if(blah == 2){
+		} else if(rand == 2){
 			pix.placePattern(618, new Vector3(-DungeonMaster.xBound - 1, 0, 0), 
 				-Vector2.up, 1, 11, 4);
 			wm.nextWave(5f);
-		} else if(blah == 3){
+		} else if(rand == 3){
 			pix.placePattern(618, new Vector3(DungeonMaster.xBound + 1, 0, 0), 
 				-Vector2.up, 1, 11, 4);
 			wm.nextWave(5f);

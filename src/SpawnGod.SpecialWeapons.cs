@@ -236,7 +236,7 @@ public partial class SpawnGod : MonoBehaviour {
 		// Burst: each bullet gets a random direction with a random speed between 1 and 5. The
 		// range -10 to 11 is not centred on zero.
 		for (int i = 0; i < bullShot.Count; i++) {
-			StartCoroutine(weirdShit(bullShot[i],
+			StartCoroutine(keepVelocity(bullShot[i],
 			                         new Vector2(Random.Range(-10f, 11f), Random.Range(-10f, 11f)).normalized * Random.Range (1f, 5f)));
 		}
 
@@ -259,7 +259,7 @@ public partial class SpawnGod : MonoBehaviour {
 		s.invokeFire();
 	}
 
-	public IEnumerator weirdShit(Bullet b, Vector2 speed) {
+	public IEnumerator keepVelocity(Bullet b, Vector2 speed) {
 		// Velocity is written again every frame while the bullet is active, so anything else that
 		// changes it is overwritten one frame later.
 		while (b.activated) {
