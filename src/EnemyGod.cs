@@ -71,7 +71,7 @@ public partial class EnemyGod : MonoBehaviour
         // or removal bounds checks.
         Vector3 pos = new Vector3(-9999, -9995, 0);
         Vector3 vf = Vector3.forward;
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < pool.Length; i++)
         {
             Transform t = Instantiate(enemyPrefab);
             t.parent = container;

@@ -32,7 +32,7 @@ public partial class SpawnGod : MonoBehaviour
     IEnumerator fillPool()
     {
         Vector3 pos = new Vector3(-9999, -9990, 0);
-        for (int i = 0; i < 600; i++)
+        for (int i = 0; i < pool.Length; i++)
         {
             Transform temp = (Transform)Instantiate(spawnerPrefab);
             Spawner s = temp.GetComponent<Spawner>();
