@@ -21,9 +21,11 @@ public partial class SpawnGod : MonoBehaviour {
 		for (int i = 0; i < s.numShots; i++) {
 			Vector2 dir;
 
-			if(DungeonMaster.dm.getPlayer() != null && (p ??= DungeonMaster.dm.getPlayer()) != null)
+			if(DungeonMaster.dm.getPlayer() != null) {
+				// A player who came after the series began is taken as its target.
+				p ??= DungeonMaster.dm.getPlayer();
 				dir = (p.e.box.globalPos - s.e.box.globalPos).normalized;
-			else
+			} else
 				dir = Vector2.up;
 
 			float a = Pixel.getAngle(dir) + s.deltaAngle * i + offAng;
