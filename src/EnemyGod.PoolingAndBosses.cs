@@ -12,8 +12,6 @@ public partial class EnemyGod:MonoBehaviour
 	/// </summary>
 	public IEnumerator GeorgeChangeWeapons(Enemy e, Vector3 pos)
 	{
-		// This is started before any yield, so the watchdog is running before the first wait.
-		StartCoroutine(GeorgeChangeWeapons_Check(e));
 		// The two spawners go into slots 3 and 0. Every later step indexes weapons[0] and
 		// weapons[3], so these slot numbers must stay in step with the code below.
 		e.addWeapon(sgod.CreateSpawner(818,pos),3);
@@ -102,7 +100,7 @@ public partial class EnemyGod:MonoBehaviour
 	/// Unity treats a destroyed object as false, so the loop ends when the enemy or either weapon
 	/// is destroyed.
 	/// </summary>
-	IEnumerator GeorgeChangeWeapons_Check(Enemy e)
+	IEnumerator GeorgeChangeWeapons_Check(Enemy e, Coroutine george)
 	{
 		while(e)
 		{
@@ -112,9 +110,8 @@ public partial class EnemyGod:MonoBehaviour
 			}
 			yield return null;
 		}
-		// StopAllCoroutines halts every coroutine running on this EnemyGod, including the movement
-		// patterns of other enemies, not only the weapon script.
-		StopAllCoroutines();
+		// Only this enemy's weapon script stops; the other coroutines on this EnemyGod go on.
+		StopCoroutine(george);
 	}
 	
 	/// <summary>

@@ -2304,8 +2304,10 @@ public partial class EnemyGod : MonoBehaviour
             case 823: //chaning weapon: spiral, spotin, spotout
                 {
                     // No weapon is added here. A coroutine on this component adds them over time,
-                    // so the enemy is returned with no weapons and gets them later.
-                    StartCoroutine(GeorgeChangeWeapons(newEnem,pos));
+                    // so the enemy is returned with no weapons and gets them later. Its watchdog starts
+                    // once the script has added them, before the script's first wait ends.
+                    Coroutine george = StartCoroutine(GeorgeChangeWeapons(newEnem,pos));
+                    StartCoroutine(GeorgeChangeWeapons_Check(newEnem, george));
                     break;
                 }
             case 824: //plays with your heart

@@ -315,4 +315,18 @@ public class WeaponTests
 		Assert.True(Enemies().Count(e => e.p.type == 6 && e.weapT == 8) > loose.Length);
 		Play.NoExceptions();
 	}
+
+	[Fact]
+	public void GeorgesWeaponScriptChangesHisGunsAndEndsAloneWhenHeGoes()
+	{
+		Edit();
+		Enemy a = Spawn(6, new Vector2(-3, 3), 823), b = Spawn(6, new Vector2(3, 3), 823);
+		Play.Do("wait 5.5");
+		Assert.All(new[] { a, b }, e => Assert.Equal(0.4f, e.weapons[0].modelBullet.radius));
+		Dm.egod.poolEnemy(a);
+		Play.Do("wait 13"); // b's spiral phase begins 18 s in
+		Assert.Equal(0.02f, b.weapons[0].fireRate);
+		Assert.NotEmpty(b.weapons[0].shotsFired);
+		Play.NoExceptions();
+	}
 }
