@@ -722,6 +722,8 @@ public partial class SpawnGod : MonoBehaviour {
 
 				Vector2 dir;
 				if(DungeonMaster.dm.getPlayer() != null){
+					// A player who came after the series began is taken as its target.
+					p ??= DungeonMaster.dm.getPlayer();
 					dir = (Vector2)(p.e.box.globalPos - s.e.box.globalPos).normalized;
 				}else{
 					dir = Vector2.up;

@@ -329,4 +329,17 @@ public class WeaponTests
 		Assert.NotEmpty(b.weapons[0].shotsFired);
 		Play.NoExceptions();
 	}
+
+	[Fact]
+	public void AHomingCircleTakesAPlayerWhoComesDuringItsSeries()
+	{
+		Play.Start(null, "edit=true", "invuln=true");
+		Play.Do("wait 1", "press Space", "wait 1"); // in play, with no player yet
+		Spawner w = Spawn(6, new Vector2(0, 3), 903).weapons[4];
+		Assert.True(w.behaviorActive);
+		Play.Do("press Space", "wait 2"); // the player comes before the series' next shot
+		Assert.NotNull(Dm.getPlayer(0));
+		Assert.NotEmpty(w.shotsFired);
+		Play.NoExceptions();
+	}
 }
