@@ -377,8 +377,8 @@ public partial class G_Waves : MonoBehaviour {
                                           t1.setLinear(new Vector2(Random.Range(-2, -1f), Random.Range(-2, 2f)), Vector2.zero);
                                           t1.weapons[0].fireRate =  Random.Range(100, 100.5f);
                                           t1.weapons[0].setBulletSpeed(1.4f);
-                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           t1.activate();
+                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           dm.wm.StartCoroutine(turnWeaponOff(t1));
                                           break;
                                       case 2:
@@ -387,8 +387,8 @@ public partial class G_Waves : MonoBehaviour {
                                           t1.setLinear(new Vector2(Random.Range(-2f, 2f), Random.Range( 1, 2f)), Vector2.zero);
                                           t1.weapons[0].fireRate =  Random.Range(100, 100.5f);
                                           t1.weapons[0].setBulletSpeed(1.4f);
-                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           t1.activate();
+                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           dm.wm.StartCoroutine(turnWeaponOff(t1));
                                           break;
                                       case 3:
@@ -397,8 +397,8 @@ public partial class G_Waves : MonoBehaviour {
                                           t1.setLinear(new Vector2(Random.Range(-2f, 2f), Random.Range(-2, -1f)), Vector2.zero);
                                           t1.weapons[0].fireRate = Random.Range(100, 100.5f);
                                           t1.weapons[0].setBulletSpeed(1.4f);
-                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           t1.activate();
+                                          dm.wm.StartCoroutine(coroForSickWeapons(t1));
                                           dm.wm.StartCoroutine(turnWeaponOff(t1));
                                           break;
                                   }

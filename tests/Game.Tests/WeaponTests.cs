@@ -342,4 +342,31 @@ public class WeaponTests
 		Assert.NotEmpty(w.shotsFired);
 		Play.NoExceptions();
 	}
+
+	[Fact]
+	public void TheSicknessHelpersWaitToBeFriendsBeforeAimingAndTheMimicStopsAtAGameOver()
+	{
+		Edit();
+		Play.Wave(810); // Selledor_Sickness: weapon helpers (822) drift in from the four edges
+		var seen = new HashSet<Enemy>();
+		int aimed = 0;
+		for (int f = 0; f < 60 * 12; f++)
+		{
+			Host.Step();
+			foreach (Enemy e in Enemies().Where(e => e.weapT == 822 && !e.friend && seen.Add(e)))
+			{
+				float aim = Pixel.getAngle(e.box.globalPos - Dm.getPlayer(0).e.box.globalPos);
+				if (Vector2.Angle(Pixel.getDir(aim), Pixel.getDir(e.weapons[0].initialAngle)) < 27) aimed++;
+			}
+		}
+		// Their random angles stand until they turn friend; only by chance is one near the aim.
+		Assert.True(seen.Count > 20 && aimed < seen.Count / 3, aimed + " of " + seen.Count + " aimed");
+
+		Play.Do("press Escape");
+		Play.Wave(814); // Selledor_Mimic: its bombs come 3 s in
+		Play.Do("wait 3.5");
+		Dm.endGame();
+		Play.Do("wait 6");
+		Play.NoExceptions();
+	}
 }
