@@ -277,7 +277,8 @@ public partial class G_Waves : MonoBehaviour {
 
     public static IEnumerator bombsMimic(Vector3 target,Enemy bomb) {
         Enemy pl = dm.getPlayer().e;
-        while (bomb.isActive) {
+        // The players are gone after a game over, and the bomb is no longer driven.
+        while (bomb.isActive && dm.players.Count > 0) {
             if (dm.players.Count > 1) {
                 // pl is read once before the loop, so with more than one player this branch keeps
                 // chasing the mirror of the first player found at start, while the single-player

@@ -54,9 +54,13 @@ public partial class G_Waves : MonoBehaviour {
 		Vector2[,] arrVec1 = new Vector2[21,21];
 		Vector2[][] data1=null;
 		// Player ships are captured once, before the wait. The boss copies are built from these
-		// references even if the ships change during the bomb phase. Player 0 is required here.
+		// references even if the ships change during the bomb phase. Player 0 is required here:
+		// after a game over in the bomb phase the players are gone, and the wave ends.
 		// play2 stays null when there is no second player, and every later co-op branch keys off
 		// that null.
+		if (dm.getPlayer(0) == null){
+			yield break;
+		}
 		Enemy play1 = dm.getPlayer(0).e;
 		Enemy play2;
 		if (dm.getPlayer(1) != null){
