@@ -323,10 +323,12 @@ public class WeaponTests
 		Enemy a = Spawn(6, new Vector2(-3, 3), 823), b = Spawn(6, new Vector2(3, 3), 823);
 		Play.Do("wait 5.5");
 		Assert.All(new[] { a, b }, e => Assert.Equal(0.4f, e.weapons[0].modelBullet.radius));
-		Dm.egod.poolEnemy(a);
-		Play.Do("wait 13"); // b's spiral phase begins 18 s in
+		Play.Do("wait 13.5"); // their spiral phase: 18 s in, a turn of the gun each frame
 		Assert.Equal(0.02f, b.weapons[0].fireRate);
-		Assert.NotEmpty(b.weapons[0].shotsFired);
+		Dm.egod.poolEnemy(a);
+		float angle = b.weapons[0].initialAngle;
+		Play.Do("wait 0.5");
+		Assert.NotEqual(angle, b.weapons[0].initialAngle);
 		Play.NoExceptions();
 	}
 
