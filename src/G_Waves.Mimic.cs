@@ -55,7 +55,8 @@ public partial class G_Waves : MonoBehaviour {
 		Vector2[][] data1=null;
 		// Player ships are captured once, before the wait. The boss copies are built from these
 		// references even if the ships change during the bomb phase. Player 0 is required here:
-		// after a game over in the bomb phase the players are gone, and the wave ends.
+		// after a game over in the bomb phase the players are gone, and the wave ends, here or
+		// after either wait below.
 		// play2 stays null when there is no second player, and every later co-op branch keys off
 		// that null.
 		if (dm.getPlayer(0) == null){
@@ -97,6 +98,10 @@ public partial class G_Waves : MonoBehaviour {
 				}
 				yield return new WaitForSeconds(0.0f);
 			}
+		// A game over in the wait also ends the wave.
+		if (dm.getPlayer(0) == null){
+			yield break;
+		}
 		// Each data grid is rows of (pixel type, weapon type) pairs, which spawnBoss turns into a
 		// ship.
 		Vector2[][] data;
@@ -257,6 +262,9 @@ public partial class G_Waves : MonoBehaviour {
 				}
 				yield return null;
 			}
+		if (dm.getPlayer(0) == null){
+			yield break;
+		}
 		Enemy mim;
 		Enemy mim2=null;
 		// Each copy spawns at its player's position mirrored through the origin. For example, a

@@ -364,11 +364,16 @@ public class WeaponTests
 		// Their random angles stand until they turn friend; only by chance is one near the aim.
 		Assert.True(seen.Count > 20 && aimed < seen.Count / 3, aimed + " of " + seen.Count + " aimed");
 
-		Play.Do("press Escape");
-		Play.Wave(814); // Selledor_Mimic: its bombs come 3 s in
-		Play.Do("wait 3.5");
-		Dm.endGame();
-		Play.Do("wait 6");
+		// Selledor_Mimic: its bombs come 3 s in; the game ends as they come, or in the wait for them.
+		foreach (string wait in new[] { "3.5", "6.5" })
+		{
+			Play.Do("press Escape");
+			Play.Wave(814);
+			Play.Do("wait " + wait);
+			Dm.endGame();
+			Play.Do("wait 10");
+			Assert.DoesNotContain(Enemies(), e => e.p.type == 5); // no boss copy is built
+		}
 		Play.NoExceptions();
 	}
 }
