@@ -23,24 +23,24 @@ public partial class EnemyGod:MonoBehaviour
 		e.weapons[3].setFireRate(4000f);
 		
 		yield return new WaitForSeconds(5f);
-		if(!e.weapons[0] || !e.weapons[3]) yield break;
+		if(!GeorgeArmed(e)) yield break;
 		
 		// This is set once, outside the loop, so every later firing phase keeps this bullet
 		// radius.
 		e.weapons[0].modelBullet.radius = 0.4f; 
-		while(e && e.weapons[0] && e.weapons[3])
+		while(e && GeorgeArmed(e))
 		{
 			e.weapons[0].deactivate();
 			e.weapons[3].deactivate();
 			e.weapons[0].setFireRate(4000f);
 			e.weapons[3].setFireRate(4000f);
 			yield return new WaitForSeconds(10f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			
 			e.weapons[3].deactivate();
 			e.weapons[3].setFireRate(4000f);
 			yield return new WaitForSeconds(3f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			
 			// The last argument is 4 × 0.0625 = 0.25.
 			e.weapons[0].setSpawnerProps(14f,0f,180f,.03f,7f,4f,4f*0.0625f);
@@ -59,19 +59,19 @@ public partial class EnemyGod:MonoBehaviour
 				// WaitForSeconds(0f) still suspends until the next frame, so each step costs one
 				// frame.
 				yield return new WaitForSeconds(0f);
-				if(!e.weapons[0] || !e.weapons[3]) yield break;
+				if(!GeorgeArmed(e)) yield break;
 			}
 			e.weapons[0].deactivate();
 			e.weapons[3].deactivate();
 			e.weapons[0].setFireRate(4000f);
 			e.weapons[3].setFireRate(4000f);
 			yield return new WaitForSeconds(10f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			
 			e.weapons[3].deactivate();
 			e.weapons[3].setFireRate(4000f);
 			yield return new WaitForSeconds(3f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			
 			e.weapons[0].setSpawnerProps(14f,0f,180f,.03f,7f,4f,4f*0.0625f);
 			e.weapons[0].modelBullet.lifeTime = 20f;
@@ -85,7 +85,7 @@ public partial class EnemyGod:MonoBehaviour
 				e.weapons[0].initialAngle += 4f;
 				e.weapons[0].initialAngle = e.weapons[0].initialAngle%360;
 				yield return new WaitForSeconds(0f);
-				if(!e.weapons[0] || !e.weapons[3]) yield break;
+				if(!GeorgeArmed(e)) yield break;
 			}
 			e.weapons[0].deactivate();
 			e.weapons[3].deactivate();
@@ -93,17 +93,25 @@ public partial class EnemyGod:MonoBehaviour
 			e.weapons[3].setFireRate(4000f);
 			
 			yield return new WaitForSeconds(2f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			
 			// Rate is cleared and one frame passes before deltaAngle is set and the weapon fires.
 			e.weapons[3].setFireRate(0);
 			yield return new WaitForSeconds(0f);
-			if(!e.weapons[0] || !e.weapons[3]) yield break;
+			if(!GeorgeArmed(e)) yield break;
 			e.weapons[3].deltaAngle = 20f;
 			e.weapons[3].fire();
 			yield return new WaitForSeconds(12f);
 		}
 		
+	}
+	
+	/// <summary>
+	/// Both of George's weapons, in slots 0 and 3, are still there.
+	/// </summary>
+	static bool GeorgeArmed(Enemy e)
+	{
+		return e.weapons[0] && e.weapons[3];
 	}
 	
 	/// <summary>
@@ -114,7 +122,7 @@ public partial class EnemyGod:MonoBehaviour
 	{
 		while(e)
 		{
-			if(!e.weapons[0] || !e.weapons[3])
+			if(!GeorgeArmed(e))
 			{
 				break;
 			}

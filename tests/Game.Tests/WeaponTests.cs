@@ -357,8 +357,8 @@ public class WeaponTests
 			Host.Step();
 			foreach (Enemy e in Enemies().Where(e => e.weapT == 822 && !e.friend && seen.Add(e)))
 			{
-				float aim = Pixel.getAngle(e.box.globalPos - Dm.getPlayer(0).e.box.globalPos);
-				if (Vector2.Angle(Pixel.getDir(aim), Pixel.getDir(e.weapons[0].initialAngle)) < 27) aimed++;
+				Vector2 aim = e.box.globalPos - Dm.getPlayer(0).e.box.globalPos;
+				if (Vector2.Angle(aim, Pixel.getDir(e.weapons[0].initialAngle)) < 27) aimed++;
 			}
 		}
 		// Their random angles stand until they turn friend; only by chance is one near the aim.
